@@ -13,13 +13,15 @@ namespace BaseSet.Tests
 {
     /// <summary>
     /// Runs the screens on one UI thread, signed in as the config's user, and answers their modal
-    /// dialogs: a message box is closed and its text kept in Messages; a dialog that the test
+    /// dialogs: a message box is answered with MessageAnswer and its text kept in Messages; a dialog that the test
     /// expects is handed to the test's own answer.
     /// </summary>
     public static class Ui
     {
         private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
         public static readonly List<string> Messages = new List<string>();
+        /// <summary>How message boxes are answered (Yes: a question goes on; set No to refuse).</summary>
+        public static DialogResult MessageAnswer = DialogResult.Yes;
         private static readonly Queue<Action<Form>> Answers = new Queue<Action<Form>>();
         private static Frm_Main oMain;
 
@@ -80,7 +82,7 @@ namespace BaseSet.Tests
                 if (f.GetType().Name == "MessageBoxForm")
                 {
                     Messages.Add(Text(f));
-                    f.Close();
+                    f.DialogResult = MessageAnswer;
                 }
                 else if (Answers.Count > 0 && f.Tag as string != "answered")
                 {

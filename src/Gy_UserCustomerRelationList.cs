@@ -178,7 +178,7 @@ namespace BaseSet
             if (o.ShowBill(lItemId, ref ClsPub.sExeReturnInfo))
             {
                 oFrm = new Gy_UserCustomerRelation();
-                oFrm.BillStatus = ClsPub.Enum_BillStatus.modify;
+                oFrm.BillStatus = ClsPub.Enum_BillStatus.Show;
 
                 m.HItemID = lItemId;
                 oFrm.BillOld = m;

@@ -229,7 +229,7 @@ namespace BaseSet
                 oFrm = new Gy_UserDeptRelation();
                 // The dialog opens in show mode with the old model holding only the id and the new
                 // side holding the loaded controller.
-                oFrm.BillStatus = ClsPub.Enum_BillStatus.ShowBill;
+                oFrm.BillStatus = ClsPub.Enum_BillStatus.Check;
                 om.HItemID = myid;
                 oFrm.BillOld = om;
                 oFrm.BillNew = oMatePrce;

@@ -174,7 +174,7 @@ namespace BaseSet
             if (om_Bill_Ctl.ShowBill(iHItemID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
             {
                 oFrm = new Gy_UserEmployeeRelation();
-                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.LookMode;
+                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_Check;
                 om_Bill.HItemID = iHItemID;
                 oFrm.BillOld = om_Bill;
                 oFrm.BillNew = om_Bill_Ctl;

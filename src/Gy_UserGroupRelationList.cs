@@ -173,7 +173,7 @@ namespace BaseSet
             if (omc.ShowBill(MainID, ref ClsPub.sExeReturnInfo))
             {
                 oFrm = new Gy_UserGroupRelation();
-                oFrm.BillStatus = (ClsPub.Enum_BillStatus)(ClsPub.Enum_BillStatus.bsView);
+                oFrm.BillStatus = (ClsPub.Enum_BillStatus)(ClsPub.Enum_BillStatus.BS_ShowBill);
                 omm.HItemID = MainID; oFrm.BillOld = omm;
                 oFrm.BillNew = omc;
                 oFrm.ShowDialog();

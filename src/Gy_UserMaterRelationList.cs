@@ -196,7 +196,7 @@ namespace BaseSet
             if (oCtl.ShowBill(lngItemID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 oFrm = new Gy_UserMaterRelation();
-                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Null;
+                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.BillStatus_Browse;
                 oItem.HItemID = lngItemID;
                 oFrm.BillOld = oItem;
                 oFrm.BillNew = oCtl;

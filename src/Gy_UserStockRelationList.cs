@@ -194,7 +194,7 @@ namespace BaseSet
             if (oBill.ShowBill(k, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
             {
                 oFrm = new Gy_UserStockRelation();
-                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.iBrowse;
+                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.browse;
                 om.HItemID = k;
                 oFrm.BillOld = om;
                 oFrm.BillNew = oBill;

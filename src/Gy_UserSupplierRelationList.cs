@@ -230,7 +230,7 @@ namespace BaseSet
             if (oMP.ShowBill(HItemID, ref ClsPub.sExeReturnInfo))
             {
                 oFrm = new Gy_UserSupplierRelation();
-                oFrm.BillStatus = ClsPub.Enum_BillStatus.BillChange;
+                oFrm.BillStatus = ClsPub.Enum_BillStatus.Enum_BillDisplay;
                 om.HItemID = HItemID;
                 oFrm.BillOld = om;
                 oFrm.BillNew = oMP;

@@ -196,7 +196,7 @@ namespace BaseSet
 
         private void Sub_CheckBill()
         {
-            if (BillNew.CheckBill(BillOld.HItemID, ref ClsPub.sExeReturnInfo))
+            if (BillNew.CheckBill(BillOld.HItemID, out ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHChecker.Text = ClsPub.CurUserName;
@@ -213,7 +213,7 @@ namespace BaseSet
 
         private void Sub_AbandonCheck()
         {
-            if (BillNew.AbandonCheck(BillOld.HItemID, ref ClsPub.sExeReturnInfo))
+            if (BillNew.AbandonCheck(BillOld.HItemID, out ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHChecker.Text = "";
@@ -373,7 +373,7 @@ namespace BaseSet
             DAL.ClsGy_Department_View oDept = new DAL.ClsGy_Department_View();
             DAL.ClsGy_Customer_View oUser = new DAL.ClsGy_Customer_View();
             DAL.ClsGy_Supplier_View oSupplier = new DAL.ClsGy_Supplier_View();
-            if (!BillNew.ShowBill(BillOld.HItemID, ref ClsPub.sExeReturnInfo))
+            if (!BillNew.ShowBill(BillOld.HItemID, out ClsPub.sExeReturnInfo))
             {
                 MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
                 return;

@@ -245,12 +245,12 @@ namespace BaseSet
             if (billMain.ShowBill(itemId, out ClsPub.sExeReturnInfo))
             {
                 oFrm = new Xt_UserRelationSupplier();
-                oFrm.BillStatus = ClsPub.Enum_BillStatus.Save;
+                oFrm.BillStatus = ClsPub.Enum_BillStatus.BillStatus_View;
                 foreach (var billOld in billMain.DetailColl)
                 {
                     if (billOld.HChecker.Trim() != "")
                     {
-                        oFrm.BillStatus = ClsPub.Enum_BillStatus.Save;
+                        oFrm.BillStatus = ClsPub.Enum_BillStatus.BillStatus_View;
                     }
                 }
                 billNew.HItemID = itemId;

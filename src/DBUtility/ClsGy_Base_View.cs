@@ -1,4 +1,5 @@
 using System.Data;
+using System.Data.Common;
 using SQLHelper;
 
 namespace DBUtility
@@ -53,7 +54,18 @@ namespace DBUtility
         /// <summary>Opens the picker over the view; true when the user chose a record.</summary>
         public bool RefreshView()
         {
-            DataRow oRow = Frm_BaseView.Pick(Caption, "select * from " + ViewName + (WherePart == "" ? "" : " where " + WherePart), ViewName);
+            return RefreshView("");
+        }
+
+        /// <summary>The picker with a further condition (" and ...") after WherePart.</summary>
+        public bool RefreshView(string sWhere)
+        {
+            return Pick(sWhere);
+        }
+
+        protected bool Pick(string sWhere, params DbParameter[] oParams)
+        {
+            DataRow oRow = Frm_BaseView.Pick(Caption, "select * from " + ViewName + " where 1=1" + (WherePart == "" ? "" : " and (" + WherePart + ")") + sWhere, ViewName, oParams);
             if (oRow == null)
             {
                 return false;
@@ -61,6 +73,18 @@ namespace DBUtility
             omodel = new T();
             ClsDataMap.RowToModel(oRow, omodel);
             return true;
+        }
+
+        /// <summary>The picker that allows choosing several records; callers read the first chosen one (omodel).</summary>
+        public bool RefreshViewMul()
+        {
+            return RefreshView();
+        }
+
+        /// <summary>A code may not contain a dot.</summary>
+        public bool AllowNumber(string sNumber)
+        {
+            return (sNumber ?? "").IndexOf('.') < 0;
         }
     }
 }

@@ -58,9 +58,9 @@ namespace DBUtility
         }
 
         /// <summary>Shows the rows of sSql; the chosen row, or null when the user cancels.</summary>
-        public static DataRow Pick(string sCaption, string sSql, string sTableName)
+        public static DataRow Pick(string sCaption, string sSql, string sTableName, params System.Data.Common.DbParameter[] oParams)
         {
-            DataSet oDs = new SQLHelper.ClsCN().RunProcReturn(sSql, sTableName, ref Pub_Class.ClsPub.sExeReturnInfo);
+            DataSet oDs = new SQLHelper.ClsCN().RunProcReturn(sSql, sTableName, ref Pub_Class.ClsPub.sExeReturnInfo, oParams);
             if (oDs == null)
             {
                 MessageBox.Show("读取" + sCaption + "失败：" + Pub_Class.ClsPub.sExeReturnInfo, "提示");

@@ -1,0 +1,87 @@
+using System;
+
+namespace Model
+{
+    /// <summary>A record of Gy_Employee, as its lookup reads it.</summary>
+    public class ClsGy_Employee_Model : DBUtility.ClsGy_Base_Model
+    {
+        public long HDeptID;
+        public long HGroupID;
+        public long HPostID;
+        public long HCTPrjID;
+        public long HWorkTypeID;
+        public long HDutyID;
+        public long HBSTDeptID;
+        public long HDormID;
+        public double HEmpRate;
+        public double HInsuranceSubsidy;
+        public double HHighestPay;
+        public double HOverPayRate;
+        public double HBasePay;
+        public double HExamRate;
+        public double HInsurance;
+        public double HDrydock;
+        public double HOtherDeduct3;
+        public double HMedicare;
+        public double HExamLevPostMoney;
+        public double HLeftMoneyRate;
+        public int HAge;
+        public int HContractYear;
+        public bool HStopflag;
+        public bool HOverType;
+        public bool HNoBrushFlag;
+        public bool HShiftFlag;
+        public bool HStopwagesFlag;
+        public bool HInsuranceStatus;
+        public bool HSignStatus;
+        public DateTime HRelDate = new DateTime(1900, 1, 1);
+        public DateTime HBirthDay = new DateTime(1900, 1, 1);
+        public DateTime HGradDate = new DateTime(1900, 1, 1);
+        public DateTime HContractBDate = new DateTime(1900, 1, 1);
+        public DateTime HContractEDate = new DateTime(1900, 1, 1);
+        public DateTime HJobCardEDate = new DateTime(1900, 1, 1);
+        public DateTime HCheckCardEDate = new DateTime(1900, 1, 1);
+        public DateTime HHealthCardEDate = new DateTime(1900, 1, 1);
+        public DateTime HDimissionDate = new DateTime(1900, 1, 1);
+        public DateTime HStayCardEDate = new DateTime(1900, 1, 1);
+        public DateTime HInsuranceDate = new DateTime(1900, 1, 1);
+        public DateTime HInComDate = new DateTime(1900, 1, 1);
+        public string HUseFlag = "";
+        public string HRemark = "";
+        public string HDimissionReason = "";
+        public string HBlighty = "";
+        public string HMarr = "";
+        public string HNation = "";
+        public string HBlightyType = "";
+        public string HGovStatus = "";
+        public string HBloodType = "";
+        public string HStature = "";
+        public string HAvoird = "";
+        public string HKnowLev = "";
+        public string HProTitleID = "";
+        public string HGradSchool = "";
+        public string HEngLev = "";
+        public string HCompLev = "";
+        public string HSpec = "";
+        public string HNowAdd = "";
+        public string HHomeAdd = "";
+        public string HOldCompany = "";
+        public string HInsuranceNo = "";
+        public string HJobCardNo = "";
+        public string HArchivesNo = "";
+        public string HSalaryLev = "";
+        public string HWorkType = "";
+        public string HHelpCode = "";
+        public string HLinkPhone = "";
+        public string HMobilePhone = "";
+        public string HFax = "";
+        public string HPostalCode = "";
+        public string HEmail = "";
+        public string HBank = "";
+        public string HBankAccount = "";
+        public string HIDCard = "";
+        public string HSex = "";
+        public string HEmpType = "";
+        public string HPayType = "";
+    }
+}

@@ -13,6 +13,9 @@ namespace DBUtility
         public readonly Button cmdCancel = new Button();
         private readonly DataView oView;
         public DataRow SelectedRow;
+        /// <summary>A drop-down picker (BLL.ClsBaseDownSelect): where the next picker opens and the text it filters by.</summary>
+        public static System.Drawing.Point? NextLocation;
+        public static string NextFilter = "";
 
         public Frm_BaseView(string sCaption, DataTable oTable)
         {
@@ -55,6 +58,14 @@ namespace DBUtility
             Controls.Add(pnlButtons);
             AcceptButton = cmdOK;
             CancelButton = cmdCancel;
+            if (NextLocation != null)
+            {
+                StartPosition = FormStartPosition.Manual;
+                Location = NextLocation.Value;
+            }
+            txtFilter.Text = NextFilter;
+            NextLocation = null;
+            NextFilter = "";
         }
 
         /// <summary>Shows the rows of sSql; the chosen row, or null when the user cancels.</summary>

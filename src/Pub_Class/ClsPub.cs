@@ -27,7 +27,7 @@ namespace Pub_Class
             isCheck, modify, notCheck, show, 修改, 新增, 浏览
         }
 
-        public enum Enum_OKTag { CancelOk, NoSelect, OK, OKTag, iOK }
+        public enum Enum_OKTag { CancelOk, NoSelect, OK, OKTag = OK, iOK = OK }
 
         public enum EnumLog { 删除 = 1 }
 

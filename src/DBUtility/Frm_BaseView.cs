@@ -13,6 +13,9 @@ namespace DBUtility
         public readonly Button cmdCancel = new Button();
         private readonly DataView oView;
         public DataRow SelectedRow;
+        /// <summary>A drop-down picker (BLL.ClsBaseDownSelect): where the next picker opens and the text it filters by.</summary>
+        public static System.Drawing.Point? NextLocation;
+        public static string NextFilter = "";
 
         public Frm_BaseView(string sCaption, DataTable oTable)
         {
@@ -55,12 +58,20 @@ namespace DBUtility
             Controls.Add(pnlButtons);
             AcceptButton = cmdOK;
             CancelButton = cmdCancel;
+            if (NextLocation != null)
+            {
+                StartPosition = FormStartPosition.Manual;
+                Location = NextLocation.Value;
+            }
+            txtFilter.Text = NextFilter;
+            NextLocation = null;
+            NextFilter = "";
         }
 
         /// <summary>Shows the rows of sSql; the chosen row, or null when the user cancels.</summary>
-        public static DataRow Pick(string sCaption, string sSql, string sTableName)
+        public static DataRow Pick(string sCaption, string sSql, string sTableName, params System.Data.Common.DbParameter[] oParams)
         {
-            DataSet oDs = new SQLHelper.ClsCN().RunProcReturn(sSql, sTableName, ref Pub_Class.ClsPub.sExeReturnInfo);
+            DataSet oDs = new SQLHelper.ClsCN().RunProcReturn(sSql, sTableName, ref Pub_Class.ClsPub.sExeReturnInfo, oParams);
             if (oDs == null)
             {
                 MessageBox.Show("读取" + sCaption + "失败：" + Pub_Class.ClsPub.sExeReturnInfo, "提示");

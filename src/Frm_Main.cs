@@ -14,6 +14,14 @@ namespace BaseSet
         public static readonly List<KeyValuePair<string, Func<Form>>> Screens = new List<KeyValuePair<string, Func<Form>>>
         {
             Screen("核算方式组", () => new Gy_ClassTimePrjGroup { InputMode = Pub_Class.ClsPub.Enum_InputMode.New }),
+            Screen("用户客户权限表资料", () => new Gy_UserCustomerRelationList()),
+            Screen("用户部门权限表资料", () => new Gy_UserDeptRelationList()),
+            Screen("用户职员权限表资料", () => new Gy_UserEmployeeRelationList()),
+            Screen("用户班组权限表资料", () => new Gy_UserGroupRelationList()),
+            Screen("用户物料权限表资料", () => new Gy_UserMaterRelationList()),
+            Screen("用户仓库权限表资料", () => new Gy_UserStockRelationList()),
+            Screen("用户供应商权限表资料", () => new Gy_UserSupplierRelationList()),
+            Screen("金蝶用户供应商列表", () => new Xt_UserRelationSupplierList()),
         };
 
         private static KeyValuePair<string, Func<Form>> Screen(string sCaption, Func<Form> oMake)

@@ -431,9 +431,16 @@ namespace BaseSet
             }
         }
 
+        private void Sub_SetReport(string sTmp)
+        {
+            Report = new gregn6Lib.GridppReport();
+            Report.LoadFromFile(sTmp);
+            Report.FetchRecord += new gregn6Lib._IGridppReportEvents_FetchRecordEventHandler(ReportFetchRecordByDataTable);
+        }
+
         void ReportFetchRecordByDataTable()
         {
-
+            BLL.Utility.FillRecordToReport_Sel(Report, grdMain, new DataTable(), -1);
         }
 
         /// <summary>

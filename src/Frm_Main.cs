@@ -14,6 +14,8 @@ namespace BaseSet
         public static readonly List<KeyValuePair<string, Func<Form>>> Screens = new List<KeyValuePair<string, Func<Form>>>
         {
             Screen("核算方式组", () => new Gy_ClassTimePrjGroup { InputMode = Pub_Class.ClsPub.Enum_InputMode.New }),
+            Screen("成本项目分配标准列表", () => new Gy_CostItemAverageTypeList()),
+            Screen("成本项目固定分配率列表", () => new Gy_CostItemFixRateList()),
         };
 
         private static KeyValuePair<string, Func<Form>> Screen(string sCaption, Func<Form> oMake)

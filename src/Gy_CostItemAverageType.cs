@@ -37,8 +37,10 @@ namespace BaseSet
             AddRow(2, "成本分配类型代码", txtHAverageTypeNumber, "txtHAverageTypeNumber");
             AddRow(3, "成本分配类型", txtHAverageTypeName, "txtHAverageTypeName");
             AddRow(4, "备注", txtHRemark, "txtHRemark");
+            cmdSave.Name = "cmdSave";
             cmdSave.Text = "保存";
             cmdSave.Location = new Point(160, 180);
+            cmdExit.Name = "cmdExit";
             cmdExit.Text = "退出";
             cmdExit.Location = new Point(260, 180);
             cmdSave.Click += delegate { Sub_SaveBill(); };

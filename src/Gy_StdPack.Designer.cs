@@ -516,6 +516,7 @@ namespace BaseSet
             this.cmdHProcID.Size = new System.Drawing.Size(22, 22);
             this.cmdHProcID.TabIndex = 33;
             this.cmdHProcID.UseVisualStyleBackColor = false;
+            this.cmdHProcID.Click += new System.EventHandler(this.cmdHProcID_Click);
             // 
             // timer1
             // 

@@ -219,15 +219,15 @@ namespace BaseSet
             if (oMatePrce.ShowBill(lID,ref ClsPub.sExeReturnInfo))
             {
                 oFrm = new Gy_StdPack();
-                // The bill opens as New unless at least one detail is approved, in which case it
-                // opens as Check.
-                oFrm.BillStatus = ClsPub.Enum_BillStatus.New;
+                // The bill opens in show mode, approved or not; its show mode keeps edit and
+                // delete off while the checker is filled.
+                oFrm.BillStatus = ClsPub.Enum_BillStatus.STATUS_SHOW;
                 //判断是否审核
                 foreach (ClsGy_StdPack_Model oD in oMatePrce.DetailColl)
                 {
                     if (oD.HChecker.Trim() != "")
                     {
-                        oFrm.BillStatus = ClsPub.Enum_BillStatus.Check;
+                        oFrm.BillStatus = ClsPub.Enum_BillStatus.STATUS_SHOW;
                     }
                 }
                 // The old bill carries only the ID. The full loaded data is passed as BillNew.

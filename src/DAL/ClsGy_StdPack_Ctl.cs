@@ -16,19 +16,10 @@ namespace DAL
         public List<Model.ClsGy_StdPack_Model> DetailColl = new List<Model.ClsGy_StdPack_Model>();
         private readonly ClsCN oCn = new ClsCN();
 
+        /// <summary>Loads the bill's rows into DetailColl; an ID without a bill gives no rows (the bill screen opens blank on ID 0).</summary>
         public bool ShowBill(long lID, ref string sErr)
         {
-            DataSet oDs = oCn.RunProcReturn("select HItemID from Gy_StdPackMain where HItemID=@HItemID", "Gy_StdPackMain", ref sErr, oCn.Param("@HItemID", lID));
-            if (oDs == null)
-            {
-                return false;
-            }
-            if (oDs.Tables[0].Rows.Count == 0)
-            {
-                sErr = "单据不存在！";
-                return false;
-            }
-            oDs = oCn.RunProcReturn("select s.*,m.HMaker,m.HMakeDate,m.HChecker,m.HCheckDate from Gy_StdPackSub s join Gy_StdPackMain m on m.HItemID=s.HItemID where s.HItemID=@HItemID order by s.HEntryID",
+            DataSet oDs = oCn.RunProcReturn("select s.*,m.HMaker,m.HMakeDate,m.HChecker,m.HCheckDate from Gy_StdPackSub s join Gy_StdPackMain m on m.HItemID=s.HItemID where s.HItemID=@HItemID order by s.HEntryID",
                 "Gy_StdPackSub", ref sErr, oCn.Param("@HItemID", lID));
             if (oDs == null)
             {

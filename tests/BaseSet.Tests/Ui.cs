@@ -125,6 +125,51 @@ namespace BaseSet.Tests
             Pump();
         }
 
+        /// <summary>Clicks the toolbar button (a ToolStripItem) of that name.</summary>
+        public static void ClickTool(Control oParent, string sName)
+        {
+            foreach (ToolStrip oTool in Strips(oParent))
+            {
+                ToolStripItem[] a = oTool.Items.Find(sName, true);
+                if (a.Length > 0)
+                {
+                    a[0].PerformClick();
+                    Pump();
+                    return;
+                }
+            }
+            throw new ArgumentException("No toolbar button " + sName);
+        }
+
+        private static IEnumerable<ToolStrip> Strips(Control oParent)
+        {
+            foreach (Control c in oParent.Controls)
+            {
+                if (c is ToolStrip) yield return (ToolStrip)c;
+                foreach (ToolStrip t in Strips(c)) yield return t;
+            }
+        }
+
+        /// <summary>Clicks a tree node as the mouse would (the tree's NodeMouseClick).</summary>
+        public static void ClickNode(TreeView oTree, TreeNode oNode)
+        {
+            typeof(TreeView).GetMethod("OnNodeMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(oTree, new object[] { new TreeNodeMouseClickEventArgs(oNode, MouseButtons.Left, 1, 0, 0) });
+            Pump();
+        }
+
+        /// <summary>Presses a key in a grid cell's editor (F7 opens a cell's picker).</summary>
+        public static void KeyInCell(DataGridView oGrid, int iRow, int iCol, Keys eKey)
+        {
+            oGrid.CurrentCell = oGrid.Rows[iRow].Cells[iCol];
+            oGrid.BeginEdit(true);
+            Pump(50);
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(oGrid.EditingControl, new object[] { new KeyEventArgs(eKey) });
+            oGrid.EndEdit();
+            Pump(50);
+        }
+
         /// <summary>Answers the base-data picker by choosing the row whose number is sNumber.</summary>
         public static Action<Form> Pick(string sNumber)
         {

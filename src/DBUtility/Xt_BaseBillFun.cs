@@ -216,11 +216,13 @@ namespace DBUtility
         }
 
         /// <summary>
-        /// A bill grid, after the screen set its column count: no sorting, cells selected one at a
-        /// time, rows only through 增行/删行, BillRows blank rows, the screen's saved layout.
+        /// A bill grid, after the screen set its column count: editable (the screen's CellBeginEdit
+        /// refuses what AllowEdit says), no sorting, cells selected one at a time, rows only through
+        /// 增行/删行, BillRows blank rows, the screen's saved layout.
         /// </summary>
         public static void initGridFst(DataGridView oGrd, string sKey)
         {
+            oGrd.ReadOnly = false;
             oGrd.AllowUserToAddRows = false;
             oGrd.AllowUserToDeleteRows = false;
             oGrd.SelectionMode = DataGridViewSelectionMode.CellSelect;

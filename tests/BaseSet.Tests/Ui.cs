@@ -49,10 +49,21 @@ namespace BaseSet.Tests
             {
                 if (oMain == null && Work.Count == 0 && !bStarted) { bStarted = true; Start(); }
             }
-            Post(a);
+            try
+            {
+                Post(a);
+            }
+            finally
+            {
+                // A posted answer's failure is the cause of whatever failed after it.
+                Exception oPosted = PostedError;
+                PostedError = null;
+                if (oPosted != null) throw new Exception(oPosted.Message, oPosted);
+            }
         }
 
         private static bool bStarted;
+        private static Exception PostedError;
 
         private static void Post(Action a)
         {
@@ -123,6 +134,23 @@ namespace BaseSet.Tests
         {
             Find<Button>(oParent, sName).PerformClick();
             Pump();
+        }
+
+        /// <summary>
+        /// An answer run as a message posted to the dialog, after the helper's turn, so that the
+        /// dialogs it opens in turn (pickers, message boxes) are answered too. Its exception closes
+        /// the dialog and is thrown by Run.
+        /// </summary>
+        public static Action<Form> Posted(Action<Form> answer)
+        {
+            return delegate (Form f)
+            {
+                f.BeginInvoke((MethodInvoker)delegate
+                {
+                    try { answer(f); }
+                    catch (Exception e) { PostedError = e; if (!f.IsDisposed) f.Close(); }
+                });
+            };
         }
 
         /// <summary>Clicks the toolbar button (a ToolStripItem) of that name.</summary>

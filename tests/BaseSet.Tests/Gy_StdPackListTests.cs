@@ -10,8 +10,6 @@ namespace BaseSet.Tests
 {
     public class Gy_StdPackListTests
     {
-        private const string Caption = "标准装箱表资料";
-
         [Fact]
         public void MaterialTreeNodeFiltersList()
         {
@@ -120,7 +118,7 @@ namespace BaseSet.Tests
                 StdPackData.Select(Grid(f), "LC1.01", "LC2.01");
                 Ui.ClickTool(f, "fsh");
                 Assert.Equal(new[] { "反审核成功！" }, Ui.Messages);
-            }, DialogResult.OK);
+            });
             Assert.Equal(",", Db.Query(sCheckers).Rows[0][0]);
         }
 

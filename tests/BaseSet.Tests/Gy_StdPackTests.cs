@@ -6,8 +6,6 @@ namespace BaseSet.Tests
 {
     public class Gy_StdPackTests
     {
-        private const string Caption = "标准装箱表资料";
-
         [Fact]
         public void AddsPackWithPickedRowsFromList()
         {

@@ -741,6 +741,14 @@ namespace BaseSet
                             oEdit.Text = Pub_Class.ClsPub.isStrNull(grdMain.Rows[sRow].Cells[HWHNumberCol].Value);
                             break;
                         case HSPNumberCol:
+                            DAL.ClsIF_StockPlace_View oSPView = new DAL.ClsIF_StockPlace_View();
+                            if (oSPView.RefreshView())
+                            {
+                                grdMain.Rows[sRow].Cells[HSPIDCol].Value = oSPView.oModel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HSPNumberCol].Value = oSPView.oModel.HNumber;
+                                grdMain.Rows[sRow].Cells[HSPNameCol].Value = oSPView.oModel.HName;
+                                oEdit.Text = oSPView.oModel.HNumber;
+                            }
                             break;
                     }
                     break;

@@ -12,6 +12,7 @@ namespace BaseSet.Tests
             long lMat = StdPackData.Material("BA1.01");
             long lAux = Db.Id("insert into Gy_Property(HNumber,HName,HMaterID) values('BA1.P','蓝色'," + lMat + ") returning HItemID");
             long lWH = Db.Id("insert into Gy_Warehouse(HNumber,HName) values('BA1.W','成品仓') returning HItemID");
+            long lSP = Db.Id("insert into Gy_StockPlace(HNumber,HName) values('BA1.S','一号位') returning HItemID");
             Db.Query("insert into Gy_Process(HNumber,HName) values('BA1.G','包装') returning HItemID");
             StdPackData.List(delegate (Form f)
             {
@@ -26,6 +27,8 @@ namespace BaseSet.Tests
                     Ui.KeyInCell(g, 0, Gy_StdPack.HAuxPropNumberCol, Keys.F7);
                     Ui.ExpectDialog(Ui.Pick("BA1.W"));
                     Ui.KeyInCell(g, 0, Gy_StdPack.HWHNumberCol, Keys.F7);
+                    Ui.ExpectDialog(Ui.Pick("BA1.S"));
+                    Ui.KeyInCell(g, 0, Gy_StdPack.HSPNumberCol, Keys.F7);
                     g.Rows[0].Cells[Gy_StdPack.HPackTypeCol].Value = "纸箱";
                     g.Rows[0].Cells[Gy_StdPack.HMinPackCol].Value = "24";
                     Assert.Equal("料BA1.01", g.Rows[0].Cells[Gy_StdPack.HMaterNameCol].Value);
@@ -43,6 +46,7 @@ namespace BaseSet.Tests
             DataRow r = Db.Query("select s.*, m.HMaker from Gy_StdPackSub s join Gy_StdPackMain m on m.HItemID=s.HItemID where s.HMaterID=" + lMat).Rows[0];
             Assert.Equal(lAux, Pub_Class.ClsPub.isLong(r["HAuxPropID"]));
             Assert.Equal(lWH, Pub_Class.ClsPub.isLong(r["HWHID"]));
+            Assert.Equal(lSP, Pub_Class.ClsPub.isLong(r["HSPID"]));
             Assert.Equal("纸箱", r["HPackType"]);
             Assert.Equal(24.0, Pub_Class.ClsPub.isDoule(r["HMinPack"]));
             Assert.Equal(new System.DateTime(2100, 1, 1), r["HEndDate"]);

@@ -15,6 +15,12 @@ namespace BaseSet
         {
             Screen("核算方式组", () => new Gy_ClassTimePrjGroup { InputMode = Pub_Class.ClsPub.Enum_InputMode.New }),
             Screen("标准装箱表资料", () => new Gy_StdPackList()),
+            Screen("物料设置", () => new A3_Material()),
+            Screen("供应商设置", () => new A3_Supplier()),
+            Screen("K3销售方式扩展设置", () => new K3_SellStyle()),
+            Screen("K3结算方式扩展设置", () => new K3_SettleStyle()),
+            // Opened to show the materials that the BOMs waiting for import need (KeyID 0: of every BOM).
+            Screen("批量导入物料", () => new K3_Material_EditList { BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Show }),
         };
 
         private static KeyValuePair<string, Func<Form>> Screen(string sCaption, Func<Form> oMake)

@@ -1,0 +1,28 @@
+using Pub_Class;
+using SQLHelper;
+
+namespace DAL
+{
+    /// <summary>
+    /// A material's A3 record (table A3_Material). The screen saves its code and bar code through
+    /// AddNew: a new row when oModel.HItemID is 0, else the row of that ID.
+    /// </summary>
+    public class ClsA3_Material_Ctl
+    {
+        public Model.ClsA3_Material_Model oModel = new Model.ClsA3_Material_Model();
+        private readonly ClsCN oCn = new ClsCN();
+
+        public bool AddNew()
+        {
+            string sSql = oModel.HItemID == 0 ? "insert into A3_Material(HNumber,HBarCode) values(@HNumber,@HBarCode)"
+                : "update A3_Material set HNumber=@HNumber,HBarCode=@HBarCode where HItemID=@HItemID";
+            return oCn.RunProc(sSql, ref ClsPub.sExeReturnInfo, oCn.Param("@HNumber", oModel.HNumber),
+                oCn.Param("@HBarCode", oModel.HBarCode), oCn.Param("@HItemID", oModel.HItemID));
+        }
+
+        public bool DeleteByNumber(string sNumber)
+        {
+            return oCn.RunProc("delete from A3_Material where HNumber=@HNumber", ref ClsPub.sExeReturnInfo, oCn.Param("@HNumber", sNumber));
+        }
+    }
+}

@@ -121,7 +121,6 @@ namespace BaseSet
                 stTab.TabPages.Remove(tabPage1);
                 stTab.TabPages.Remove(tabPage2);
                 stTab.TabPages.Add(tabPage2);
-                stTab.TabPages[0].Hide();
                 //-----------
                 grdMain.Enabled = false;
                 tc.Enabled = true;

@@ -163,8 +163,6 @@ namespace BaseSet
                 stTab.TabPages.Remove(tabPage1);
                 stTab.TabPages.Remove(tabPage2);
                 stTab.TabPages.Add(tabPage2);
-                // After the re-add, index 0 is tabPage2, the only page left.
-                stTab.TabPages[0].Hide();
 
                 grdMain.Enabled = false;
 

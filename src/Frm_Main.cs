@@ -14,6 +14,8 @@ namespace BaseSet
         public static readonly List<KeyValuePair<string, Func<Form>>> Screens = new List<KeyValuePair<string, Func<Form>>>
         {
             Screen("核算方式组", () => new Gy_ClassTimePrjGroup { InputMode = Pub_Class.ClsPub.Enum_InputMode.New }),
+            Screen("职员设置", () => new Gy_Employee()),
+            Screen("K3职员设置", () => new K3_Employee()),
         };
 
         private static KeyValuePair<string, Func<Form>> Screen(string sCaption, Func<Form> oMake)

@@ -293,7 +293,6 @@ namespace BaseSet
             this.yc.Text = "引出";
             this.yc.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.yc.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.yc.Visible = false;
             this.yc.Click += new System.EventHandler(this.yc_Click);
             // 
             // dy

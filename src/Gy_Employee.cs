@@ -810,6 +810,14 @@ namespace BaseSet
                 System.Threading.Thread.Sleep(1000);
             }
         }
+        //载入打印模板，并挂上表头、表体事件
+        private void Sub_SetReport(string sTmp)
+        {
+            Report = new gregn6Lib.GridppReport();
+            Report.LoadFromFile(sTmp);
+            Report.BeforePostRecord += new _IGridppReportEvents_BeforePostRecordEventHandler(ReportBeforePostRecord);
+            Report.FetchRecord += new _IGridppReportEvents_FetchRecordEventHandler(ReportFetchRecordByDataTable);
+        }
         //表
         private void ReportBeforePostRecord()
         {
@@ -1123,7 +1131,7 @@ namespace BaseSet
 
         private void yc_Click(object sender, EventArgs e)
         {
-            
+            BaseFun.DataToExcel(this.Text, grdMain);
         }
 
         private void jc_Click(object sender, EventArgs e)

@@ -28,10 +28,16 @@ namespace DBUtility
                 if (oField.Name != "HItemID")
                 {
                     oNames.Add(oField.Name);
-                    oParams.Add(oCn.Param("@" + oField.Name, ClsDataMap.ToColumn(oField.GetValue(oModel))));
+                    oParams.Add(oCn.Param("@" + oField.Name, ToColumn(oField, oField.GetValue(oModel))));
                 }
             }
             return oParams;
+        }
+
+        /// <summary>A field's value as its column takes it (ClsDataMap.ToColumn); a record whose fields differ in type from their columns says how.</summary>
+        protected virtual object ToColumn(FieldInfo oField, object oValue)
+        {
+            return ClsDataMap.ToColumn(oValue);
         }
 
         public bool AddNew()

@@ -1,17 +1,23 @@
-using System;
-
 namespace Model
 {
-    /// <summary>A record of Gy_Employee, as its lookup reads it.</summary>
+    /// <summary>
+    /// A record of Gy_Employee, as its lookup reads it and the employee screen writes it: the dates
+    /// as the screen gives them (text), HBSTDeptID as the text of its box's Tag.
+    /// </summary>
     public class ClsGy_Employee_Model : DBUtility.ClsGy_Base_Model
     {
+        public long HParentID;
+        public string HShortNumber = "";
+        public int HLevel;
+        public bool HEndflag;
+        public string HSignDate = "";
         public long HDeptID;
         public long HGroupID;
         public long HPostID;
         public long HCTPrjID;
         public long HWorkTypeID;
         public long HDutyID;
-        public long HBSTDeptID;
+        public string HBSTDeptID = "0";
         public long HDormID;
         public double HEmpRate;
         public double HInsuranceSubsidy;
@@ -25,8 +31,8 @@ namespace Model
         public double HMedicare;
         public double HExamLevPostMoney;
         public double HLeftMoneyRate;
-        public int HAge;
-        public int HContractYear;
+        public long HAge;
+        public long HContractYear;
         public bool HStopflag;
         public bool HOverType;
         public bool HNoBrushFlag;
@@ -34,18 +40,18 @@ namespace Model
         public bool HStopwagesFlag;
         public bool HInsuranceStatus;
         public bool HSignStatus;
-        public DateTime HRelDate = new DateTime(1900, 1, 1);
-        public DateTime HBirthDay = new DateTime(1900, 1, 1);
-        public DateTime HGradDate = new DateTime(1900, 1, 1);
-        public DateTime HContractBDate = new DateTime(1900, 1, 1);
-        public DateTime HContractEDate = new DateTime(1900, 1, 1);
-        public DateTime HJobCardEDate = new DateTime(1900, 1, 1);
-        public DateTime HCheckCardEDate = new DateTime(1900, 1, 1);
-        public DateTime HHealthCardEDate = new DateTime(1900, 1, 1);
-        public DateTime HDimissionDate = new DateTime(1900, 1, 1);
-        public DateTime HStayCardEDate = new DateTime(1900, 1, 1);
-        public DateTime HInsuranceDate = new DateTime(1900, 1, 1);
-        public DateTime HInComDate = new DateTime(1900, 1, 1);
+        public string HRelDate = "";
+        public string HBirthDay = "";
+        public string HGradDate = "";
+        public string HContractBDate = "";
+        public string HContractEDate = "";
+        public string HJobCardEDate = "";
+        public string HCheckCardEDate = "";
+        public string HHealthCardEDate = "";
+        public string HDimissionDate = "";
+        public string HStayCardEDate = "";
+        public string HInsuranceDate = "";
+        public string HInComDate = "";
         public string HUseFlag = "";
         public string HRemark = "";
         public string HDimissionReason = "";

@@ -2,9 +2,13 @@ using System;
 
 namespace Model
 {
-    /// <summary>A record of k3.Employee, as its lookup reads it.</summary>
+    /// <summary>A record of k3.Employee, as its lookup reads it and the K3 employee screen writes it.</summary>
     public class ClsK3_Employee_Model : DBUtility.ClsGy_Base_Model
     {
+        public long HParentID;
+        public string HShortNumber = "";
+        public int HLevel;
+        public DateTime HSignDate = new DateTime(1900, 1, 1);
         public long HDeptID;
         public long HGroupID;
         public long HPostID;

@@ -16,6 +16,7 @@ namespace BaseSet
             Screen("核算方式组", () => new Gy_ClassTimePrjGroup { InputMode = Pub_Class.ClsPub.Enum_InputMode.New }),
             Screen("职员设置", () => new Gy_Employee()),
             Screen("K3职员设置", () => new K3_Employee()),
+            Screen("标准装箱表资料", () => new Gy_StdPackList()),
         };
 
         private static KeyValuePair<string, Func<Form>> Screen(string sCaption, Func<Form> oMake)

@@ -195,10 +195,12 @@ namespace BaseSet
             if (InputMode == ClsPub.Enum_InputMode.iLook)
             {
                 stTab.SelectedIndex = 0;
-                stTab.TabPages.Remove(tabPage5);
-                stTab.TabPages.Remove(tabPage2);
+                // The list page comes back before the card pages go: a tab control left empty while
+                // its page holds the focus fails under Mono.
                 stTab.TabPages.Remove(tabPage1);
                 stTab.TabPages.Add(tabPage1);
+                stTab.TabPages.Remove(tabPage5);
+                stTab.TabPages.Remove(tabPage2);
                 grdMain.Enabled = true;
                 tc.Enabled  = true;
                 yl.Enabled = true;
@@ -218,7 +220,6 @@ namespace BaseSet
                 stTab.TabPages.Remove(tabPage5);
                 stTab.TabPages.Add(tabPage2);
                 stTab.TabPages.Add(tabPage5);
-                stTab.TabPages[0].Hide();
                 grdMain.Enabled = false;
                 tc.Enabled = true;
                 yl.Enabled = false;

@@ -107,9 +107,11 @@ namespace BaseSet
             if (InputMode == ClsPub.Enum_InputMode.Browse)
             {
                 stTab.SelectedIndex = 0;
-                stTab.TabPages.Remove(tabPage2);
+                // The list page comes back before the card page goes: a tab control left empty while
+                // its page holds the focus fails under Mono.
                 stTab.TabPages.Remove(tabPage1);
                 stTab.TabPages.Add(tabPage1);
+                stTab.TabPages.Remove(tabPage2);
 
                 grdMain.Enabled = true;
                 tc.Enabled = true;
@@ -125,7 +127,6 @@ namespace BaseSet
                 stTab.TabPages.Remove(tabPage1);
                 stTab.TabPages.Remove(tabPage2);
                 stTab.TabPages.Add(tabPage2);
-                stTab.TabPages[0].Hide();
 
                 grdMain.Enabled = false;
                 tc.Enabled = true;

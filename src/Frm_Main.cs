@@ -14,6 +14,8 @@ namespace BaseSet
         public static readonly List<KeyValuePair<string, Func<Form>>> Screens = new List<KeyValuePair<string, Func<Form>>>
         {
             Screen("核算方式组", () => new Gy_ClassTimePrjGroup { InputMode = Pub_Class.ClsPub.Enum_InputMode.New }),
+            Screen("职员设置", () => new Gy_Employee()),
+            Screen("K3职员设置", () => new K3_Employee()),
             Screen("标准装箱表资料", () => new Gy_StdPackList()),
             Screen("物料设置", () => new A3_Material()),
             Screen("供应商设置", () => new A3_Supplier()),

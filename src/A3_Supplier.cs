@@ -117,9 +117,12 @@ namespace BaseSet
             if (InputMode == ClsPub.Enum_InputMode.Browse)
             {
                 stTab.SelectedIndex = 0;
-                stTab.TabPages.Remove(tabPage2);
+                // The list comes back and is chosen before the card goes: under Mono a tab control fails
+                // when the chosen page is removed while it holds the focus.
                 stTab.TabPages.Remove(tabPage1);
                 stTab.TabPages.Add(tabPage1);
+                stTab.SelectedTab = tabPage1;
+                stTab.TabPages.Remove(tabPage2);
                 grdMain.Enabled = true;
                 tc.Enabled = true;
                 yl.Enabled = true;
@@ -131,9 +134,11 @@ namespace BaseSet
             else
             {
                 stTab.SelectedIndex = 1;
-                stTab.TabPages.Remove(tabPage1);
+                // The card comes in and is chosen before the list goes (see above).
                 stTab.TabPages.Remove(tabPage2);
                 stTab.TabPages.Add(tabPage2);
+                stTab.SelectedTab = tabPage2;
+                stTab.TabPages.Remove(tabPage1);
                 grdMain.Enabled = false;
                 tc.Enabled = true;
                 yl.Enabled = false;

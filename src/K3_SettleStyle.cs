@@ -140,11 +140,14 @@ namespace BaseSet
             if (InputMode == ClsPub.Enum_InputMode.Add)
             {
                 stTab.SelectedIndex = 0;
-                // Both pages are removed and only one is added back, so the tab control always
+                // Only one page is left in the end, so the tab control always
                 // holds a single page: the list in Add mode, the edit page otherwise.
-                stTab.TabPages.Remove(tabPage2);
+                // The list comes back and is chosen before the card goes: under Mono a tab control fails
+                // when the chosen page is removed while it holds the focus.
                 stTab.TabPages.Remove(tabPage1);
                 stTab.TabPages.Add(tabPage1);
+                stTab.SelectedTab = tabPage1;
+                stTab.TabPages.Remove(tabPage2);
 
                 //当控件不需要使用时使其失效
                 grdMain.Enabled = true;
@@ -160,9 +163,11 @@ namespace BaseSet
             else
             {
                 stTab.SelectedIndex = 1;
-                stTab.TabPages.Remove(tabPage1);
+                // The card comes in and is chosen before the list goes (see above).
                 stTab.TabPages.Remove(tabPage2);
                 stTab.TabPages.Add(tabPage2);
+                stTab.SelectedTab = tabPage2;
+                stTab.TabPages.Remove(tabPage1);
 
                 grdMain.Enabled = false;
 

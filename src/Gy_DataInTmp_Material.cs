@@ -190,20 +190,12 @@ namespace BaseSet
         
             string strCon="";
             string sSheet = "Sheet1";
-            // IMEX=1 makes Jet read mixed-type columns as text, so numeric-looking codes keep
-            // their dots and leading zeros.
-            strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sPath + ";Extended Properties='Excel 8.0;IMEX=1'";
             DataSet ds = new DataSet();
-            System.Data.OleDb.OleDbConnection Conn = new System.Data.OleDb.OleDbConnection(strCon);
-            // Open sits outside the try, so a bad path or a missing Jet provider throws to the
-            // caller and never reaches the message box.
-            Conn.Open();    // 以下对数据库的操作均在 try catch 语句中，并用 finally 语句关闭数据库连接
             try
             {   //通过 select* from 表名 where 条件子句
-                // Only the sheet named Sheet1 is read; its first row becomes the column headers
-                // that Fun_GetCol looks up.
-                System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter("select * from [" + sSheet + "$]", Conn);
-                da.Fill(ds);// 填充数据集 ，这个方法用来查询 
+                // Only the sheet named Sheet1 is read (NPOI); its first row becomes the column
+                // headers that Fun_GetCol looks up.
+                ds.Tables.Add(BLL.Gy_DataInTmp.ExcelToDataTable(sPath, sSheet));
                 grdmain.DataSource = ds.Tables[0];
 
                
@@ -211,10 +203,6 @@ namespace BaseSet
             catch (System.Exception ex)
             {
                 MessageBox.Show("引入EXCEL数据失败！请与管理员联系！" + ex.Message);// 抓取操作数据库的异常并报错
-            }
-            finally
-            {
-                Conn.Close();
             }
            
         

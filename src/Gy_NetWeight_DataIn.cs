@@ -182,19 +182,10 @@ namespace BaseSet
         {
             string strExcel = "Sheet1";
 
-            // Jet 4.0 with Excel 8.0 reads .xls files. IMEX=1 makes mixed-type columns come back
-            // as text.
-            string strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sPath + ";Extended Properties='Excel 8.0;IMEX=1'";
             DataSet ds = new DataSet();
-            System.Data.OleDb.OleDbConnection objConn = new System.Data.OleDb.OleDbConnection(strCon);
-            // Open is outside the try, so a bad path or locked file throws here without showing
-            // the message below.
-            objConn.Open();
             try
             {
-                System.Data.OleDb.OleDbDataAdapter myCommand = new System.Data.OleDb.OleDbDataAdapter("select * from [" + strExcel + "$]", objConn);       //[Sheet1$]为获取sheet名称为Sheet1的列集合     
-                //通过执行上面的SQL语句来获取列的集合并填充到数据集Ds中
-                myCommand.Fill(ds);
+                ds.Tables.Add(BLL.Gy_DataInTmp.ExcelToDataTable(sPath, strExcel));
                 //将数据填充到Datagrid显示
                 grdmain.DataSource = ds.Tables[0];
             }

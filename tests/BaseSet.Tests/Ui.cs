@@ -125,6 +125,27 @@ namespace BaseSet.Tests
             Pump();
         }
 
+        /// <summary>Clicks the toolbar button of that name.</summary>
+        public static void ClickTool(Control oParent, string sName)
+        {
+            oParent.Controls.Find("Tool", true).Cast<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Name == sName).PerformClick();
+            Pump();
+        }
+
+        /// <summary>Answers a file dialog (Mono's) by choosing the file sPath.</summary>
+        public static Action<Form> ChooseFile(string sPath)
+        {
+            return delegate (Form f)
+            {
+                const System.Reflection.BindingFlags Bf = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                Type t = f.GetType();
+                while (t.GetField("owner", Bf) == null) t = t.BaseType;
+                FileDialog oDlg = (FileDialog)t.GetField("owner", Bf).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Bf).GetValue(oDlg)).Text = sPath;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Bf).GetValue(oDlg)).PerformClick();
+            };
+        }
+
         /// <summary>Answers the base-data picker by choosing the row whose number is sNumber.</summary>
         public static Action<Form> Pick(string sNumber)
         {

@@ -1,6 +1,56 @@
 -- The import screens (Gy_DataIn_*, Gy_DataInTmp_Material, Gy_NetWeight_DataIn): the tables they write,
 -- the K3 procedures of the BOM import and the rights of the screens.
 
+-- The columns that the imports write into the base-data tables of db/05_lookups.sql.
+alter table Gy_Process add column if not exists HShortNumber varchar(200) default '', add column if not exists
+  HEndFlag int default 0, add column if not exists HLevel int default 0, add column if not exists HHelpCode
+  varchar(200) default '', add column if not exists HRemark varchar(200) default '', add column if not exists
+  HBarCode varchar(200) default '', add column if not exists HDeptID int default 0, add column if not exists
+  HSNo int default 0, add column if not exists HProcessID_K3 int default 0;
+alter table Gy_Group add column if not exists HShortNumber varchar(200) default '', add column if not exists
+  HEndFlag int default 0, add column if not exists HLevel int default 0, add column if not exists HHelpCode
+  varchar(200) default '', add column if not exists HRemark varchar(200) default '', add column if not exists
+  HBarCode varchar(200) default '', add column if not exists HDeptID int default 0, add column if not exists
+  HEmpQty int default 0, add column if not exists HProcID int default 0;
+alter table Gy_Source add column if not exists HShortNumber varchar(200) default '', add column if not exists
+  HEndFlag int default 0, add column if not exists HLevel int default 0, add column if not exists HHelpCode
+  varchar(200) default '', add column if not exists HRemark varchar(200) default '', add column if not exists
+  HType varchar(200) default '', add column if not exists HCenterID int default 0, add column if not exists
+  HProcID int default 0;
+alter table Gy_WorkCenter add column if not exists HShortNumber varchar(200) default '', add column if not
+  exists HEndFlag int default 0, add column if not exists HLevel int default 0, add column if not exists HProcID
+  int default 0;
+alter table Gy_StockPlace add column if not exists HShortNumber varchar(200) default '', add column if not
+  exists HEndFlag int default 0, add column if not exists HLevel int default 0, add column if not exists
+  HHelpCode varchar(200) default '', add column if not exists HRemark varchar(200) default '', add column if not
+  exists HSPGroupID int default 0, add column if not exists HStandard int default 0;
+alter table Gy_Warehouse add column if not exists HShortNumber varchar(200) default '', add column if not exists
+  HEndFlag int default 0, add column if not exists HLevel int default 0, add column if not exists HHelpCode
+  varchar(200) default '', add column if not exists HRemark varchar(200) default '', add column if not exists
+  HEmpID int default 0, add column if not exists HAddress varchar(200) default '', add column if not exists
+  HPhone varchar(200) default '';
+alter table Gy_Material add column if not exists HShortNumber varchar(200) default '', add column if not exists
+  HEndFlag int default 0, add column if not exists HLevel int default 0, add column if not exists HHelpCode
+  varchar(200) default '', add column if not exists HRemark varchar(200) default '', add column if not exists
+  HWhID int default 0, add column if not exists HMaterClsID int default 0, add column if not exists HMaterTypeID
+  int default 0, add column if not exists HUnitGroupID int default 0, add column if not exists HRoutingID int
+  default 0, add column if not exists HBomID int default 0, add column if not exists HSecUnitID int default 0,
+  add column if not exists HSecUnitRate numeric(18,4) default 0, add column if not exists HHighStock
+  numeric(18,4) default 0, add column if not exists HLowStock numeric(18,4) default 0, add column if not exists
+  HSafeStock numeric(18,4) default 0, add column if not exists HOrderPrice numeric(18,4) default 0, add column
+  if not exists HSalePrice numeric(18,4) default 0, add column if not exists HKeepDays int default 0, add column
+  if not exists HPlanPrice numeric(18,4) default 0, add column if not exists HstdPrice numeric(18,4) default 0,
+  add column if not exists HQtyMin numeric(18,4) default 0, add column if not exists HQtyMax numeric(18,4)
+  default 0, add column if not exists HVersion varchar(200) default '', add column if not exists HEngName
+  varchar(200) default '', add column if not exists HEngModel varchar(200) default '', add column if not exists
+  HPropertyTypeID int default 0, add column if not exists HSPGroupID int default 0, add column if not exists
+  HSPID int default 0;
+
+-- Materials' stock places (DAL.ClsGy_MaterStockPlace_Ctl; the production screens keep them too).
+create table if not exists Gy_MaterStockPlace (HItemID serial primary key, HMaterID int default 0, HSPID int default 0,
+  HSPGroupID int default 0, HDeptID int default 0, HQty numeric(18,4) default 0, HStopflag int default 0,
+  HRemark varchar(200) default '', HMaker varchar(50) default '', HMakeDate timestamp);
+
 -- Routings (DAL.ClsGy_RoutingBill).
 create table if not exists Gy_RoutingBillMain (HInterID serial primary key, HBillNo varchar(50) default '', HBillType varchar(20) default '',
   HDate timestamp, HYear int default 0, HPeriod int default 0, HMaterID int default 0, HMaterNumber varchar(80) default '',

@@ -5,5 +5,36 @@ namespace Model
     {
         public string HModel = "";
         public long HUnitID;
+        public long HParentID;
+        public string HShortNumber = "";
+        public bool HEndFlag;
+        public long HLevel;
+        public string HHelpCode = "";
+        public bool HStopflag;
+        public string HRemark = "";
+        public long HWhID;
+        public long HMaterClsID;
+        public long HMaterTypeID;
+        public long HUnitGroupID;
+        public long HRoutingID;
+        public long HBomID;
+        public long HSecUnitID;
+        public double HSecUnitRate;
+        public double HHighStock;
+        public double HLowStock;
+        public double HSafeStock;
+        public double HOrderPrice;
+        public double HSalePrice;
+        public long HKeepDays;
+        public double HPlanPrice;
+        public double HstdPrice;
+        public double HQtyMin;
+        public double HQtyMax;
+        public string HVersion = "";
+        public string HEngName = "";
+        public string HEngModel = "";
+        public long HPropertyTypeID;
+        public long HSPGroupID;
+        public long HSPID;
     }
 }

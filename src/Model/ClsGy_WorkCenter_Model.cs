@@ -12,5 +12,10 @@ namespace Model
         public double HWorkTimes;
         public double HQty;
         public bool HStopflag;
+        public long HParentID;
+        public string HShortNumber = "";
+        public bool HEndFlag;
+        public long HLevel;
+        public long HProcID;
     }
 }

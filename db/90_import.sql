@@ -49,7 +49,7 @@ alter table Gy_Material add column if not exists HShortNumber varchar(200) defau
 -- Materials' stock places (DAL.ClsGy_MaterStockPlace_Ctl; the production screens keep them too).
 create table if not exists Gy_MaterStockPlace (HItemID serial primary key, HMaterID int default 0, HSPID int default 0,
   HSPGroupID int default 0, HDeptID int default 0, HQty numeric(18,4) default 0, HStopflag int default 0,
-  HRemark varchar(200) default '', HMaker varchar(50) default '', HMakeDate timestamp);
+  HRemark varchar(200) default '', HMaker varchar(50) default '', HMakeDate varchar(30) default '');
 
 -- Routings (DAL.ClsGy_RoutingBill).
 create table if not exists Gy_RoutingBillMain (HInterID serial primary key, HBillNo varchar(50) default '', HBillType varchar(20) default '',

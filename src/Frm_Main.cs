@@ -14,6 +14,21 @@ namespace BaseSet
         public static readonly List<KeyValuePair<string, Func<Form>>> Screens = new List<KeyValuePair<string, Func<Form>>>
         {
             Screen("核算方式组", () => new Gy_ClassTimePrjGroup { InputMode = Pub_Class.ClsPub.Enum_InputMode.New }),
+            Screen("K3BOM导入", () => new Gy_DataIn_BOM_K3()),
+            Screen("数据导入模块", () => new Gy_DataIn_DravaTo()),
+            Screen("班组导入", () => new Gy_DataIn_Group()),
+            Screen("冷热水导入", () => new Gy_DataIn_HotWater()),
+            Screen("空调1号楼导入", () => new Gy_DataIn_HouseNo1()),
+            Screen("空调2号楼导入", () => new Gy_DataIn_HouseNo2()),
+            Screen("物料与仓位对应关系导入", () => new Gy_DataIn_MaterSP()),
+            Screen("工序导入", () => new Gy_DataIn_Process()),
+            Screen("工艺路线导入", () => new Gy_DataIn_RoutingBill()),
+            Screen("生产资源导入", () => new Gy_DataIn_Source()),
+            Screen("工作中心导入", () => new Gy_DataIn_WorkCenter()),
+            Screen("仓位导入", () => new Gy_DataIn_StockPlace()),
+            Screen("仓库导入", () => new Gy_DataIn_Warehouse()),
+            Screen("基础资料导入", () => new Gy_DataInTmp_Material()),
+            Screen("净重资料导入", () => new Gy_NetWeight_DataIn()),
         };
 
         private static KeyValuePair<string, Func<Form>> Screen(string sCaption, Func<Form> oMake)

@@ -95,8 +95,9 @@ namespace BLL
         }
 
         /// <summary>
-        /// The sheet of that name as a table of text, its first row the column names; null when the
-        /// workbook has no such sheet.
+        /// The sheet of that name as a table of text, its first row the column names (an empty row
+        /// stays an empty grid row, so the screens' row numbers hold); null when the workbook has
+        /// no such sheet.
         /// </summary>
         public static DataTable ExcelToDataTable(string sPath, string sSheet)
         {
@@ -125,14 +126,10 @@ namespace BLL
             for (int r = oSheet.FirstRowNum + 1; r <= oSheet.LastRowNum; r++)
             {
                 IRow oRow = oSheet.GetRow(r);
-                if (oRow == null)
-                {
-                    continue;
-                }
                 DataRow oNew = oTable.NewRow();
                 for (int i = 0; i < iCols; i++)
                 {
-                    if (oRow.GetCell(i) != null)
+                    if (oRow != null && oRow.GetCell(i) != null)
                     {
                         oNew[i] = oRow.GetCell(i).ToString();
                     }

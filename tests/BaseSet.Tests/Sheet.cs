@@ -26,9 +26,20 @@ namespace BaseSet.Tests
             return sPath;
         }
 
-        public static string[] Row(params string[] oCells)
+        /// <summary>A row whose cells stand at the given columns (col, text, col, text, ...), the rest empty.</summary>
+        public static string[] At(int iWidth, params object[] oCells)
         {
-            return oCells;
+            string[] oRow = new string[iWidth];
+            for (int i = 0; i < oCells.Length; i += 2) oRow[(int)oCells[i]] = (string)oCells[i + 1];
+            return oRow;
+        }
+
+        /// <summary>On an import screen of the base form: opens the file into the grid and imports it.</summary>
+        public static void Import(System.Windows.Forms.Form f, string sPath)
+        {
+            Ui.Find<System.Windows.Forms.TextBox>(f, "txtHPath").Text = sPath;
+            Ui.ClickTool(f, "dk");
+            Ui.ClickTool(f, "yl");
         }
     }
 }

@@ -1,0 +1,29 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace BaseSet.Tests
+{
+    /// <summary>The base form of the import screens: what it refuses before reading a sheet.</summary>
+    public class Gy_DataInTmpTests
+    {
+        [Fact]
+        public void RefusesAnEmptyPathAnEmptySheetNameAndAMissingSheet()
+        {
+            string sPath = Sheet.Write(".xls", "Sheet1", Sheet.Row("物料长代码", "仓位"), Sheet.Row("x", "y"));
+            Ui.Messages.Clear();
+            Ui.Run(delegate
+            {
+                Form f = Ui.Open("物料与仓位对应关系导入");
+                Ui.ClickTool(f, "dk");
+                Ui.Find<TextBox>(f, "txtHPath").Text = sPath;
+                Ui.Find<TextBox>(f, "txtHSheetName").Text = "";
+                Ui.ClickTool(f, "dk");
+                Ui.Find<TextBox>(f, "txtHSheetName").Text = "Sheet9";
+                Ui.ClickTool(f, "dk");
+                Assert.Equal(0, Ui.Find<DataGridView>(f, "grdMain").Rows.Count);
+                f.Close();
+            });
+            Assert.Equal(new[] { "请选择Excel文件！", "工作簿名称不能为空！", "Excel中没有工作簿：Sheet9" }, Ui.Messages);
+        }
+    }
+}

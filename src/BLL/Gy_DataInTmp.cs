@@ -84,7 +84,7 @@ namespace BLL
                     return false;
                 }
                 grdMain.DataSource = oTable;
-                DBUtility.Xt_BaseBillFun.DisplayGrid(grdMain, this.Name);
+                ClsPub.LoadGridView(grdMain, this.Name, ClsPub.AppPath);
                 return true;
             }
             catch (Exception e)

@@ -95,7 +95,8 @@ namespace BLL
         }
 
         /// <summary>
-        /// The sheet of that name as a table of text, its first row the column names (an empty row
+        /// The sheet of that name as a table of text, as wide as its widest row, its first row the
+        /// column names (F1, F2, ... where a name is missing or repeated; an empty row
         /// stays an empty grid row, so the screens' row numbers hold); null when the workbook has
         /// no such sheet.
         /// </summary>
@@ -113,10 +114,17 @@ namespace BLL
             }
             DataTable oTable = new DataTable(sSheet);
             IRow oHead = oSheet.GetRow(oSheet.FirstRowNum);
-            int iCols = oHead == null ? 0 : oHead.LastCellNum;
+            int iCols = 0;
+            for (int r = oSheet.FirstRowNum; r <= oSheet.LastRowNum; r++)
+            {
+                if (oSheet.GetRow(r) != null)
+                {
+                    iCols = Math.Max(iCols, (int)oSheet.GetRow(r).LastCellNum);
+                }
+            }
             for (int i = 0; i < iCols; i++)
             {
-                string sName = oHead.GetCell(i) == null ? "" : oHead.GetCell(i).ToString().Trim();
+                string sName = oHead == null || oHead.GetCell(i) == null ? "" : oHead.GetCell(i).ToString().Trim();
                 if (sName == "" || oTable.Columns.Contains(sName))
                 {
                     sName = "F" + (i + 1).ToString();

@@ -25,5 +25,25 @@ namespace BaseSet.Tests
             });
             Assert.Equal(new[] { "请选择Excel文件！", "工作簿名称不能为空！", "Excel中没有工作簿：Sheet9" }, Ui.Messages);
         }
+
+        [Fact]
+        public void SavedColumnLayoutComesBackWithTheNextSheet()
+        {
+            string sPath = Sheet.Write(".xls", "2号楼空调", Sheet.Row("房号", "用量"), Sheet.Row("101", "1"));
+            Ui.Run(delegate
+            {
+                Form f = Ui.Open("空调2号楼导入");
+                Ui.Find<TextBox>(f, "txtHPath").Text = sPath;
+                Ui.ClickTool(f, "dk");
+                Ui.Find<DataGridView>(f, "grdMain").Columns[1].Width = 177;
+                Ui.ClickTool(f, "bclk");
+                f.Close();
+                f = Ui.Open("空调2号楼导入");
+                Ui.Find<TextBox>(f, "txtHPath").Text = sPath;
+                Ui.ClickTool(f, "dk");
+                Assert.Equal(177, Ui.Find<DataGridView>(f, "grdMain").Columns[1].Width);
+                f.Close();
+            });
+        }
     }
 }

@@ -26,6 +26,11 @@ namespace BaseSet.Tests
             return sPath;
         }
 
+        public static string[] Row(params string[] oCells)
+        {
+            return oCells;
+        }
+
         /// <summary>A row whose cells stand at the given columns (col, text, col, text, ...), the rest empty.</summary>
         public static string[] At(int iWidth, params object[] oCells)
         {

@@ -29,6 +29,9 @@ namespace BaseSet
             Screen("仓库导入", () => new Gy_DataIn_Warehouse()),
             Screen("基础资料导入", () => new Gy_DataInTmp_Material()),
             Screen("净重资料导入", () => new Gy_NetWeight_DataIn()),
+            Screen("职员设置", () => new Gy_Employee()),
+            Screen("K3职员设置", () => new K3_Employee()),
+            Screen("标准装箱表资料", () => new Gy_StdPackList()),
         };
 
         private static KeyValuePair<string, Func<Form>> Screen(string sCaption, Func<Form> oMake)

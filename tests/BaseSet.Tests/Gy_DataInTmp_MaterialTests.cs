@@ -21,6 +21,7 @@ namespace BaseSet.Tests
                 Ui.Click(f, "button1");
                 Ui.Find<ComboBox>(f, "cmbHDataInTmp").SelectedIndex = 0;
                 Ui.ClickTool(f, "yl");
+                f.Close();
             });
             Assert.Equal(new[] { "代码重复！", "导入完毕" }, Ui.Messages);
             var oRow = Db.Query("select HName,HModel,HUnitID,HWhID,HEndFlag from Gy_Material where HNumber='DMT01'").Rows[0];

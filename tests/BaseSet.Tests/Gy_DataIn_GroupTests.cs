@@ -12,7 +12,7 @@ namespace BaseSet.Tests
             string sPath = Sheet.Write(".xlsx", "生产班组", Sheet.Row("班组代码", "班组", "所属部门", "班组总人数", "工序"),
                 Sheet.Row("DIG01", "一班", "DIG部门", "12", "DIG冲压"), Sheet.Row("DIG02", "二班", "无此部门", "8", "DIG冲压"));
             Ui.Messages.Clear();
-            Ui.Run(delegate { Sheet.Import(Ui.Open("班组导入"), sPath); });
+            Ui.Run(delegate { System.Windows.Forms.Form f = Ui.Open("班组导入"); Sheet.Import(f, sPath); f.Close(); });
             var oRow = Db.Query("select HDeptID,HProcID,HEmpQty from Gy_Group where HNumber='DIG01'").Rows[0];
             Assert.Equal(lDept, Pub_Class.ClsPub.isLong(oRow[0]));
             Assert.Equal(lProc, Pub_Class.ClsPub.isLong(oRow[1]));

@@ -15,7 +15,7 @@ namespace BaseSet.Tests
                 Sheet.At(14, 1, "DIH表", 5, "DIH302+", 6, "3", 7, "20", 8, "60", 9, "103", 10, "2024-01-31", 12, "100", 13, "2024-01-01"),
                 Sheet.At(14, 1, "DIH表", 5, "DIH999", 6, "1"));
             Ui.Messages.Clear();
-            Ui.Run(delegate { Sheet.Import(Ui.Open("冷热水导入"), sPath); });
+            Ui.Run(delegate { System.Windows.Forms.Form f = Ui.Open("冷热水导入"); Sheet.Import(f, sPath); f.Close(); });
             Assert.Equal(new[] { "第3行,1.DIH999没有找到对应的业户！", "导入完毕" }, Ui.Messages);
             var oRow = Db.Query("select HItMoneyID,HQty,HMoney,HBeginBalance,HEndBalance,HEndDate from CB_ItemMoneyBill_Tmp where HBillSubType='water' and HRoomID=" + lRoom).Rows[0];
             Assert.Equal(lHot, Pub_Class.ClsPub.isLong(oRow["HItMoneyID"]));

@@ -13,7 +13,7 @@ namespace BaseSet.Tests
                 Sheet.At(23, 2, "DI1101", 6, "2024-01-01—2024-01-31", 8, "DI1空调费", 12, "0.5", 19, "40", 20, "10", 21, "90", 22, "80"),
                 Sheet.At(23, 2, "DI1999", 6, "2024-01-01—2024-01-31"));
             Ui.Messages.Clear();
-            Ui.Run(delegate { Sheet.Import(Ui.Open("空调1号楼导入"), sPath); });
+            Ui.Run(delegate { System.Windows.Forms.Form f = Ui.Open("空调1号楼导入"); Sheet.Import(f, sPath); f.Close(); });
             Assert.Equal(new[] { "第1行,1.DI1999没有找到对应的业户！", "导入完毕" }, Ui.Messages);
             var oRow = Db.Query("select HItMoneyID,HQty,HBeginDate,HEndDate from CB_ItemMoneyBill_Tmp where HBillSubType='air1' and HRoomID=" + lRoom).Rows[0];
             Assert.Equal(lFee, Pub_Class.ClsPub.isLong(oRow["HItMoneyID"]));

@@ -22,6 +22,7 @@ namespace BaseSet.Tests
                 Ui.Pump();
                 Assert.Equal(0, Db.Query("select 1 from Gy_MaterStockPlace where HMaterID=" + lMater).Rows.Count);
                 Sheet.Import(f, sGood);
+                f.Close();
             });
             Assert.Equal("[无此物料]物料不存在\r\n", sErr);
             Assert.Equal(lSP, Db.Id("select HSPID from Gy_MaterStockPlace where HMaterID=" + lMater));

@@ -25,6 +25,7 @@ namespace BaseSet.Tests
                 Sheet.Import(f, sBad);
                 Assert.Equal(0, Db.Query("select 1 from Gy_RoutingBillMain where HMaterID=" + lMater).Rows.Count);
                 Sheet.Import(f, sGood);
+                f.Close();
             });
             Assert.Equal(new[] { "第3行,无此工序没有找到对应的工序！", "导入完毕:共2个工艺路线" }, Ui.Messages);
             var oRows = Db.Query("select s.HEntryID,s.HProcID,s.HCenterID,s.HWorkQty,s.HBeginDayQty from Gy_RoutingBillMain m join Gy_RoutingBillSub s on s.HInterID=m.HInterID where m.HMaterID=" + lMater + " order by s.HEntryID").Rows;

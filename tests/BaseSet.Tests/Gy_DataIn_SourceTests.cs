@@ -12,7 +12,7 @@ namespace BaseSet.Tests
             string sPath = Sheet.Write(".xls", "生产资源", Sheet.Row("资源代码", "资源名称", "类型", "工作中心代码", "工序代码", "备注"),
                 Sheet.Row("DIS01", "冲床", "设备", "DIS-C", "DIS-P", "一号"), Sheet.Row("DIS02", "剪床", "设备", "无此中心", "DIS-P", ""));
             Ui.Messages.Clear();
-            Ui.Run(delegate { Sheet.Import(Ui.Open("生产资源导入"), sPath); });
+            Ui.Run(delegate { System.Windows.Forms.Form f = Ui.Open("生产资源导入"); Sheet.Import(f, sPath); f.Close(); });
             var oRow = Db.Query("select HCenterID,HProcID,HType from Gy_Source where HNumber='DIS01'").Rows[0];
             Assert.Equal(lCenter, Pub_Class.ClsPub.isLong(oRow[0]));
             Assert.Equal(lProc, Pub_Class.ClsPub.isLong(oRow[1]));

@@ -19,6 +19,7 @@ namespace BaseSet.Tests
                 Ui.ExpectDialog(Ui.ChooseFile(sPath));
                 Ui.Click(f, "button1");
                 Ui.ClickTool(f, "yl");
+                f.Close();
             });
             Assert.Equal(new[] { "第2行，仓位名称不能为空!" }, Ui.Messages);
             var oRow = Db.Query("select HSPGroupID,HStandard,HHelpCode,HRemark from Gy_StockPlace where HNumber='DSP01'").Rows[0];

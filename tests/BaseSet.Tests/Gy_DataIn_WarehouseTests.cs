@@ -18,6 +18,7 @@ namespace BaseSet.Tests
                 Ui.ExpectDialog(Ui.ChooseFile(sPath));
                 Ui.Click(f, "button1");
                 Ui.ClickTool(f, "yl");
+                f.Close();
             });
             Assert.Equal(new[] { "第2行，仓库代码重复！" }, Ui.Messages);
             var oRow = Db.Query("select HName,HEmpID,HAddress,HPhone from Gy_Warehouse where HNumber='DWH01'").Rows;

@@ -12,7 +12,7 @@ namespace BaseSet.Tests
             string sPath = Sheet.Write(".xls", "工作中心", Sheet.Row("工作中心代码", "工作中心", "所属部门", "设备数量", "工序", "工作时间"),
                 Sheet.Row("DIW01", "喷涂线", "DIW部门", "3", "DIW喷涂", "7.5"), Sheet.Row("DIW02", "烘干线", "无此部门", "1", "DIW喷涂", "8"));
             Ui.Messages.Clear();
-            Ui.Run(delegate { Sheet.Import(Ui.Open("工作中心导入"), sPath); });
+            Ui.Run(delegate { System.Windows.Forms.Form f = Ui.Open("工作中心导入"); Sheet.Import(f, sPath); f.Close(); });
             var oRow = Db.Query("select HDeptID,HProcID,HQty,HWorkTimes from Gy_WorkCenter where HNumber='DIW01'").Rows[0];
             Assert.Equal(lDept, Pub_Class.ClsPub.isLong(oRow[0]));
             Assert.Equal(lProc, Pub_Class.ClsPub.isLong(oRow[1]));

@@ -21,6 +21,7 @@ namespace BaseSet.Tests
                 Ui.ExpectDialog(Ui.ChooseFile(sPath));
                 Ui.Click(f, "button1");
                 Ui.ClickTool(f, "yl");
+                f.Close();
             });
             Assert.Equal(new[] { "第1行，物料未找到！" }, Ui.Messages);
             var oRows = Db.Query("select HMaterID,HQty from Gy_NetWeight where HInterID=" + lBom).Rows;

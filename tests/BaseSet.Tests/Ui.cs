@@ -136,6 +136,20 @@ namespace BaseSet.Tests
             Pump();
         }
 
+        /// <summary>Answers a file dialog (Mono's) by choosing the file sPath.</summary>
+        public static Action<Form> ChooseFile(string sPath)
+        {
+            return delegate (Form f)
+            {
+                const System.Reflection.BindingFlags Bf = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                Type t = f.GetType();
+                while (t.GetField("owner", Bf) == null) t = t.BaseType;
+                FileDialog oDlg = (FileDialog)t.GetField("owner", Bf).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Bf).GetValue(oDlg)).Text = sPath;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Bf).GetValue(oDlg)).PerformClick();
+            };
+        }
+
         /// <summary>
         /// An answer run as a message posted to the dialog, after the helper's turn, so that the
         /// dialogs it opens in turn (pickers, message boxes) are answered too. Its exception closes

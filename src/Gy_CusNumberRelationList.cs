@@ -217,14 +217,13 @@ namespace BaseSet
             {
                 oFrm = new Gy_CusNumberRelation();
 
-                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.BillOld;
+                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.show;
                 foreach (Model.ClsGy_CusNumberRelation_Model oFindRow in oCtl.DetailColl)
                 {
-                    // An approved detail opens the edit form in checked status instead of editable
-                    // old status.
+                    // An approved detail opens the edit form in show status as well.
                     if (oFindRow.HChecker.Trim() !="")
                     {
-                        oFrm.BillStatus =  Pub_Class.ClsPub.Enum_BillStatus.BillCheck;                        
+                        oFrm.BillStatus =  Pub_Class.ClsPub.Enum_BillStatus.show;                        
                     }
                 }
                 // Only the ID is set on the before-image; the edit form receives the loaded

@@ -164,14 +164,13 @@ namespace BaseSet
             if (ts.ShowBill(iID, ref ClsPub.sExeReturnInfo) == true)
             {
                 oFrm = new Gy_MatePriceCus();
-                // The edit form opens in Verify status if any detail line is approved, and
-                // otherwise in None.
-                this.oFrm.BillStatus = ClsPub.Enum_BillStatus.None;
+                // The edit form opens in Bill_Show, which loads the bill, approved or not.
+                this.oFrm.BillStatus = ClsPub.Enum_BillStatus.Bill_Show;
                 foreach (Model.ClsGy_MatePriceCus_Model item in ts.DetailColl)
                 {
                     if (item.HChecker.Trim() != "")
                     {
-                        this.oFrm.BillStatus = ClsPub.Enum_BillStatus.Verify;
+                        this.oFrm.BillStatus = ClsPub.Enum_BillStatus.Bill_Show;
                     }
                 }
                 // The old-bill object carries only the ID.

@@ -169,12 +169,12 @@ namespace BaseSet
             if (oBill.ShowBill(iMainID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
             {
                 oFrm = new Gy_MatePriceProperty();
-                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.XinZeng;
+                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 foreach (ClsGy_MatePriceProperty_Model oMatePrceSub in oBill.DetailColl)
                 {
                     if (oMatePrceSub.HChecker.Trim() != "")
                     {
-                        oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.YiShengCheng;
+                        oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                     }
                 }
                 oBillOld.HItemID = iMainID;

@@ -178,14 +178,13 @@ namespace BaseSet
             if (oBillCtl.ShowBill(lngBillEditId, ref ClsPub.sExeReturnInfo))
             {
                 oFrm = new Gy_MatePriceSup();
-                oFrm.BillStatus = ClsPub.Enum_BillStatus.UsedStatus;
-                // The record opens in CheckStatus if any detail line has a checker. Otherwise it
-                // opens in UsedStatus.
+                oFrm.BillStatus = ClsPub.Enum_BillStatus.OldBill;
+                // The record opens in OldBill, which loads the bill, approved or not.
                 foreach (ClsGy_MatePriceSup_Model oTemp in oBillCtl.DetailColl)
                 {
                     if (oTemp.HChecker.Trim() != "")
                     {
-                        oFrm.BillStatus = ClsPub.Enum_BillStatus.CheckStatus;
+                        oFrm.BillStatus = ClsPub.Enum_BillStatus.OldBill;
                     }
                 }
                 oBillOld.HItemID = lngBillEditId;

@@ -208,14 +208,13 @@ namespace BaseSet
                 oFrm = new Gy_SalePresentRate();
 
                 //检查单据是否已经审核了
-                oFrm.BillStatus = ClsPub.Enum_BillStatus.notCheck;
-                // The entry counts as checked if any detail row has a checker, and the edit form
-                // receives that status.
+                oFrm.BillStatus = ClsPub.Enum_BillStatus.浏览;
+                // The edit form opens in 浏览, which loads the bill, checked or not.
                 foreach (ClsGy_SalePresentRate_Model oRow in oCtl.DetailColl)
                 {
                     if (oRow.HChecker.Trim() != "")
                     {
-                        oFrm.BillStatus= ClsPub.Enum_BillStatus.isCheck;
+                        oFrm.BillStatus= ClsPub.Enum_BillStatus.浏览;
                     }
                 }
 

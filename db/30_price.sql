@@ -78,5 +78,10 @@ select p.HItemID, c.HNumber as "客户代码", c.HName as "客户名称", m.HNum
 from Gy_CusNumberRelation p left join Gy_Material m on m.HItemID = p.HMaterID
   left join Gy_Customer c on c.HItemID = p.HCusID left join Gy_BarCodeCheckType b on b.HItemID = p.HBarCodeCheckTypeID;
 
+-- The K3 customers, whose tree the customer material number list shows.
+create table if not exists k3.Customer (HItemID serial primary key, HNumber varchar(50) default '', HName varchar(200)
+  default '', HParentID int default 0, HStopflag int default 0);
+create or replace view h_v_K3_Customer as select * from k3.Customer;
+
 -- The rights the screens check.
 insert into Gy_UserRight(HUserName,HRightName) values ('admin','Gy_CusNumberRelationList_Edit');

@@ -14,6 +14,11 @@ namespace BaseSet
         public static readonly List<KeyValuePair<string, Func<Form>>> Screens = new List<KeyValuePair<string, Func<Form>>>
         {
             Screen("核算方式组", () => new Gy_ClassTimePrjGroup { InputMode = Pub_Class.ClsPub.Enum_InputMode.New }),
+            Screen("销售价格资料", () => new Gy_MatePriceCusList()),
+            Screen("采购价格资料", () => new Gy_MatePriceSupList()),
+            Screen("产品辅助属性价格表", () => new Gy_MatePricePropertyList()),
+            Screen("销售赠送比率", () => new Gy_SalePresentRateList()),
+            Screen("客户代码对应表资料", () => new Gy_CusNumberRelationList()),
         };
 
         private static KeyValuePair<string, Func<Form>> Screen(string sCaption, Func<Form> oMake)

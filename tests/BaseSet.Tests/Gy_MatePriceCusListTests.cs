@@ -61,9 +61,8 @@ namespace BaseSet.Tests
             Ui.Run(delegate
             {
                 Form f = Ui.Open(Caption);
-                Ui.ExpectDialog(delegate (Form d)
+                PriceUi.Modal(delegate (Form d)
                 {
-                    Ui.Pump(300);
                     Ui.ExpectDialog(Ui.Pick("PA1-C"));
                     Ui.Click(d, "cmdHProcID");
                     Ui.Find<RadioButton>(d, "rbHSelectCus").Checked = true;
@@ -86,9 +85,8 @@ namespace BaseSet.Tests
             Ui.Run(delegate
             {
                 Form f = Ui.Open(Caption);
-                Ui.ExpectDialog(delegate (Form d)
+                PriceUi.Modal(delegate (Form d)
                 {
-                    Ui.Pump(300);
                     PriceUi.Type(Ui.Find<DataGridView>(d, "grdMain"), 0, Gy_MatePriceCus.HPriceCol, "5");
                     PriceUi.Tool(d, "bc");
                     PriceUi.Tool(d, "tc");
@@ -109,9 +107,8 @@ namespace BaseSet.Tests
             {
                 Form f = Ui.Open(Caption);
                 PriceUi.Select(f, lID);
-                Ui.ExpectDialog(delegate (Form d)
+                PriceUi.Modal(delegate (Form d)
                 {
-                    Ui.Pump(300);
                     DataGridView g = Ui.Find<DataGridView>(d, "grdMain");
                     Assert.Equal("PE1-M", g.Rows[0].Cells[Gy_MatePriceCus.HMaterNumberCol].Value);
                     PriceUi.Tool(d, "xg");

@@ -10,12 +10,36 @@ namespace BaseSet.Tests
     /// <summary>What the price screens' tests share: their toolbars, grid keys, tree clicks and seed rows.</summary>
     public static class PriceUi
     {
-        /// <summary>Clicks the toolbar button of that name.</summary>
+        private static Exception oModalErr;
+
+        /// <summary>Clicks the toolbar button of that name; a failure of a Modal answer within it is thrown.</summary>
         public static void Tool(Control oParent, string sName)
         {
             ToolStripItem oItem = All(oParent).OfType<ToolStrip>().SelectMany(t => t.Items.Find(sName, true)).First();
             oItem.PerformClick();
             Ui.Pump();
+            if (oModalErr != null)
+            {
+                Exception e = oModalErr;
+                oModalErr = null;
+                throw new Exception(e.Message, e);
+            }
+        }
+
+        /// <summary>
+        /// The next dialog is answered by a, run from the dialog's own message loop (so that the
+        /// dialogs a opens are answered too); a failure closes the dialog and is thrown by Tool.
+        /// </summary>
+        public static void Modal(Action<Form> a)
+        {
+            Ui.ExpectDialog(delegate (Form d)
+            {
+                d.BeginInvoke((Action)delegate
+                {
+                    try { Ui.Pump(300); a(d); }
+                    catch (Exception e) { oModalErr = e; d.Close(); }
+                });
+            });
         }
 
         private static System.Collections.Generic.IEnumerable<Control> All(Control c)

@@ -19,6 +19,9 @@ namespace BaseSet
             Screen("产品辅助属性价格表", () => new Gy_MatePricePropertyList()),
             Screen("销售赠送比率", () => new Gy_SalePresentRateList()),
             Screen("客户代码对应表资料", () => new Gy_CusNumberRelationList()),
+            Screen("职员设置", () => new Gy_Employee()),
+            Screen("K3职员设置", () => new K3_Employee()),
+            Screen("标准装箱表资料", () => new Gy_StdPackList()),
         };
 
         private static KeyValuePair<string, Func<Form>> Screen(string sCaption, Func<Form> oMake)

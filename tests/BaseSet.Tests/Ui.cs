@@ -49,10 +49,21 @@ namespace BaseSet.Tests
             {
                 if (oMain == null && Work.Count == 0 && !bStarted) { bStarted = true; Start(); }
             }
-            Post(a);
+            try
+            {
+                Post(a);
+            }
+            finally
+            {
+                // A posted answer's failure is the cause of whatever failed after it.
+                Exception oPosted = PostedError;
+                PostedError = null;
+                if (oPosted != null) throw new Exception(oPosted.Message, oPosted);
+            }
         }
 
         private static bool bStarted;
+        private static Exception PostedError;
 
         private static void Post(Action a)
         {
@@ -123,6 +134,82 @@ namespace BaseSet.Tests
         {
             Find<Button>(oParent, sName).PerformClick();
             Pump();
+        }
+
+        /// <summary>Answers a file dialog (Mono's) by choosing the file sPath.</summary>
+        public static Action<Form> ChooseFile(string sPath)
+        {
+            return delegate (Form f)
+            {
+                const System.Reflection.BindingFlags Bf = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                Type t = f.GetType();
+                while (t.GetField("owner", Bf) == null) t = t.BaseType;
+                FileDialog oDlg = (FileDialog)t.GetField("owner", Bf).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Bf).GetValue(oDlg)).Text = sPath;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Bf).GetValue(oDlg)).PerformClick();
+            };
+        }
+
+        /// <summary>
+        /// An answer run as a message posted to the dialog, after the helper's turn, so that the
+        /// dialogs it opens in turn (pickers, message boxes) are answered too. Its exception closes
+        /// the dialog and is thrown by Run.
+        /// </summary>
+        public static Action<Form> Posted(Action<Form> answer)
+        {
+            return delegate (Form f)
+            {
+                f.BeginInvoke((MethodInvoker)delegate
+                {
+                    try { answer(f); }
+                    catch (Exception e) { PostedError = e; if (!f.IsDisposed) f.Close(); }
+                });
+            };
+        }
+
+        /// <summary>Clicks the toolbar button (a ToolStripItem) of that name.</summary>
+        public static void ClickTool(Control oParent, string sName)
+        {
+            foreach (ToolStrip oTool in Strips(oParent))
+            {
+                ToolStripItem[] a = oTool.Items.Find(sName, true);
+                if (a.Length > 0)
+                {
+                    a[0].PerformClick();
+                    Pump();
+                    return;
+                }
+            }
+            throw new ArgumentException("No toolbar button " + sName);
+        }
+
+        private static IEnumerable<ToolStrip> Strips(Control oParent)
+        {
+            foreach (Control c in oParent.Controls)
+            {
+                if (c is ToolStrip) yield return (ToolStrip)c;
+                foreach (ToolStrip t in Strips(c)) yield return t;
+            }
+        }
+
+        /// <summary>Clicks a tree node as the mouse would (the tree's NodeMouseClick).</summary>
+        public static void ClickNode(TreeView oTree, TreeNode oNode)
+        {
+            typeof(TreeView).GetMethod("OnNodeMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(oTree, new object[] { new TreeNodeMouseClickEventArgs(oNode, MouseButtons.Left, 1, 0, 0) });
+            Pump();
+        }
+
+        /// <summary>Presses a key in a grid cell's editor (F7 opens a cell's picker).</summary>
+        public static void KeyInCell(DataGridView oGrid, int iRow, int iCol, Keys eKey)
+        {
+            oGrid.CurrentCell = oGrid.Rows[iRow].Cells[iCol];
+            oGrid.BeginEdit(true);
+            Pump(50);
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(oGrid.EditingControl, new object[] { new KeyEventArgs(eKey) });
+            oGrid.EndEdit();
+            Pump(50);
         }
 
         /// <summary>Answers the base-data picker by choosing the row whose number is sNumber.</summary>

@@ -195,10 +195,12 @@ namespace BaseSet
             if (InputMode == ClsPub.Enum_InputMode.iLook)
             {
                 stTab.SelectedIndex = 0;
-                stTab.TabPages.Remove(tabPage5);
-                stTab.TabPages.Remove(tabPage2);
+                // The list page comes back before the card pages go: a tab control left empty while
+                // its page holds the focus fails under Mono.
                 stTab.TabPages.Remove(tabPage1);
                 stTab.TabPages.Add(tabPage1);
+                stTab.TabPages.Remove(tabPage5);
+                stTab.TabPages.Remove(tabPage2);
                 grdMain.Enabled = true;
                 tc.Enabled  = true;
                 yl.Enabled = true;
@@ -218,7 +220,6 @@ namespace BaseSet
                 stTab.TabPages.Remove(tabPage5);
                 stTab.TabPages.Add(tabPage2);
                 stTab.TabPages.Add(tabPage5);
-                stTab.TabPages[0].Hide();
                 grdMain.Enabled = false;
                 tc.Enabled = true;
                 yl.Enabled = false;
@@ -810,6 +811,14 @@ namespace BaseSet
                 System.Threading.Thread.Sleep(1000);
             }
         }
+        //载入打印模板，并挂上表头、表体事件
+        private void Sub_SetReport(string sTmp)
+        {
+            Report = new gregn6Lib.GridppReport();
+            Report.LoadFromFile(sTmp);
+            Report.BeforePostRecord += new _IGridppReportEvents_BeforePostRecordEventHandler(ReportBeforePostRecord);
+            Report.FetchRecord += new _IGridppReportEvents_FetchRecordEventHandler(ReportFetchRecordByDataTable);
+        }
         //表
         private void ReportBeforePostRecord()
         {
@@ -1123,7 +1132,7 @@ namespace BaseSet
 
         private void yc_Click(object sender, EventArgs e)
         {
-            
+            BaseFun.DataToExcel(this.Text, grdMain);
         }
 
         private void jc_Click(object sender, EventArgs e)

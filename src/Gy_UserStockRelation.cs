@@ -26,7 +26,7 @@ namespace BaseSet
 
         public bool BillChange = false;
         public ClsPub.Enum_OKTag OkTag = ClsPub.Enum_OKTag.NoSelect;
-        public ClsPub.Enum_BillStatus BillStatus = ClsPub.Enum_BillStatus.browse;    //单据状态
+        public ClsPub.Enum_BillStatus BillStatus = ClsPub.Enum_BillStatus.add;    //单据状态
         public Int64 KeyID = 0;
 
         public ClsGy_UserStockRelation_Ctl BillNew = new ClsGy_UserStockRelation_Ctl();

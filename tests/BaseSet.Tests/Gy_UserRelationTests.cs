@@ -69,7 +69,7 @@ namespace BaseSet.Tests
                     c.grdCondition.Rows.Add("用户", "=", p + "乙", "并且");
                     c.cmdOK.PerformClick();
                 });
-                UiRel.ClickTool(f, "cx");
+                Ui.ClickTool(f, "cx");
                 Assert.Equal(new[] { lB.ToString() }, UiRel.Col(g, "hmainid"));
                 f.Close();
             });
@@ -85,7 +85,7 @@ namespace BaseSet.Tests
             Ui.Run(delegate
             {
                 Form f = Ui.Open(sCaption);
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     Ui.ExpectDialog(UiRel.PickUser(p + "用户"));
@@ -93,15 +93,15 @@ namespace BaseSet.Tests
                     Assert.Equal(p + "用户", Ui.Find<TextBox>(b, "txtHUserID").Text);
                     DataGridView g = Ui.Find<DataGridView>(b, "grdMain");
                     Ui.ExpectDialog(Ui.Pick(p + "1"));
-                    UiRel.KeyInCell(g, 0, NumberCol, Keys.F7);
+                    Ui.KeyInCell(g, 0, NumberCol, Keys.F7);
                     Ui.ExpectDialog(Ui.Pick(p + "2"));
-                    UiRel.KeyInCell(g, 1, NumberCol, Keys.F7);
+                    Ui.KeyInCell(g, 1, NumberCol, Keys.F7);
                     Ui.Messages.Clear();
-                    UiRel.ClickTool(b, "bc");
+                    Ui.ClickTool(b, "bc");
                     Assert.Contains("单据存盘完毕!", Ui.Messages);
                     b.Close();
-                });
-                UiRel.ClickTool(f, "xz");
+                }));
+                Ui.ClickTool(f, "xz");
                 f.Close();
             });
             DataTable t = Db.Query("select count(*), count(distinct HMainID), min(" + sCol + "), max(" + sCol + ") from " + sTable + " where HUserID='" + p + "用户'");
@@ -115,15 +115,15 @@ namespace BaseSet.Tests
             Ui.Run(delegate
             {
                 Form f = Ui.Open(sCaption);
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     Ui.Messages.Clear();
-                    UiRel.ClickTool(b, "bc");
+                    Ui.ClickTool(b, "bc");
                     Assert.Equal(new[] { "用户没有选择！" }, Ui.Messages);
                     b.Close();
-                });
-                UiRel.ClickTool(f, "xz");
+                }));
+                Ui.ClickTool(f, "xz");
                 f.Close();
             });
         }
@@ -139,7 +139,7 @@ namespace BaseSet.Tests
             {
                 Form f = Ui.Open(sCaption);
                 UiRel.SelectRow(Ui.Find<DataGridView>(f, "grdMain"), "hmainid", lMain);
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     DataGridView g = Ui.Find<DataGridView>(b, "grdMain");
@@ -147,7 +147,7 @@ namespace BaseSet.Tests
                     Assert.Equal(p + "2", g.Rows[1].Cells[NumberCol].Value);
                     Assert.False(UiRel.Tool(b, "bc").Enabled);
                     b.Close();
-                });
+                }));
                 f.GetType().GetMethod("xg_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(f, new object[] { null, System.EventArgs.Empty });
                 f.Close();
@@ -166,7 +166,7 @@ namespace BaseSet.Tests
                 DataGridView g = Ui.Find<DataGridView>(f, "grdMain");
                 UiRel.SelectRow(g, "hmainid", lMain);
                 Ui.Messages.Clear();
-                UiRel.ClickTool(f, "sc");
+                Ui.ClickTool(f, "sc");
                 Assert.Contains("删除项目成功！", Ui.Messages);
                 Assert.DoesNotContain(lMain.ToString(), UiRel.Col(g, "hmainid"));
                 f.Close();
@@ -190,7 +190,7 @@ namespace BaseSet.Tests
                 DataGridView g = Ui.Find<DataGridView>(f, "grdMain");
                 DataGridViewColumn c = g.Columns.Cast<DataGridViewColumn>().First(o => o.Visible);
                 c.Width = 137;
-                UiRel.ClickTool(f, "bclk");
+                Ui.ClickTool(f, "bclk");
                 f.Close();
                 f = Ui.Open(sCaption);
                 Assert.Equal(137, Ui.Find<DataGridView>(f, "grdMain").Columns[c.Index].Width);
@@ -207,7 +207,7 @@ namespace BaseSet.Tests
             {
                 Form f = Ui.Open(sCaption);
                 DBUtility.Gy_BaseFun.sExcelFile = sFile;
-                try { UiRel.ClickTool(f, "yl"); }
+                try { Ui.ClickTool(f, "yl"); }
                 finally { DBUtility.Gy_BaseFun.sExcelFile = ""; }
                 f.Close();
             });
@@ -230,25 +230,6 @@ namespace BaseSet.Tests
                 if (o != null) return o;
             }
             return null;
-        }
-
-        public static void ClickTool(Control oParent, string sName)
-        {
-            Tool(oParent, sName).PerformClick();
-            Ui.Pump();
-        }
-
-        /// <summary>Starts editing a cell and presses a key in its editor.</summary>
-        public static void KeyInCell(DataGridView g, int iRow, int iCol, Keys eKey)
-        {
-            g.Focus();
-            g.CurrentCell = g.Rows[iRow].Cells[iCol];
-            g.BeginEdit(true);
-            Ui.Pump(50);
-            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(g.EditingControl, new object[] { new KeyEventArgs(eKey) });
-            g.EndEdit();
-            Ui.Pump(50);
         }
 
         public static string[] Col(DataGridView g, string sCol)

@@ -22,9 +22,9 @@ namespace BaseSet.Tests
         private static void PickRow(DataGridView g, int iRow, string sUser, string sSup)
         {
             Ui.ExpectDialog(Ui.Pick(sUser));
-            UiRel.KeyInCell(g, iRow, Xt_UserRelationSupplier.HUserNumberCol, Keys.F7);
+            Ui.KeyInCell(g, iRow, Xt_UserRelationSupplier.HUserNumberCol, Keys.F7);
             Ui.ExpectDialog(Ui.Pick(sSup));
-            UiRel.KeyInCell(g, iRow, Xt_UserRelationSupplier.HSupNumberCol, Keys.F7);
+            Ui.KeyInCell(g, iRow, Xt_UserRelationSupplier.HSupNumberCol, Keys.F7);
         }
 
         /// <summary>Opens the list, makes the bill's row current and opens it with 修改 (the bill's answer is a).</summary>
@@ -32,8 +32,8 @@ namespace BaseSet.Tests
         {
             Form f = Ui.Open(Caption);
             UiRel.SelectRow(Ui.Find<DataGridView>(f, "grdMain"), "hmainid", lMain);
-            Ui.ExpectDialog(delegate (Form b) { Ui.Pump(); a(b); b.Close(); });
-            UiRel.ClickTool(f, "xg");
+            Ui.ExpectDialog(Ui.Posted(delegate (Form b) { Ui.Pump(); a(b); b.Close(); }));
+            Ui.ClickTool(f, "xg");
             f.Close();
         }
 
@@ -55,7 +55,7 @@ namespace BaseSet.Tests
                     c.grdCondition.Rows.Add("供应商代码", "=", "XTL-2", "并且");
                     c.cmdOK.PerformClick();
                 });
-                UiRel.ClickTool(f, "cx");
+                Ui.ClickTool(f, "cx");
                 Assert.Equal(new[] { lB.ToString() }, UiRel.Col(g, "hmainid"));
                 f.Close();
             });
@@ -69,7 +69,7 @@ namespace BaseSet.Tests
             Ui.Run(delegate
             {
                 Form f = Ui.Open(Caption);
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     Ui.ExpectDialog(Ui.Pick("XTA-U"));
@@ -79,11 +79,11 @@ namespace BaseSet.Tests
                     PickRow(g, 0, "XTA-U", "XTA-1");
                     PickRow(g, 1, "XTA-U", "XTA-2");
                     Ui.Messages.Clear();
-                    UiRel.ClickTool(b, "bc");
+                    Ui.ClickTool(b, "bc");
                     Assert.Contains("单据存盘完毕!", Ui.Messages);
                     b.Close();
-                });
-                UiRel.ClickTool(f, "xz");
+                }));
+                Ui.ClickTool(f, "xz");
                 f.Close();
             });
             Assert.Equal(new object[] { 2L, 1L, (int)l1, (int)l2, "admin" }, Db.Query("select count(*), count(distinct HMainID), min(HSupID), max(HSupID), min(HMaker) from Xt_UserRelationSupplier where HUserID=" + lU).Rows[0].ItemArray);
@@ -97,16 +97,16 @@ namespace BaseSet.Tests
             Ui.Run(delegate
             {
                 Form f = Ui.Open(Caption);
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     PickRow(Ui.Find<DataGridView>(b, "grdMain"), 0, "XTR-U", "XTR-1");
                     Ui.Messages.Clear();
-                    UiRel.ClickTool(b, "bc");
+                    Ui.ClickTool(b, "bc");
                     Assert.Equal(new[] { "金蝶用户没有选择！" }, Ui.Messages);
                     b.Close();
-                });
-                UiRel.ClickTool(f, "xz");
+                }));
+                Ui.ClickTool(f, "xz");
                 f.Close();
             });
             Assert.Equal(0, Db.Id("select count(*) from Xt_UserRelationSupplier r join Gy_Supplier s on s.HItemID=r.HSupID where s.HNumber='XTR-1'"));
@@ -139,13 +139,13 @@ namespace BaseSet.Tests
             {
                 OpenBill(lMain, delegate (Form b)
                 {
-                    UiRel.ClickTool(b, "xg");
+                    Ui.ClickTool(b, "xg");
                     Ui.ExpectDialog(Ui.Pick("XTE-U"));
                     Ui.Click(b, "cmdHUserID");
                     Ui.ExpectDialog(Ui.Pick("XTE-2"));
-                    UiRel.KeyInCell(Ui.Find<DataGridView>(b, "grdMain"), 0, Xt_UserRelationSupplier.HSupNumberCol, Keys.F7);
+                    Ui.KeyInCell(Ui.Find<DataGridView>(b, "grdMain"), 0, Xt_UserRelationSupplier.HSupNumberCol, Keys.F7);
                     Ui.Messages.Clear();
-                    UiRel.ClickTool(b, "bc");
+                    Ui.ClickTool(b, "bc");
                     Assert.Contains("单据存盘完毕!", Ui.Messages);
                 });
             });
@@ -161,10 +161,10 @@ namespace BaseSet.Tests
                 Form f = Ui.Open(Caption);
                 UiRel.SelectRow(Ui.Find<DataGridView>(f, "grdMain"), "hmainid", lMain);
                 Ui.Messages.Clear();
-                UiRel.ClickTool(f, "sh");
+                Ui.ClickTool(f, "sh");
                 Assert.Equal(new[] { "审核成功，请刷新！" }, Ui.Messages);
                 Assert.Equal("admin", Db.Query("select HChecker from Xt_UserRelationSupplier where HMainID=" + lMain).Rows[0][0]);
-                UiRel.ClickTool(f, "fsh");
+                Ui.ClickTool(f, "fsh");
                 Assert.Equal("", Db.Query("select HChecker from Xt_UserRelationSupplier where HMainID=" + lMain).Rows[0][0]);
                 f.Close();
             });
@@ -182,10 +182,10 @@ namespace BaseSet.Tests
                 DataGridView g = Ui.Find<DataGridView>(f, "grdMain");
                 UiRel.SelectRow(g, "hmainid", lChecked);
                 Ui.Messages.Clear();
-                UiRel.ClickTool(f, "sc");
+                Ui.ClickTool(f, "sc");
                 Assert.Contains("单据已审核!不能删除", Ui.Messages);
                 UiRel.SelectRow(g, "hmainid", lMain);
-                UiRel.ClickTool(f, "sc");
+                Ui.ClickTool(f, "sc");
                 Assert.Contains("删除项目成功！", Ui.Messages);
                 f.Close();
             });

@@ -231,12 +231,12 @@ namespace BaseSet
             if (oL.ShowBill(iHitemID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 oFrm = new Gy_SourceShift();
-                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.check;
+                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billBrowse;
                 foreach (Model.ClsGy_SourceShift_Model oM1 in oL.DetailColl)
                 {
                     if (oM1.HChecker.Trim() !="")
                     {
-                        oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.check;
+                        oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billBrowse;
                     }
                 }
                 oM.HItemID = iHitemID;

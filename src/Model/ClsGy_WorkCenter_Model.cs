@@ -3,6 +3,7 @@ namespace Model
     /// <summary>A record of Gy_WorkCenter, as its lookup reads it.</summary>
     public class ClsGy_WorkCenter_Model : DBUtility.ClsGy_Base_Model
     {
+        public string HDeptNumber = "";
         public long HDeptID;
         public string HHelpCode = "";
         public string HRemark = "";
@@ -12,5 +13,10 @@ namespace Model
         public double HWorkTimes;
         public double HQty;
         public bool HStopflag;
+        public long HParentID;
+        public string HShortNumber = "";
+        public bool HEndFlag;
+        public long HLevel;
+        public long HProcID;
     }
 }

@@ -14,6 +14,9 @@ namespace BaseSet
         public static readonly List<KeyValuePair<string, Func<Form>>> Screens = new List<KeyValuePair<string, Func<Form>>>
         {
             Screen("核算方式组", () => new Gy_ClassTimePrjGroup { InputMode = Pub_Class.ClsPub.Enum_InputMode.New }),
+            Screen("排班表", () => new Gy_SourceShiftList()),
+            Screen("班次表", () => new Gy_WorkShift()),
+            Screen("工作中心设置", () => new Gy_WorkCenter()),
         };
 
         private static KeyValuePair<string, Func<Form>> Screen(string sCaption, Func<Form> oMake)

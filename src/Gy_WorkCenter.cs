@@ -150,7 +150,6 @@ namespace BaseSet
                 stTab.TabPages.Remove(this.tabPage1);
                 stTab.TabPages.Remove(this.tabPage2);
                 stTab.TabPages.Add(this.tabPage2);
-                stTab.TabPages[0].Hide();
                 this.grdMain.Enabled = false;
                 this.tc.Enabled = true;
                 this.yl.Enabled = false;

@@ -65,8 +65,13 @@ namespace BaseSet.Tests
                 });
                 oDone.Wait();
             }
+            if (oErr == null && AnswerError != null) { oErr = AnswerError; }
+            AnswerError = null;
             if (oErr != null) throw new Exception(oErr.Message, oErr);
         }
+
+        /// <summary>The first exception of an answer to a dialog; the test's, when it ends.</summary>
+        private static Exception AnswerError;
 
         /// <summary>The next dialog that opens (other than a message box) is given to answer.</summary>
         public static void ExpectDialog(Action<Form> answer)
@@ -87,7 +92,14 @@ namespace BaseSet.Tests
                 else if (Answers.Count > 0 && f.Tag as string != "answered")
                 {
                     f.Tag = "answered";
-                    Answers.Dequeue()(f);
+                    // Run after this tick returns: Mono fires no tick while one runs, so the
+                    // dialogs that the answer opens are answered too.
+                    Action<Form> answer = Answers.Dequeue();
+                    f.BeginInvoke((Action)delegate
+                    {
+                        try { answer(f); }
+                        catch (Exception e) { AnswerError = AnswerError ?? e; f.Close(); }
+                    });
                 }
             }
         }

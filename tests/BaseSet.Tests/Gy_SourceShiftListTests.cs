@@ -87,7 +87,7 @@ namespace BaseSet.Tests
             Ui.Run(delegate
             {
                 Form f = Ui.Open("排班表");
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     Ui.Find<RadioButton>(b, "rbHSelectCus").Checked = true;
@@ -99,7 +99,7 @@ namespace BaseSet.Tests
                     Ui.ClickTool(b, "bc");
                     Assert.Contains("单据存盘完毕!", Ui.Messages);
                     b.Close();
-                });
+                }));
                 Ui.ClickTool(f, "xz");
                 f.Close();
             });
@@ -117,7 +117,7 @@ namespace BaseSet.Tests
             {
                 Form f = Ui.Open("排班表");
                 ShowBillRow(f, "SSE-R1");
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     DataGridView g = Ui.Find<DataGridView>(b, "grdMain");
@@ -126,7 +126,7 @@ namespace BaseSet.Tests
                     g.Rows[0].Cells[Gy_SourceShift.HRemarkCol].Value = "夜班";
                     Ui.ClickTool(b, "bc");
                     b.Close();
-                });
+                }));
                 Ui.Messages.Clear();
                 Ui.ClickTool(f, "xg");
                 Assert.Contains("单据列表已经发生变化,是否刷新", Ui.Messages);

@@ -49,10 +49,21 @@ namespace BaseSet.Tests
             {
                 if (oMain == null && Work.Count == 0 && !bStarted) { bStarted = true; Start(); }
             }
-            Post(a);
+            try
+            {
+                Post(a);
+            }
+            finally
+            {
+                // A posted answer's failure is the cause of whatever failed after it.
+                Exception oPosted = PostedError;
+                PostedError = null;
+                if (oPosted != null) throw new Exception(oPosted.Message, oPosted);
+            }
         }
 
         private static bool bStarted;
+        private static Exception PostedError;
 
         private static void Post(Action a)
         {
@@ -65,13 +76,8 @@ namespace BaseSet.Tests
                 });
                 oDone.Wait();
             }
-            if (oErr == null && AnswerError != null) { oErr = AnswerError; }
-            AnswerError = null;
             if (oErr != null) throw new Exception(oErr.Message, oErr);
         }
-
-        /// <summary>The first exception of an answer to a dialog; the test's, when it ends.</summary>
-        private static Exception AnswerError;
 
         /// <summary>The next dialog that opens (other than a message box) is given to answer.</summary>
         public static void ExpectDialog(Action<Form> answer)
@@ -92,14 +98,7 @@ namespace BaseSet.Tests
                 else if (Answers.Count > 0 && f.Tag as string != "answered")
                 {
                     f.Tag = "answered";
-                    // Run after this tick returns: Mono fires no tick while one runs, so the
-                    // dialogs that the answer opens are answered too.
-                    Action<Form> answer = Answers.Dequeue();
-                    f.BeginInvoke((Action)delegate
-                    {
-                        try { answer(f); }
-                        catch (Exception e) { AnswerError = AnswerError ?? e; f.Close(); }
-                    });
+                    Answers.Dequeue()(f);
                 }
             }
         }
@@ -137,50 +136,80 @@ namespace BaseSet.Tests
             Pump();
         }
 
-        /// <summary>Clicks the tool-bar button sName of the screen (a ToolStripItem) and lets it run.</summary>
+        /// <summary>Answers a file dialog (Mono's) by choosing the file sPath.</summary>
+        public static Action<Form> ChooseFile(string sPath)
+        {
+            return delegate (Form f)
+            {
+                const System.Reflection.BindingFlags Bf = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                Type t = f.GetType();
+                while (t.GetField("owner", Bf) == null) t = t.BaseType;
+                FileDialog oDlg = (FileDialog)t.GetField("owner", Bf).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Bf).GetValue(oDlg)).Text = sPath;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Bf).GetValue(oDlg)).PerformClick();
+            };
+        }
+
+        /// <summary>
+        /// An answer run as a message posted to the dialog, after the helper's turn, so that the
+        /// dialogs it opens in turn (pickers, message boxes) are answered too. Its exception closes
+        /// the dialog and is thrown by Run.
+        /// </summary>
+        public static Action<Form> Posted(Action<Form> answer)
+        {
+            return delegate (Form f)
+            {
+                f.BeginInvoke((MethodInvoker)delegate
+                {
+                    try { answer(f); }
+                    catch (Exception e) { PostedError = e; if (!f.IsDisposed) f.Close(); }
+                });
+            };
+        }
+
+        /// <summary>Clicks the toolbar button (a ToolStripItem) of that name.</summary>
         public static void ClickTool(Control oParent, string sName)
         {
-            Tool(oParent, sName).PerformClick();
-            Pump();
-        }
-
-        public static ToolStripItem Tool(Control oParent, string sName)
-        {
-            foreach (ToolStrip oStrip in All<ToolStrip>(oParent))
+            foreach (ToolStrip oTool in Strips(oParent))
             {
-                ToolStripItem[] oItems = oStrip.Items.Find(sName, true);
-                if (oItems.Length > 0) return oItems[0];
+                ToolStripItem[] a = oTool.Items.Find(sName, true);
+                if (a.Length > 0)
+                {
+                    a[0].PerformClick();
+                    Pump();
+                    return;
+                }
             }
-            throw new Exception("no tool button " + sName);
+            throw new ArgumentException("No toolbar button " + sName);
         }
 
-        private static IEnumerable<T> All<T>(Control oParent) where T : Control
+        private static IEnumerable<ToolStrip> Strips(Control oParent)
         {
             foreach (Control c in oParent.Controls)
             {
-                if (c is T) yield return (T)c;
-                foreach (T t in All<T>(c)) yield return t;
+                if (c is ToolStrip) yield return (ToolStrip)c;
+                foreach (ToolStrip t in Strips(c)) yield return t;
             }
         }
 
-        /// <summary>Clicks a tree node as the mouse does (NodeMouseClick).</summary>
+        /// <summary>Clicks a tree node as the mouse would (the tree's NodeMouseClick).</summary>
         public static void ClickNode(TreeView oTree, TreeNode oNode)
         {
-            oTree.SelectedNode = oNode;
-            Protected(oTree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(oNode, MouseButtons.Left, 1, 0, 0));
+            typeof(TreeView).GetMethod("OnNodeMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(oTree, new object[] { new TreeNodeMouseClickEventArgs(oNode, MouseButtons.Left, 1, 0, 0) });
             Pump();
         }
 
-        /// <summary>Starts editing cell (row, col) of the grid and presses key in its editor.</summary>
+        /// <summary>Presses a key in a grid cell's editor (F7 opens a cell's picker).</summary>
         public static void KeyInCell(DataGridView oGrid, int iRow, int iCol, Keys eKey)
         {
-            oGrid.Focus();
             oGrid.CurrentCell = oGrid.Rows[iRow].Cells[iCol];
             oGrid.BeginEdit(true);
             Pump(50);
-            Protected(oGrid.EditingControl, "OnKeyDown", new KeyEventArgs(eKey));
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(oGrid.EditingControl, new object[] { new KeyEventArgs(eKey) });
             oGrid.EndEdit();
-            Pump();
+            Pump(50);
         }
 
         /// <summary>Makes row iRow the grid's current and only selected row.</summary>
@@ -192,12 +221,6 @@ namespace BaseSet.Tests
                 if (c.Visible) { oGrid.CurrentCell = c; break; }
             }
             oGrid.Rows[iRow].Selected = true;
-        }
-
-        private static void Protected(object o, string sMethod, EventArgs e)
-        {
-            o.GetType().GetMethod(sMethod, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null,
-                new[] { e.GetType() }, null).Invoke(o, new object[] { e });
         }
 
         /// <summary>Answers the base-data picker by choosing the row whose number is sNumber.</summary>

@@ -37,7 +37,7 @@ create view h_v_IF_WorkCenterList as
   from Gy_WorkCenter c left join Gy_Department d on d.HItemID = c.HDeptID;
 
 -- The use check of a work centre: '已使用' when a centre stands under it or a resource names it.
-create or replace function h_p_Gy_WorkCenter(pItemID int) returns int as $$
+create or replace function h_p_Gy_WorkCenter(pItemID bigint) returns int as $$
   update Gy_WorkCenter c set HUseFlag = case when exists (select 1 from Gy_WorkCenter s where s.HParentID = c.HItemID)
       or exists (select 1 from Gy_Source r where r.HCenterID = c.HItemID) then '已使用' else '未使用' end
     where c.HItemID = pItemID;

@@ -128,11 +128,13 @@ namespace BaseSet
             if (InputMode == ClsPub.Enum_InputMode.当前浏览)
             {
                 stTab.SelectedIndex = 0;
-                // Both pages are removed before one is added back so the tab control always holds
-                // exactly one page.
+                // Only one page is left in the end, so the tab control always holds exactly one
+                // page. The list comes back and is chosen before the card goes: under Mono a tab
+                // control fails when the chosen page is removed while it holds the focus, so a
+                // page that is there already stays.
+                if (!stTab.TabPages.Contains(this.tabPage1)) stTab.TabPages.Add(this.tabPage1);
+                stTab.SelectedTab = this.tabPage1;
                 stTab.TabPages.Remove(this.tabPage2);
-                stTab.TabPages.Remove(this.tabPage1);
-                stTab.TabPages.Add(this.tabPage1);
                 this.grdMain.Enabled = true;
                 this.tc.Enabled = true;
                 this.yl.Enabled = true;
@@ -147,9 +149,10 @@ namespace BaseSet
             else
             {
                 stTab.SelectedIndex = 1;
+                // The card comes in and is chosen before the list goes (see above).
+                if (!stTab.TabPages.Contains(this.tabPage2)) stTab.TabPages.Add(this.tabPage2);
+                stTab.SelectedTab = this.tabPage2;
                 stTab.TabPages.Remove(this.tabPage1);
-                stTab.TabPages.Remove(this.tabPage2);
-                stTab.TabPages.Add(this.tabPage2);
                 this.grdMain.Enabled = false;
                 this.tc.Enabled = true;
                 this.yl.Enabled = false;

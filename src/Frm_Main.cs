@@ -17,6 +17,8 @@ namespace BaseSet
             Screen("排班表", () => new Gy_SourceShiftList()),
             Screen("班次表", () => new Gy_WorkShift()),
             Screen("工作中心设置", () => new Gy_WorkCenter()),
+            Screen("成本项目分配标准列表", () => new Gy_CostItemAverageTypeList()),
+            Screen("成本项目固定分配率列表", () => new Gy_CostItemFixRateList()),
             Screen("K3BOM导入", () => new Gy_DataIn_BOM_K3()),
             Screen("数据导入模块", () => new Gy_DataIn_DravaTo()),
             Screen("班组导入", () => new Gy_DataIn_Group()),

@@ -119,7 +119,7 @@ namespace BaseSet.Tests
         /// <summary>Opens the main window's menu item of that caption; the screen it shows.</summary>
         public static Form Open(string sCaption)
         {
-            ToolStripMenuItem oMenu = (ToolStripMenuItem)oMain.mnuMain.Items[0];
+            ToolStripMenuItem oMenu = oMain.mnuMain.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "基础资料");
             oMenu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == sCaption).PerformClick();
             Pump();
             return oMain.ActiveMdiChild;

@@ -17,6 +17,7 @@ namespace BaseSet
             Screen("职员设置", () => new Gy_Employee()),
             Screen("K3职员设置", () => new K3_Employee()),
             Screen("标准装箱表资料", () => new Gy_StdPackList()),
+            Screen("模具档案", () => new Gy_MouldFile()),
         };
 
         private static KeyValuePair<string, Func<Form>> Screen(string sCaption, Func<Form> oMake)

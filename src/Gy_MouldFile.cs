@@ -1490,6 +1490,15 @@ namespace BaseSet
 
         private gregn6Lib.GridppReport Report;
 
+        //载入打印模板，并挂上表头、表体事件
+        private void Sub_SetReport(string sTmp)
+        {
+            Report = new gregn6Lib.GridppReport();
+            Report.LoadFromFile(sTmp);
+            Report.BeforePostRecord += new gregn6Lib._IGridppReportEvents_BeforePostRecordEventHandler(ReportBeforePostRecord);
+            Report.FetchRecord += new gregn6Lib._IGridppReportEvents_FetchRecordEventHandler(ReportFetchRecordByDataTable);
+        }
+
         /// <summary>
         /// Preview and print both ask for a template first. Nothing is rendered unless the user
         /// confirms with OK.

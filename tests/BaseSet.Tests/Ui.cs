@@ -198,6 +198,14 @@ namespace BaseSet.Tests
             Pump(50);
         }
 
+        /// <summary>Presses a key in a control (Enter in a header box opens its drop-down picker).</summary>
+        public static void KeyIn(Control oControl, Keys eKey)
+        {
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(oControl, new object[] { new KeyEventArgs(eKey) });
+            Pump(50);
+        }
+
         /// <summary>Answers the base-data picker by choosing the row whose number is sNumber.</summary>
         public static Action<Form> Pick(string sNumber)
         {

@@ -69,6 +69,8 @@ namespace DAL
             }
             Model.ClsGy_MouldFile_Model oModel = new Model.ClsGy_MouldFile_Model();
             DBUtility.ClsDataMap.RowToModel(oDs.Tables[0].Rows[0], oModel);
+            // The date alone, as the screen's date box shows and reads it back.
+            oModel.HOutComDate = oModel.HOutComDate == "" ? "" : ClsPub.isDate(oDs.Tables[0].Rows[0]["HOutComDate"]).ToShortDateString();
             omodel = oModel;
             return true;
         }

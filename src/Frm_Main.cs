@@ -14,6 +14,9 @@ namespace BaseSet
         public static readonly List<KeyValuePair<string, Func<Form>>> Screens = new List<KeyValuePair<string, Func<Form>>>
         {
             Screen("核算方式组", () => new Gy_ClassTimePrjGroup { InputMode = Pub_Class.ClsPub.Enum_InputMode.New }),
+            Screen("排班表", () => new Gy_SourceShiftList()),
+            Screen("班次表", () => new Gy_WorkShift()),
+            Screen("工作中心设置", () => new Gy_WorkCenter()),
             Screen("成本项目分配标准列表", () => new Gy_CostItemAverageTypeList()),
             Screen("成本项目固定分配率列表", () => new Gy_CostItemFixRateList()),
             Screen("K3BOM导入", () => new Gy_DataIn_BOM_K3()),

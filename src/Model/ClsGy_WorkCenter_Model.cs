@@ -3,6 +3,7 @@ namespace Model
     /// <summary>A record of Gy_WorkCenter, as its lookup reads it.</summary>
     public class ClsGy_WorkCenter_Model : DBUtility.ClsGy_Base_Model
     {
+        public string HDeptNumber = "";
         public long HDeptID;
         public string HHelpCode = "";
         public string HRemark = "";

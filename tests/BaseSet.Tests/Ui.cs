@@ -220,6 +220,17 @@ namespace BaseSet.Tests
             Pump(50);
         }
 
+        /// <summary>Makes row iRow the grid's current and only selected row.</summary>
+        public static void SelectRow(DataGridView oGrid, int iRow)
+        {
+            oGrid.ClearSelection();
+            foreach (DataGridViewCell c in oGrid.Rows[iRow].Cells)
+            {
+                if (c.Visible) { oGrid.CurrentCell = c; break; }
+            }
+            oGrid.Rows[iRow].Selected = true;
+        }
+
         /// <summary>Answers the base-data picker by choosing the row whose number is sNumber.</summary>
         public static Action<Form> Pick(string sNumber)
         {

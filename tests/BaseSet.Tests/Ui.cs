@@ -212,6 +212,14 @@ namespace BaseSet.Tests
             Pump(50);
         }
 
+        /// <summary>Presses a key in a control (Enter in a header box opens its drop-down picker).</summary>
+        public static void KeyIn(Control oControl, Keys eKey)
+        {
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(oControl, new object[] { new KeyEventArgs(eKey) });
+            Pump(50);
+        }
+
         /// <summary>Makes row iRow the grid's current and only selected row.</summary>
         public static void SelectRow(DataGridView oGrid, int iRow)
         {

@@ -22,6 +22,9 @@ namespace BaseSet
             Screen("用户仓库权限表资料", () => new Gy_UserStockRelationList()),
             Screen("用户供应商权限表资料", () => new Gy_UserSupplierRelationList()),
             Screen("金蝶用户供应商列表", () => new Xt_UserRelationSupplierList()),
+            Screen("排班表", () => new Gy_SourceShiftList()),
+            Screen("班次表", () => new Gy_WorkShift()),
+            Screen("工作中心设置", () => new Gy_WorkCenter()),
             Screen("成本项目分配标准列表", () => new Gy_CostItemAverageTypeList()),
             Screen("成本项目固定分配率列表", () => new Gy_CostItemFixRateList()),
             Screen("K3BOM导入", () => new Gy_DataIn_BOM_K3()),
@@ -53,6 +56,7 @@ namespace BaseSet
             Screen("K3结算方式扩展设置", () => new K3_SettleStyle()),
             // Opened to show the materials that the BOMs waiting for import need (KeyID 0: of every BOM).
             Screen("批量导入物料", () => new K3_Material_EditList { BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Show }),
+            Screen("模具档案", () => new Gy_MouldFile()),
         };
 
         private static KeyValuePair<string, Func<Form>> Screen(string sCaption, Func<Form> oMake)

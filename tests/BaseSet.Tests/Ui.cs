@@ -119,7 +119,7 @@ namespace BaseSet.Tests
         /// <summary>Opens the main window's menu item of that caption; the screen it shows.</summary>
         public static Form Open(string sCaption)
         {
-            ToolStripMenuItem oMenu = (ToolStripMenuItem)oMain.mnuMain.Items[0];
+            ToolStripMenuItem oMenu = oMain.mnuMain.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "基础资料");
             oMenu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == sCaption).PerformClick();
             Pump();
             return oMain.ActiveMdiChild;
@@ -210,6 +210,25 @@ namespace BaseSet.Tests
                 .Invoke(oGrid.EditingControl, new object[] { new KeyEventArgs(eKey) });
             oGrid.EndEdit();
             Pump(50);
+        }
+
+        /// <summary>Presses a key in a control (Enter in a header box opens its drop-down picker).</summary>
+        public static void KeyIn(Control oControl, Keys eKey)
+        {
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(oControl, new object[] { new KeyEventArgs(eKey) });
+            Pump(50);
+        }
+
+        /// <summary>Makes row iRow the grid's current and only selected row.</summary>
+        public static void SelectRow(DataGridView oGrid, int iRow)
+        {
+            oGrid.ClearSelection();
+            foreach (DataGridViewCell c in oGrid.Rows[iRow].Cells)
+            {
+                if (c.Visible) { oGrid.CurrentCell = c; break; }
+            }
+            oGrid.Rows[iRow].Selected = true;
         }
 
         /// <summary>Answers the base-data picker by choosing the row whose number is sNumber.</summary>

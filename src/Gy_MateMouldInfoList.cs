@@ -180,12 +180,12 @@ namespace BaseSet
             if (oSer.ShowBill(iID, ref ClsPub.sExeReturnInfo))
             {
                 oFrm = new Gy_MateMouldInfo();
-                oFrm.BillStatus = ClsPub.Enum_BillStatus.Show;
+                oFrm.BillStatus = ClsPub.Enum_BillStatus.BillFind;
                 foreach (ClsGy_MateMouldInfo_Model oModel in oSer.DetailColl)
                 {
                     if (oModel.HChecker.Trim() != "")
                     {
-                        oFrm.BillStatus = ClsPub.Enum_BillStatus.Show;
+                        oFrm.BillStatus = ClsPub.Enum_BillStatus.BillFind;
                     }
                 }
                 oOldModel.HItemID = iID;

@@ -250,14 +250,14 @@ namespace BaseSet
             if (Ctl.ShowBill(CurRowItemID, ref ClsPub.sExeReturnInfo) == true)
             {
                 oFrm = new Gy_MaterStockPlace();
-                oFrm.BillStatus = ClsPub.Enum_BillStatus.bs_BillView;
+                oFrm.BillStatus = ClsPub.Enum_BillStatus.Browse;
 
 
                 foreach (ClsGy_MaterStockPlace_Model oDetail in Ctl.DetailColl)
                 {
                     if (oDetail.HChecker.Trim() != "")
                     {
-                        oFrm.BillStatus = ClsPub.Enum_BillStatus.bs_BillView;
+                        oFrm.BillStatus = ClsPub.Enum_BillStatus.Browse;
                     }
                 }
                 oMode.HItemID = CurRowItemID;

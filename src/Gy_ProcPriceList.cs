@@ -361,14 +361,13 @@ namespace BaseSet
             if (oCtl.ShowBill(MainID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 oFrm = new Gy_ProcPrice();
-                // Opens read-only (CheckMode) when any detail line is already approved, otherwise
-                // editable.
-                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.SaveMode;
+                // Opens in view mode (OperUpdate), whether or not a detail line is approved.
+                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.OperUpdate;
                 foreach (Model.ClsGy_ProcPrice_Model oModel in oCtl.DetailColl)
                 {
                     if (oModel.HChecker.Trim() != "")
                     {
-                        oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.CheckMode;
+                        oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.OperUpdate;
                     }
                 }
                 // Only HItemID is set on the old model. The edit form receives the full loaded

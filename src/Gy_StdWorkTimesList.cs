@@ -287,7 +287,7 @@ namespace BaseSet
                 string[] sArray = CurNode.Text.Split(ch);
                 sPar = sArray[0].ToString();
             }
-            if (frmCondition == null)
+            if (frmCondition.SqlStr.Trim().Length == 0)
             {
                 // The root node texts from LoadTree mean the whole list, not a code filter.
                 if (sPar == "" || sPar == "物料资料" || sPar == "工序资料")
@@ -312,7 +312,7 @@ namespace BaseSet
             }
             else
             {
-                // When a query-dialog instance exists, its SqlStr decides the rows and the tree
+                // When the query dialog holds a condition, its SqlStr decides the rows and the tree
                 // node is ignored.
                 sCmd = frmCondition.SqlStr + sCmd2 + " order by " + ModName;
             }

@@ -216,13 +216,13 @@ namespace BaseSet
             {
 
                 oFrm = new Gy_TechParamByProc();
-                oFrm.BillStatus = ClsPub.Enum_BillStatus.View;
-                // The record opens in View status whether or not a line has been approved.
+                oFrm.BillStatus = ClsPub.Enum_BillStatus.BillBrowse;
+                // The record opens in BillBrowse status whether or not a line has been approved.
                 foreach (ClsGy_TechParamByProc_Model oInNoticeModel in oBllc.DetailColl)
                 {
                     if (oInNoticeModel.HChecker.Trim() != "")
                     {
-                        oFrm.BillStatus = ClsPub.Enum_BillStatus.View;
+                        oFrm.BillStatus = ClsPub.Enum_BillStatus.BillBrowse;
                     }
                 }
 

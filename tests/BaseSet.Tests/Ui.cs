@@ -125,6 +125,69 @@ namespace BaseSet.Tests
             Pump();
         }
 
+        /// <summary>Clicks the tool-bar button sName of the screen (a ToolStripItem) and lets it run.</summary>
+        public static void ClickTool(Control oParent, string sName)
+        {
+            Tool(oParent, sName).PerformClick();
+            Pump();
+        }
+
+        public static ToolStripItem Tool(Control oParent, string sName)
+        {
+            foreach (ToolStrip oStrip in All<ToolStrip>(oParent))
+            {
+                ToolStripItem[] oItems = oStrip.Items.Find(sName, true);
+                if (oItems.Length > 0) return oItems[0];
+            }
+            throw new Exception("no tool button " + sName);
+        }
+
+        private static IEnumerable<T> All<T>(Control oParent) where T : Control
+        {
+            foreach (Control c in oParent.Controls)
+            {
+                if (c is T) yield return (T)c;
+                foreach (T t in All<T>(c)) yield return t;
+            }
+        }
+
+        /// <summary>Clicks a tree node as the mouse does (NodeMouseClick).</summary>
+        public static void ClickNode(TreeView oTree, TreeNode oNode)
+        {
+            oTree.SelectedNode = oNode;
+            Protected(oTree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(oNode, MouseButtons.Left, 1, 0, 0));
+            Pump();
+        }
+
+        /// <summary>Starts editing cell (row, col) of the grid and presses key in its editor.</summary>
+        public static void KeyInCell(DataGridView oGrid, int iRow, int iCol, Keys eKey)
+        {
+            oGrid.Focus();
+            oGrid.CurrentCell = oGrid.Rows[iRow].Cells[iCol];
+            oGrid.BeginEdit(true);
+            Pump(50);
+            Protected(oGrid.EditingControl, "OnKeyDown", new KeyEventArgs(eKey));
+            oGrid.EndEdit();
+            Pump();
+        }
+
+        /// <summary>Makes row iRow the grid's current and only selected row.</summary>
+        public static void SelectRow(DataGridView oGrid, int iRow)
+        {
+            oGrid.ClearSelection();
+            foreach (DataGridViewCell c in oGrid.Rows[iRow].Cells)
+            {
+                if (c.Visible) { oGrid.CurrentCell = c; break; }
+            }
+            oGrid.Rows[iRow].Selected = true;
+        }
+
+        private static void Protected(object o, string sMethod, EventArgs e)
+        {
+            o.GetType().GetMethod(sMethod, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null,
+                new[] { e.GetType() }, null).Invoke(o, new object[] { e });
+        }
+
         /// <summary>Answers the base-data picker by choosing the row whose number is sNumber.</summary>
         public static Action<Form> Pick(string sNumber)
         {

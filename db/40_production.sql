@@ -9,8 +9,8 @@ create table Gy_StdWorkTimes (HItemID serial primary key, HMaterID int default 0
   HRemark varchar(200) default '', HMaker varchar(50) default '', HMakeDate timestamp, HChecker varchar(50) default '', HCheckDate timestamp);
 
 create view h_v_Gy_StdWorkTimesList as
-select s.HItemID as "HItemID", s.HMaterID as "HMaterID", m.HNumber as "物料代码", m.HName as "物料名称", m.HModel as "规格型号",
-  s.HProcID as "HProcID", p.HNumber as "工序代码", p.HName as "工序名称", s.HStdWorkTimes as "标准工时",
+select s.HItemID as HItemID, s.HMaterID as HMaterID, m.HNumber as "物料代码", m.HName as "物料名称", m.HModel as "规格型号",
+  s.HProcID as HProcID, p.HNumber as "工序代码", p.HName as "工序名称", s.HStdWorkTimes as "标准工时",
   s.HUpperlimit as "上线比例", s.HLowerlimit as "下线比例", s.HStdPiece as "标准计件", s.HStdPric as "标准计价",
   s.HRemark as "备注", case when s.HStopflag = 1 then '是' else '' end as "禁用",
   s.HMaker as "制单人", s.HMakeDate as "制单日期", s.HChecker as "审核人", s.HCheckDate as "审核日期"
@@ -23,10 +23,10 @@ create table Gy_ProcPrice (HItemID serial primary key, HMainID int default 0, HM
   HRemark varchar(200) default '', HMaker varchar(50) default '', HMakeDate timestamp, HChecker varchar(50) default '', HCheckDate timestamp);
 
 create view h_v_Gy_ProcPriceList as
-select p.HMainID as hmainid, p.HItemID as "HItemID", p.HMaterID as "HMaterID", m.HNumber as "物料代码", m.HName as "物料名称",
-  m.HModel as "规格型号", p.HProcID as "HProcID", pr.HNumber as "工序代码", pr.HName as "工序名称",
-  p.HSourceID as "HSourceID", s.HNumber as "资源代码", s.HName as "资源名称", p.HPrice as "单价",
-  p.HDeptID as "Hdeptid", d.HNumber as "部门代码", d.HName as "部门名称", p.HBeginDate as "开始日期", p.HEndDate as "结束日期",
+select p.HMainID as hmainid, p.HItemID as HItemID, p.HMaterID as HMaterID, m.HNumber as "物料代码", m.HName as "物料名称",
+  m.HModel as "规格型号", p.HProcID as HProcID, pr.HNumber as "工序代码", pr.HName as "工序名称",
+  p.HSourceID as HSourceID, s.HNumber as "资源代码", s.HName as "资源名称", p.HPrice as "单价",
+  p.HDeptID as Hdeptid, d.HNumber as "部门代码", d.HName as "部门名称", p.HBeginDate as "开始日期", p.HEndDate as "结束日期",
   p.HCostFlag as "成本必选", p.HFlowFlag as "流转默认", p.HPayFlag as "工资默认", p.HRemark as "备注",
   m.HNumber as "工序工价资料代码", p.HMaker as "制单人", p.HMakeDate as "制单日期", p.HChecker as "审核人", p.HCheckDate as "审核日期"
 from Gy_ProcPrice p left join h_v_Gy_Material m on m.HItemID = p.HMaterID left join h_v_Gy_Process pr on pr.HItemID = p.HProcID
@@ -38,8 +38,8 @@ create table Gy_TechParamByProc (HItemID serial primary key, HEntryID int defaul
   HChecker varchar(50) default '', HCheckDate timestamp);
 
 create view h_v_Gy_TechParamByProcList as
-select t.HEntryID as hmainid, t.HItemID as "HItemID", t.HProcID as "HProcID", p.HNumber as "工序代码", p.HName as "工序名称",
-  t.HTechParamID as "HTechParamID", tp.HNumber as "工艺参数代码", tp.HName as "工艺参数名称",
+select t.HEntryID as hmainid, t.HItemID as HItemID, t.HProcID as HProcID, p.HNumber as "工序代码", p.HName as "工序名称",
+  t.HTechParamID as HTechParamID, tp.HNumber as "工艺参数代码", tp.HName as "工艺参数名称",
   u.HNumber as "工艺参数单位代码", u.HName as "工艺参数单位名称", d.HNumber as "所属部门代码", d.HName as "所属部门名称",
   t.HBeginDate as "开始日期", t.HEndDate as "结束日期", t.HStd as "标准", t.HRemark as "备注",
   t.HMaker as "制单人", t.HMakeDate as "制单日期", t.HChecker as "审核人", t.HCheckDate as "审核日期"
@@ -52,8 +52,8 @@ create table Gy_MaterStockPlace (HItemID serial primary key, HMainID int default
   HRemark varchar(200) default '', HMaker varchar(50) default '', HMakeDate timestamp, HChecker varchar(50) default '', HCheckDate timestamp);
 
 create view h_v_Gy_MaterStockPlaceList as
-select s.HMainID as hmainid, s.HItemID as "HItemID", s.HMaterID as "HMaterID", m.HNumber as "物料代码", m.HName as "物料名称",
-  m.HModel as "规格型号", s.HSPID as "HSPID", sp.HNumber as "仓位代码", sp.HName as "仓位名称",
+select s.HMainID as hmainid, s.HItemID as HItemID, s.HMaterID as HMaterID, m.HNumber as "物料代码", m.HName as "物料名称",
+  m.HModel as "规格型号", s.HSPID as HSPID, sp.HNumber as "仓位代码", sp.HName as "仓位名称",
   g.HNumber as "仓位大类代码", g.HName as "仓位大类名称", s.HQty as "数量", d.HNumber as "部门代码", d.HName as "部门名称",
   s.HRemark as "备注", m.HNumber as "物料对应仓位代码",
   s.HMaker as "制单人", s.HMakeDate as "制单日期", s.HChecker as "审核人", s.HCheckDate as "审核日期"
@@ -66,8 +66,8 @@ create table Gy_MateMouldInfo (HItemID serial primary key, HMainID int default 0
   HChecker varchar(50) default '', HCheckDate timestamp);
 
 create view h_v_Gy_MateMouldInfoList as
-select i.HMainID as hmainid, i.HItemID as "HItemID", i.HMaterID as "HMaterID", m.HNumber as "物料代码", m.HName as "物料名称",
-  m.HModel as "规格型号", i.HRelationID as "HRelationID", o.HNumber as "模具代码", o.HName as "模具名称",
+select i.HMainID as hmainid, i.HItemID as HItemID, i.HMaterID as HMaterID, m.HNumber as "物料代码", m.HName as "物料名称",
+  m.HModel as "规格型号", i.HRelationID as HRelationID, o.HNumber as "模具代码", o.HName as "模具名称",
   u.HNumber as "计量单位代码", u.HName as "计量单位名称", i.HType as "方案类型", i.HMouldQty as "模穴数",
   i.HBeginDate as "开始日期", i.HEndDate as "结束日期", i.HUsed as "使用标记", i.HRemark as "备注",
   m.HNumber as "模具产品对应表代码", i.HMaker as "制单人", i.HMakeDate as "制单日期", i.HChecker as "审核人", i.HCheckDate as "审核日期"

@@ -14,6 +14,12 @@ namespace BaseSet
         public static readonly List<KeyValuePair<string, Func<Form>>> Screens = new List<KeyValuePair<string, Func<Form>>>
         {
             Screen("核算方式组", () => new Gy_ClassTimePrjGroup { InputMode = Pub_Class.ClsPub.Enum_InputMode.New }),
+            Screen("标准工时", () => new Gy_StdWorkTimesList()),
+            Screen("工序工价资料", () => new Gy_ProcPriceList()),
+            Screen("工序工价资料复制", () => new Gy_ProcPriceCopy()),
+            Screen("工艺参数", () => new Gy_TechParamByProcList()),
+            Screen("物料对应仓位", () => new Gy_MaterStockPlaceList()),
+            Screen("模具产品对应表", () => new Gy_MateMouldInfoList()),
         };
 
         private static KeyValuePair<string, Func<Form>> Screen(string sCaption, Func<Form> oMake)

@@ -736,8 +736,7 @@ namespace BaseSet
 
         /// <summary>
         /// Replaces the item on the grid rows with the picked target item and keeps each row's
-        /// step, price and dates. The number of rows touched equals the number of price rows the
-        /// target item already has in h_v_Gy_ProcPriceList, not the number of rows in the grid.
+        /// step, price and dates, on every grid row.
         /// Rows whose item ID cell is still null are skipped.
         /// </summary>
         private void cmdHEMaterID_Click(object sender, EventArgs e)
@@ -762,7 +761,7 @@ namespace BaseSet
                         return;
                     }
                 
-                for (int K = 0; K <= ods.Tables[0].Rows.Count - 1; K++)
+                for (int K = 0; K <= grdMain.Rows.Count - 1; K++)
                 {
 
                     // A null item ID cell marks an unfilled grid row, and that row is left

@@ -60,6 +60,11 @@ select s.HMainID as hmainid, s.HItemID as HItemID, s.HMaterID as HMaterID, m.HNu
 from Gy_MaterStockPlace s left join h_v_Gy_Material m on m.HItemID = s.HMaterID left join h_v_Gy_StockPlace sp on sp.HItemID = s.HSPID
   left join h_v_Gy_StockPlaceGroup g on g.HItemID = s.HSPGroupID left join h_v_Gy_Department d on d.HItemID = s.HDeptID;
 
+-- The K3 stock places that the material stock place list's tree shows.
+create table if not exists k3.StockPlace (HItemID serial primary key, HNumber varchar(50) default '', HName varchar(200) default '',
+  HParentID int default 0, HStopflag int default 0);
+create or replace view h_v_K3_StockPlace as select * from k3.StockPlace;
+
 create table Gy_MateMouldInfo (HItemID serial primary key, HMainID int default 0, HMaterID int default 0, HRelationID int default 0,
   HUnitID int default 0, HType varchar(50) default '', HMouldQty int default 0, HBeginDate timestamp, HEndDate timestamp,
   HUsed int default 0, HRemark varchar(200) default '', HMaker varchar(50) default '', HMakeDate timestamp,

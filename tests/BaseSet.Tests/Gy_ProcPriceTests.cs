@@ -220,5 +220,28 @@ namespace BaseSet.Tests
             });
             Assert.Equal("2.000000", Db.Query("select HPrice from Gy_ProcPrice where HMaterID=" + lTarget + " and HProcID=" + lProc).Rows[0][0].ToString());
         }
+
+        [Fact]
+        public void SavesColumnLayoutAndExportsToExcel()
+        {
+            Bill(Mater("PPX-M"), Proc("PPX-P"));
+            string sFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "procprice_" + System.Guid.NewGuid().ToString("N") + ".xls");
+            Ui.Run(delegate
+            {
+                Form f = Ui.Open("工序工价资料");
+                DataGridView g = Ui.Find<DataGridView>(f, "grdMain");
+                g.Columns[DBUtility.Xt_BaseBillFun.Fun_GetCol("物料名称", g)].Width = 157;
+                Ui.ClickTool(f, "bclk");
+                DBUtility.Gy_BaseFun.sExcelFile = sFile;
+                try { Ui.ClickTool(f, "yl"); }
+                finally { DBUtility.Gy_BaseFun.sExcelFile = ""; }
+                f.Close();
+                f = Ui.Open("工序工价资料");
+                g = Ui.Find<DataGridView>(f, "grdMain");
+                Assert.Equal(157, g.Columns[DBUtility.Xt_BaseBillFun.Fun_GetCol("物料名称", g)].Width);
+                f.Close();
+            });
+            Assert.True(new System.IO.FileInfo(sFile).Length > 0);
+        }
     }
 }

@@ -142,6 +142,7 @@ namespace BaseSet
             // timer1
             // 
             this.timer1.Enabled = true;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // splitContainer1
             // 
@@ -408,6 +409,7 @@ namespace BaseSet
             this.mrlk.Name = "mrlk";
             this.mrlk.Size = new System.Drawing.Size(60, 47);
             this.mrlk.Text = "默认列宽";
+            this.mrlk.Click += new System.EventHandler(this.mrlk_Click);
             this.mrlk.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.mrlk.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -427,6 +429,7 @@ namespace BaseSet
             this.bclk.Name = "bclk";
             this.bclk.Size = new System.Drawing.Size(60, 47);
             this.bclk.Text = "保存列宽";
+            this.bclk.Click += new System.EventHandler(this.bclk_Click);
             this.bclk.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.bclk.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 

@@ -108,8 +108,9 @@ namespace BaseSet.Tests
         /// <summary>Opens the main window's menu item of that caption; the screen it shows.</summary>
         public static Form Open(string sCaption)
         {
-            ToolStripMenuItem oMenu = (ToolStripMenuItem)oMain.mnuMain.Items[0];
-            oMenu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == sCaption).PerformClick();
+            // The screens' menu is looked up by its items: a maximized MDI child puts its own items first.
+            oMain.mnuMain.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>())
+                .Single(i => i.Text == sCaption).PerformClick();
             Pump();
             return oMain.ActiveMdiChild;
         }

@@ -20,6 +20,9 @@ namespace BaseSet
             Screen("工艺参数", () => new Gy_TechParamByProcList()),
             Screen("物料对应仓位", () => new Gy_MaterStockPlaceList()),
             Screen("模具产品对应表", () => new Gy_MateMouldInfoList()),
+            Screen("职员设置", () => new Gy_Employee()),
+            Screen("K3职员设置", () => new K3_Employee()),
+            Screen("标准装箱表资料", () => new Gy_StdPackList()),
         };
 
         private static KeyValuePair<string, Func<Form>> Screen(string sCaption, Func<Form> oMake)

@@ -27,7 +27,7 @@ namespace BaseSet.Tests
             Ui.Run(delegate
             {
                 Form f = Ui.Open("模具产品对应表");
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     DataGridView g = Ui.Find<DataGridView>(b, "grdMain");
@@ -40,7 +40,7 @@ namespace BaseSet.Tests
                     Ui.ClickTool(b, "bc");
                     Assert.Contains("单据存盘完毕!", Ui.Messages);
                     b.Close();
-                });
+                }));
                 Ui.ClickTool(f, "xz");
                 f.Close();
             });
@@ -53,14 +53,14 @@ namespace BaseSet.Tests
             Ui.Run(delegate
             {
                 Form f = Ui.Open("模具产品对应表");
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     Ui.Messages.Clear();
                     Ui.ClickTool(b, "bc");
                     Assert.Contains("表体明细行不存在！请录入！", Ui.Messages);
                     b.Close();
-                });
+                }));
                 Ui.ClickTool(f, "xz");
                 f.Close();
             });
@@ -106,7 +106,7 @@ namespace BaseSet.Tests
                 {
                     Form f = Ui.Open("模具产品对应表");
                     Select(f, lMain, "hmainid");
-                    Ui.ExpectDialog(delegate (Form b)
+                    Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                     {
                         Ui.Pump();
                         DataGridView g = Ui.Find<DataGridView>(b, "grdMain");
@@ -115,7 +115,7 @@ namespace BaseSet.Tests
                         g.Rows[0].Cells[Gy_MateMouldInfo.HMouldQtyCol].Value = "8";
                         Ui.ClickTool(b, "bc");
                         b.Close();
-                    });
+                    }));
                     Ui.ClickTool(f, "xg");
                     f.Close();
                 });

@@ -39,7 +39,7 @@ namespace BaseSet.Tests
             Ui.Run(delegate
             {
                 Form f = Ui.Open("物料对应仓位");
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     DataGridView g = Ui.Find<DataGridView>(b, "grdMain");
@@ -53,7 +53,7 @@ namespace BaseSet.Tests
                     Ui.ClickTool(b, "bc");
                     Assert.Contains("单据存盘完毕!", Ui.Messages);
                     b.Close();
-                });
+                }));
                 Ui.ClickTool(f, "xz");
                 f.Close();
             });
@@ -66,14 +66,14 @@ namespace BaseSet.Tests
             Ui.Run(delegate
             {
                 Form f = Ui.Open("物料对应仓位");
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     Ui.Messages.Clear();
                     Ui.ClickTool(b, "bc");
                     Assert.Contains("表体明细行不存在！请录入！", Ui.Messages);
                     b.Close();
-                });
+                }));
                 Ui.ClickTool(f, "xz");
                 f.Close();
             });
@@ -119,7 +119,7 @@ namespace BaseSet.Tests
                 {
                     Form f = Ui.Open("物料对应仓位");
                     Select(f, lMain, "hmainid");
-                    Ui.ExpectDialog(delegate (Form b)
+                    Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                     {
                         Ui.Pump();
                         DataGridView g = Ui.Find<DataGridView>(b, "grdMain");
@@ -128,7 +128,7 @@ namespace BaseSet.Tests
                         g.Rows[0].Cells[Gy_MaterStockPlace.HQtyCol].Value = "20";
                         Ui.ClickTool(b, "bc");
                         b.Close();
-                    });
+                    }));
                     Ui.ClickTool(f, "xg");
                     f.Close();
                 });

@@ -28,7 +28,7 @@ namespace BaseSet.Tests
             Ui.Run(delegate
             {
                 Form f = Ui.Open("工序工价资料");
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     DataGridView g = Ui.Find<DataGridView>(b, "grdMain");
@@ -43,7 +43,7 @@ namespace BaseSet.Tests
                     Ui.ClickTool(b, "bc");
                     Assert.Contains("单据存盘完毕!", Ui.Messages);
                     b.Close();
-                });
+                }));
                 Ui.ClickTool(f, "xz");
                 f.Close();
             });
@@ -56,14 +56,14 @@ namespace BaseSet.Tests
             Ui.Run(delegate
             {
                 Form f = Ui.Open("工序工价资料");
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     Ui.Messages.Clear();
                     Ui.ClickTool(b, "bc");
                     Assert.Contains("表体明细行不存在！请录入！", Ui.Messages);
                     b.Close();
-                });
+                }));
                 Ui.ClickTool(f, "xz");
                 f.Close();
             });
@@ -109,7 +109,7 @@ namespace BaseSet.Tests
                 {
                     Form f = Ui.Open("工序工价资料");
                     Select(f, lMain, "hmainid");
-                    Ui.ExpectDialog(delegate (Form b)
+                    Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                     {
                         Ui.Pump();
                         DataGridView g = Ui.Find<DataGridView>(b, "grdMain");
@@ -118,7 +118,7 @@ namespace BaseSet.Tests
                         g.Rows[0].Cells[Gy_ProcPrice.HPriceCol].Value = "6";
                         Ui.ClickTool(b, "bc");
                         b.Close();
-                    });
+                    }));
                     Ui.ClickTool(f, "xg");
                     f.Close();
                 });

@@ -48,7 +48,7 @@ namespace BaseSet.Tests
             Ui.Run(delegate
             {
                 Form f = Ui.Open("标准工时");
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     DataGridView g = Ui.Find<DataGridView>(b, "grdMain1");
@@ -64,7 +64,7 @@ namespace BaseSet.Tests
                     Ui.ClickTool(b, "bc");
                     Assert.Contains("单据存盘完毕!", Ui.Messages);
                     b.Close();
-                });
+                }));
                 Ui.ClickTool(f, "xz");
                 f.Close();
             });
@@ -78,7 +78,7 @@ namespace BaseSet.Tests
             Ui.Run(delegate
             {
                 Form f = Ui.Open("标准工时");
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     DataGridView g = Ui.Find<DataGridView>(b, "grdMain1");
@@ -89,7 +89,7 @@ namespace BaseSet.Tests
                     Ui.ClickTool(b, "bc");
                     Assert.Contains("第1行,物料、工序和标准工时不能为空", Ui.Messages);
                     b.Close();
-                });
+                }));
                 Ui.ClickTool(f, "xz");
                 f.Close();
             });
@@ -136,7 +136,7 @@ namespace BaseSet.Tests
             {
                 Form f = Ui.Open("标准工时");
                 Select(f, lID);
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     Assert.Equal("SWE-M", Ui.Find<TextBox>(b, "txtHMaterID").Text);
@@ -145,7 +145,7 @@ namespace BaseSet.Tests
                     Ui.ClickTool(b, "xg");
                     Assert.Contains("修改成功,请退出并刷新", Ui.Messages);
                     b.Close();
-                });
+                }));
                 Ui.ClickTool(f, "xg");
                 f.Close();
             });

@@ -27,7 +27,7 @@ namespace BaseSet.Tests
             Ui.Run(delegate
             {
                 Form f = Ui.Open("工艺参数");
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     DataGridView g = Ui.Find<DataGridView>(b, "grdMain");
@@ -41,7 +41,7 @@ namespace BaseSet.Tests
                     Assert.Contains("单据存盘完毕!", Ui.Messages);
                     Assert.Equal("TPA-T", g.Rows[0].Cells[Gy_TechParamByProc.HTechParamNumberCol].Value);
                     b.Close();
-                });
+                }));
                 Ui.ClickTool(f, "xz");
                 f.Close();
             });
@@ -54,14 +54,14 @@ namespace BaseSet.Tests
             Ui.Run(delegate
             {
                 Form f = Ui.Open("工艺参数");
-                Ui.ExpectDialog(delegate (Form b)
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                 {
                     Ui.Pump();
                     Ui.Messages.Clear();
                     Ui.ClickTool(b, "bc");
                     Assert.Contains("表体明细行不存在！请录入！", Ui.Messages);
                     b.Close();
-                });
+                }));
                 Ui.ClickTool(f, "xz");
                 f.Close();
             });
@@ -97,7 +97,7 @@ namespace BaseSet.Tests
                 {
                     Form f = Ui.Open("工艺参数");
                     Select(f, lEntry, "hmainid");
-                    Ui.ExpectDialog(delegate (Form b)
+                    Ui.ExpectDialog(Ui.Posted(delegate (Form b)
                     {
                         Ui.Pump();
                         DataGridView g = Ui.Find<DataGridView>(b, "grdMain");
@@ -106,7 +106,7 @@ namespace BaseSet.Tests
                         g.Rows[0].Cells[Gy_TechParamByProc.HStdCol].Value = "15";
                         Ui.ClickTool(b, "bc");
                         b.Close();
-                    });
+                    }));
                     Ui.ClickTool(f, "xg");
                     f.Close();
                 });

@@ -49,10 +49,21 @@ namespace BaseSet.Tests
             {
                 if (oMain == null && Work.Count == 0 && !bStarted) { bStarted = true; Start(); }
             }
-            Post(a);
+            try
+            {
+                Post(a);
+            }
+            finally
+            {
+                // A posted answer's failure is the cause of whatever failed after it.
+                Exception oPosted = PostedError;
+                PostedError = null;
+                if (oPosted != null) throw new Exception(oPosted.Message, oPosted);
+            }
         }
 
         private static bool bStarted;
+        private static Exception PostedError;
 
         private static void Post(Action a)
         {
@@ -126,52 +137,6 @@ namespace BaseSet.Tests
             Pump();
         }
 
-        /// <summary>Clicks the tool-bar button sName of the screen (a ToolStripItem) and lets it run.</summary>
-        public static void ClickTool(Control oParent, string sName)
-        {
-            Tool(oParent, sName).PerformClick();
-            Pump();
-        }
-
-        public static ToolStripItem Tool(Control oParent, string sName)
-        {
-            foreach (ToolStrip oStrip in All<ToolStrip>(oParent))
-            {
-                ToolStripItem[] oItems = oStrip.Items.Find(sName, true);
-                if (oItems.Length > 0) return oItems[0];
-            }
-            throw new Exception("no tool button " + sName);
-        }
-
-        private static IEnumerable<T> All<T>(Control oParent) where T : Control
-        {
-            foreach (Control c in oParent.Controls)
-            {
-                if (c is T) yield return (T)c;
-                foreach (T t in All<T>(c)) yield return t;
-            }
-        }
-
-        /// <summary>Clicks a tree node as the mouse does (NodeMouseClick).</summary>
-        public static void ClickNode(TreeView oTree, TreeNode oNode)
-        {
-            oTree.SelectedNode = oNode;
-            Protected(oTree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(oNode, MouseButtons.Left, 1, 0, 0));
-            Pump();
-        }
-
-        /// <summary>Starts editing cell (row, col) of the grid and presses key in its editor.</summary>
-        public static void KeyInCell(DataGridView oGrid, int iRow, int iCol, Keys eKey)
-        {
-            oGrid.Focus();
-            oGrid.CurrentCell = oGrid.Rows[iRow].Cells[iCol];
-            oGrid.BeginEdit(true);
-            Pump(50);
-            Protected(oGrid.EditingControl, "OnKeyDown", new KeyEventArgs(eKey));
-            oGrid.EndEdit();
-            Pump();
-        }
-
         /// <summary>Makes row iRow the grid's current and only selected row.</summary>
         public static void SelectRow(DataGridView oGrid, int iRow)
         {
@@ -183,10 +148,66 @@ namespace BaseSet.Tests
             oGrid.Rows[iRow].Selected = true;
         }
 
-        private static void Protected(object o, string sMethod, EventArgs e)
+        /// <summary>
+        /// An answer run as a message posted to the dialog, after the helper's turn, so that the
+        /// dialogs it opens in turn (pickers, message boxes) are answered too. Its exception closes
+        /// the dialog and is thrown by Run.
+        /// </summary>
+        public static Action<Form> Posted(Action<Form> answer)
         {
-            o.GetType().GetMethod(sMethod, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null,
-                new[] { e.GetType() }, null).Invoke(o, new object[] { e });
+            return delegate (Form f)
+            {
+                f.BeginInvoke((MethodInvoker)delegate
+                {
+                    try { answer(f); }
+                    catch (Exception e) { PostedError = e; if (!f.IsDisposed) f.Close(); }
+                });
+            };
+        }
+
+        /// <summary>Clicks the toolbar button (a ToolStripItem) of that name.</summary>
+        public static void ClickTool(Control oParent, string sName)
+        {
+            foreach (ToolStrip oTool in Strips(oParent))
+            {
+                ToolStripItem[] a = oTool.Items.Find(sName, true);
+                if (a.Length > 0)
+                {
+                    a[0].PerformClick();
+                    Pump();
+                    return;
+                }
+            }
+            throw new ArgumentException("No toolbar button " + sName);
+        }
+
+        private static IEnumerable<ToolStrip> Strips(Control oParent)
+        {
+            foreach (Control c in oParent.Controls)
+            {
+                if (c is ToolStrip) yield return (ToolStrip)c;
+                foreach (ToolStrip t in Strips(c)) yield return t;
+            }
+        }
+
+        /// <summary>Clicks a tree node as the mouse would (the tree's NodeMouseClick).</summary>
+        public static void ClickNode(TreeView oTree, TreeNode oNode)
+        {
+            typeof(TreeView).GetMethod("OnNodeMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(oTree, new object[] { new TreeNodeMouseClickEventArgs(oNode, MouseButtons.Left, 1, 0, 0) });
+            Pump();
+        }
+
+        /// <summary>Presses a key in a grid cell's editor (F7 opens a cell's picker).</summary>
+        public static void KeyInCell(DataGridView oGrid, int iRow, int iCol, Keys eKey)
+        {
+            oGrid.CurrentCell = oGrid.Rows[iRow].Cells[iCol];
+            oGrid.BeginEdit(true);
+            Pump(50);
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(oGrid.EditingControl, new object[] { new KeyEventArgs(eKey) });
+            oGrid.EndEdit();
+            Pump(50);
         }
 
         /// <summary>Answers the base-data picker by choosing the row whose number is sNumber.</summary>

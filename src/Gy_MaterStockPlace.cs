@@ -791,7 +791,13 @@ namespace BaseSet
                             oEdit.Text = ClsPub.isStrNull(this.grdMain.Rows[sRow].Cells[HMaterNumberCol].Value); break;
                         case HSPNumberCol:
                             oStockPlace_Bll.WherePart = "";
-                            break;
+                            if (oStockPlace_Bll.RefreshView())
+                            {
+                                this.grdMain.Rows[sRow].Cells[HSPIDCol].Value = oStockPlace_Bll.oModel.HItemID.ToString();
+                                this.grdMain.Rows[sRow].Cells[HSPNumberCol].Value = oStockPlace_Bll.oModel.HNumber;
+                                this.grdMain.Rows[sRow].Cells[HSPNameCol].Value = oStockPlace_Bll.oModel.HName;
+                            }
+                            oEdit.Text = ClsPub.isStrNull(this.grdMain.Rows[sRow].Cells[HSPNumberCol].Value); break;
                         case HSPGroupNumberCol:
                             oStockPlaceGroup_Bll.WherePart = "";
                             if(oStockPlaceGroup_Bll.RefreshView())

@@ -88,7 +88,7 @@ namespace BaseSet.Tests
                 });
                 Ui.ClickTool(f, "cx");
                 Assert.Equal(new[] { lMain.ToString() }, Col(g, "hmainid"));
-                Db.Query("update Gy_MateMouldInfo set HMouldQty=6 where HMainID=" + lMain);
+                Db.Query("update Gy_MateMouldInfo set HMouldQty=6 where HMainID=" + lMain + " returning HItemID");
                 Ui.ClickTool(f, "xs");
                 Assert.Equal(new[] { "6" }, Col(g, "模穴数"));
                 f.Close();

@@ -33,7 +33,7 @@ namespace BaseSet.Tests
         }
 
         [Fact]
-        public void AddsBillWithPickedMaterialAtTheFixedStockPlace()
+        public void AddsBillWithPickedMaterialAndStockPlace()
         {
             long lMater = Mater("MSA-M"), lPlace = Place("MSA-S");
             Ui.Run(delegate
@@ -43,11 +43,10 @@ namespace BaseSet.Tests
                 {
                     Ui.Pump();
                     DataGridView g = Ui.Find<DataGridView>(b, "grdMain");
-                    Ui.Find<RadioButton>(b, "rbHSelectCus").Checked = true;
-                    Ui.ExpectDialog(Ui.Pick("MSA-S"));
-                    Ui.Click(b, "cmdHProcID");
                     Ui.ExpectDialog(Ui.Pick("MSA-M"));
                     Ui.KeyInCell(g, 0, Gy_MaterStockPlace.HMaterNumberCol, Keys.F7);
+                    Ui.ExpectDialog(Ui.Pick("MSA-S"));
+                    Ui.KeyInCell(g, 0, Gy_MaterStockPlace.HSPNumberCol, Keys.F7);
                     Assert.Equal("MSA-S", g.Rows[0].Cells[Gy_MaterStockPlace.HSPNumberCol].Value);
                     Ui.Messages.Clear();
                     Ui.ClickTool(b, "bc");
@@ -101,7 +100,7 @@ namespace BaseSet.Tests
                 });
                 Ui.ClickTool(f, "cx");
                 Assert.Equal(new[] { lMain.ToString() }, Col(g, "hmainid"));
-                Db.Query("update Gy_MaterStockPlace set HQty=4 where HMainID=" + lMain);
+                Db.Query("update Gy_MaterStockPlace set HQty=4 where HMainID=" + lMain + " returning HItemID");
                 Ui.ClickTool(f, "xs");
                 Assert.Equal(new[] { "4.0000" }, Col(g, "数量"));
                 f.Close();

@@ -91,7 +91,7 @@ namespace BaseSet.Tests
                 });
                 Ui.ClickTool(f, "cx");
                 Assert.Equal(new[] { lMain.ToString() }, Col(g, "hmainid"));
-                Db.Query("update Gy_ProcPrice set HPrice=4 where HMainID=" + lMain);
+                Db.Query("update Gy_ProcPrice set HPrice=4 where HMainID=" + lMain + " returning HItemID");
                 Ui.ClickTool(f, "xs");
                 Assert.Equal(new[] { "4.000000" }, Col(g, "单价"));
                 f.Close();

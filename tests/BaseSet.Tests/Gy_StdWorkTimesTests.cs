@@ -121,7 +121,7 @@ namespace BaseSet.Tests
                 });
                 Ui.ClickTool(f, "cx");
                 Assert.Equal(new[] { lID.ToString() }, Col(g, "HItemID"));
-                Db.Query("update Gy_StdWorkTimes set HStdWorkTimes=7 where HItemID=" + lID);
+                Db.Query("update Gy_StdWorkTimes set HStdWorkTimes=7 where HItemID=" + lID + " returning HItemID");
                 Ui.ClickTool(f, "xs");
                 Assert.Equal(new[] { "7.0000" }, Col(g, "标准工时"));
                 f.Close();

@@ -106,7 +106,6 @@ namespace BaseSet.Tests
             {
                 Form f = Ui.Open("标准工时");
                 DataGridView g = Ui.Find<DataGridView>(f, "grdMain");
-                Assert.True(g.Rows.Count > 0, "DBG " + string.Join("|", Ui.Messages) + g.DataSource);
                 Assert.Contains(lID.ToString(), Col(g, "HItemID"));
                 Ui.ClickNode(Ui.Find<TreeView>(f, "tv"), Node(f, "SWL-M"));
                 Assert.Equal(new[] { lID.ToString() }, Col(g, "HItemID"));

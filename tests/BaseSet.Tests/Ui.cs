@@ -148,6 +148,20 @@ namespace BaseSet.Tests
             oGrid.Rows[iRow].Selected = true;
         }
 
+        /// <summary>Answers a file dialog (Mono's) by choosing the file sPath.</summary>
+        public static Action<Form> ChooseFile(string sPath)
+        {
+            return delegate (Form f)
+            {
+                const System.Reflection.BindingFlags Bf = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                Type t = f.GetType();
+                while (t.GetField("owner", Bf) == null) t = t.BaseType;
+                FileDialog oDlg = (FileDialog)t.GetField("owner", Bf).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Bf).GetValue(oDlg)).Text = sPath;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Bf).GetValue(oDlg)).PerformClick();
+            };
+        }
+
         /// <summary>
         /// An answer run as a message posted to the dialog, after the helper's turn, so that the
         /// dialogs it opens in turn (pickers, message boxes) are answered too. Its exception closes
@@ -208,6 +222,17 @@ namespace BaseSet.Tests
                 .Invoke(oGrid.EditingControl, new object[] { new KeyEventArgs(eKey) });
             oGrid.EndEdit();
             Pump(50);
+        }
+
+        /// <summary>Makes row iRow the grid's current and only selected row.</summary>
+        public static void SelectRow(DataGridView oGrid, int iRow)
+        {
+            oGrid.ClearSelection();
+            foreach (DataGridViewCell c in oGrid.Rows[iRow].Cells)
+            {
+                if (c.Visible) { oGrid.CurrentCell = c; break; }
+            }
+            oGrid.Rows[iRow].Selected = true;
         }
 
         /// <summary>Answers the base-data picker by choosing the row whose number is sNumber.</summary>

@@ -137,17 +137,6 @@ namespace BaseSet.Tests
             Pump();
         }
 
-        /// <summary>Makes row iRow the grid's current and only selected row.</summary>
-        public static void SelectRow(DataGridView oGrid, int iRow)
-        {
-            oGrid.ClearSelection();
-            foreach (DataGridViewCell c in oGrid.Rows[iRow].Cells)
-            {
-                if (c.Visible) { oGrid.CurrentCell = c; break; }
-            }
-            oGrid.Rows[iRow].Selected = true;
-        }
-
         /// <summary>Answers a file dialog (Mono's) by choosing the file sPath.</summary>
         public static Action<Form> ChooseFile(string sPath)
         {

@@ -54,6 +54,7 @@ namespace BaseSet
             Screen("K3结算方式扩展设置", () => new K3_SettleStyle()),
             // Opened to show the materials that the BOMs waiting for import need (KeyID 0: of every BOM).
             Screen("批量导入物料", () => new K3_Material_EditList { BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Show }),
+            Screen("模具档案", () => new Gy_MouldFile()),
         };
 
         private static KeyValuePair<string, Func<Form>> Screen(string sCaption, Func<Form> oMake)

@@ -119,9 +119,8 @@ namespace BaseSet.Tests
         /// <summary>Opens the main window's menu item of that caption; the screen it shows.</summary>
         public static Form Open(string sCaption)
         {
-            // The screens' menu is looked up by its items: a maximized MDI child puts its own items first.
-            oMain.mnuMain.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>())
-                .Single(i => i.Text == sCaption).PerformClick();
+            ToolStripMenuItem oMenu = oMain.mnuMain.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "基础资料");
+            oMenu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == sCaption).PerformClick();
             Pump();
             return oMain.ActiveMdiChild;
         }
@@ -210,6 +209,14 @@ namespace BaseSet.Tests
             typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(oGrid.EditingControl, new object[] { new KeyEventArgs(eKey) });
             oGrid.EndEdit();
+            Pump(50);
+        }
+
+        /// <summary>Presses a key in a control (Enter in a header box opens its drop-down picker).</summary>
+        public static void KeyIn(Control oControl, Keys eKey)
+        {
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(oControl, new object[] { new KeyEventArgs(eKey) });
             Pump(50);
         }
 

@@ -8,12 +8,6 @@ namespace DAL
         {
         }
 
-        /// <summary>The make date is kept as text in the model and as a date in the table.</summary>
-        protected override object ColumnValue(Model.ClsXt_UserRelationSupplier_Model oDetail, string sColumn)
-        {
-            return sColumn == "HMakeDate" ? Pub_Class.ClsPub.isDate(oDetail.HMakeDate) : base.ColumnValue(oDetail, sColumn);
-        }
-
         public new bool ShowBill(long lID, out string sReturn)
         {
             sReturn = "";

@@ -12,7 +12,8 @@ namespace DBUtility
     /// rows, omodel the first of them. AddNew gives the rows a new key (one past the largest; a
     /// key of HItemID means each row is its own record), ModifyByID writes the rows again under
     /// their key, ShowBill loads them, CheckBill/AbandonCheck set or clear the checker. Model fields
-    /// are the table's columns; string fields named *Date hold dates.
+    /// are the table's columns (only those named in Columns, where it is set); string fields named
+    /// *Date hold dates.
     /// </summary>
     public class ClsGy_RowsBill_Ctl<T> where T : new()
     {
@@ -20,6 +21,7 @@ namespace DBUtility
         public T omodel = new T();
         protected readonly string TableName;
         protected readonly string KeyName;
+        protected string[] Columns;
         protected readonly ClsCN oCn = new ClsCN();
 
         public ClsGy_RowsBill_Ctl(string sTableName, string sKeyName)
@@ -45,7 +47,8 @@ namespace DBUtility
             List<DbParameter> oParams = new List<DbParameter>();
             foreach (FieldInfo oField in ClsDataMap.Fields(typeof(T)))
             {
-                if (oField.Name == "HItemID" || oField.Name == KeyName || oField.Name == "HChecker" || oField.Name == "HCheckDate")
+                if (oField.Name == "HItemID" || oField.Name == KeyName || oField.Name == "HChecker" || oField.Name == "HCheckDate"
+                    || (Columns != null && Array.IndexOf(Columns, oField.Name) < 0))
                 {
                     continue;
                 }

@@ -116,10 +116,11 @@ namespace BaseSet.Tests
             while (DateTime.Now < t) { Application.DoEvents(); Thread.Sleep(5); }
         }
 
-        /// <summary>Opens the main window's menu item of that caption; the screen it shows.</summary>
+        /// <summary>Opens the main window's menu item of that caption, in the menu that lists it; the screen it shows.</summary>
         public static Form Open(string sCaption)
         {
-            ToolStripMenuItem oMenu = oMain.mnuMain.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "基础资料");
+            string sMenu = Frm_Main.Screens.Single(o => o.Item2 == sCaption).Item1;
+            ToolStripMenuItem oMenu = oMain.mnuMain.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == sMenu);
             oMenu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == sCaption).PerformClick();
             Pump();
             return oMain.ActiveMdiChild;

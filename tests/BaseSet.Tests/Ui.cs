@@ -72,6 +72,10 @@ namespace BaseSet.Tests
             {
                 Work.Add(delegate
                 {
+                    // Finalizers of the screens' fonts and images run here, while the UI thread
+                    // waits: libgdiplus under Mono crashes when they run beside GDI+ calls.
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
                     try { a(); } catch (Exception e) { oErr = e; } finally { oDone.Set(); }
                 });
                 oDone.Wait();

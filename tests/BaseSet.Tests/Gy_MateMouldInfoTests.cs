@@ -50,20 +50,7 @@ namespace BaseSet.Tests
         [Fact]
         public void BillWithoutMaterialIsRefused()
         {
-            Ui.Run(delegate
-            {
-                Form f = Ui.Open("模具产品对应表");
-                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
-                {
-                    Ui.Pump();
-                    Ui.Messages.Clear();
-                    Ui.ClickTool(b, "bc");
-                    Assert.Contains("表体明细行不存在！请录入！", Ui.Messages);
-                    b.Close();
-                }));
-                Ui.ClickTool(f, "xz");
-                f.Close();
-            });
+            ProductionLists.EmptyBillIsRefused("模具产品对应表");
         }
 
         [Fact]
@@ -99,71 +86,20 @@ namespace BaseSet.Tests
         public void EditsOpenedBill()
         {
             long lMain = Bill(Mater("MME-M"), Mould("MME-D"));
-            Ui.MessageAnswer = DialogResult.OK;
-            try
-            {
-                Ui.Run(delegate
-                {
-                    Form f = Ui.Open("模具产品对应表");
-                    Select(f, lMain, "hmainid");
-                    Ui.ExpectDialog(Ui.Posted(delegate (Form b)
-                    {
-                        Ui.Pump();
-                        DataGridView g = Ui.Find<DataGridView>(b, "grdMain");
-                        Assert.Equal("MME-D", g.Rows[0].Cells[Gy_MateMouldInfo.HRelationNumberCol].Value);
-                        Ui.ClickTool(b, "xg");
-                        g.Rows[0].Cells[Gy_MateMouldInfo.HMouldQtyCol].Value = "8";
-                        Ui.ClickTool(b, "bc");
-                        b.Close();
-                    }));
-                    Ui.ClickTool(f, "xg");
-                    f.Close();
-                });
-            }
-            finally { Ui.MessageAnswer = DialogResult.Yes; }
+            ProductionLists.EditOpenedBill("模具产品对应表", lMain, Gy_MateMouldInfo.HRelationNumberCol, "MME-D", Gy_MateMouldInfo.HMouldQtyCol, "8");
             Assert.Equal(8, Db.Id("select HMouldQty from Gy_MateMouldInfo where HMainID=" + lMain));
         }
 
         [Fact]
         public void DeletesBillButNotAnApprovedOne()
         {
-            long lChecked = Bill(Mater("MMD-M"), Mould("MMD-D"), "admin");
-            long lMain = Bill(Mater("MMD-N"), Mould("MMD-E"));
-            Ui.MessageAnswer = DialogResult.OK;
-            try
-            {
-                Ui.Run(delegate
-                {
-                    Form f = Ui.Open("模具产品对应表");
-                    Select(f, lChecked, "hmainid");
-                    Ui.Messages.Clear();
-                    Ui.ClickTool(f, "sc");
-                    Assert.Contains("单据已审核!不能删除", Ui.Messages);
-                    Select(f, lMain, "hmainid");
-                    Ui.ClickTool(f, "sc");
-                    Assert.Contains("删除项目成功！", Ui.Messages);
-                    f.Close();
-                });
-            }
-            finally { Ui.MessageAnswer = DialogResult.Yes; }
-            Assert.Equal(1, Db.Id("select count(*) from Gy_MateMouldInfo where HMainID=" + lChecked));
-            Assert.Equal(0, Db.Id("select count(*) from Gy_MateMouldInfo where HMainID=" + lMain));
+            ProductionLists.DeleteButNotAnApprovedOne("模具产品对应表", "Gy_MateMouldInfo", "HMainID", Bill(Mater("MMD-M"), Mould("MMD-D"), "admin"), Bill(Mater("MMD-N"), Mould("MMD-E")));
         }
 
         [Fact]
         public void ApprovesAndUnapproves()
         {
-            long lMain = Bill(Mater("MMC-M"), Mould("MMC-D"));
-            Ui.Run(delegate
-            {
-                Form f = Ui.Open("模具产品对应表");
-                Select(f, lMain, "hmainid");
-                Ui.ClickTool(f, "sh");
-                Assert.Equal("admin", Db.Query("select HChecker from Gy_MateMouldInfo where HMainID=" + lMain).Rows[0][0]);
-                Ui.ClickTool(f, "fsh");
-                f.Close();
-            });
-            Assert.Equal("", Db.Query("select HChecker from Gy_MateMouldInfo where HMainID=" + lMain).Rows[0][0]);
+            ProductionLists.ApproveAndUnapprove("模具产品对应表", "Gy_MateMouldInfo", "HMainID", Bill(Mater("MMC-M"), Mould("MMC-D")));
         }
     }
 }

@@ -62,20 +62,7 @@ namespace BaseSet.Tests
         [Fact]
         public void BillWithoutMaterialIsRefused()
         {
-            Ui.Run(delegate
-            {
-                Form f = Ui.Open("物料对应仓位");
-                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
-                {
-                    Ui.Pump();
-                    Ui.Messages.Clear();
-                    Ui.ClickTool(b, "bc");
-                    Assert.Contains("表体明细行不存在！请录入！", Ui.Messages);
-                    b.Close();
-                }));
-                Ui.ClickTool(f, "xz");
-                f.Close();
-            });
+            ProductionLists.EmptyBillIsRefused("物料对应仓位");
         }
 
         [Fact]
@@ -111,71 +98,20 @@ namespace BaseSet.Tests
         public void EditsOpenedBill()
         {
             long lMain = Bill(Mater("MSE-M"), Place("MSE-S"));
-            Ui.MessageAnswer = DialogResult.OK;
-            try
-            {
-                Ui.Run(delegate
-                {
-                    Form f = Ui.Open("物料对应仓位");
-                    Select(f, lMain, "hmainid");
-                    Ui.ExpectDialog(Ui.Posted(delegate (Form b)
-                    {
-                        Ui.Pump();
-                        DataGridView g = Ui.Find<DataGridView>(b, "grdMain");
-                        Assert.Equal("MSE-S", g.Rows[0].Cells[Gy_MaterStockPlace.HSPNumberCol].Value);
-                        Ui.ClickTool(b, "xg");
-                        g.Rows[0].Cells[Gy_MaterStockPlace.HQtyCol].Value = "20";
-                        Ui.ClickTool(b, "bc");
-                        b.Close();
-                    }));
-                    Ui.ClickTool(f, "xg");
-                    f.Close();
-                });
-            }
-            finally { Ui.MessageAnswer = DialogResult.Yes; }
+            ProductionLists.EditOpenedBill("物料对应仓位", lMain, Gy_MaterStockPlace.HSPNumberCol, "MSE-S", Gy_MaterStockPlace.HQtyCol, "20");
             Assert.Equal("20.0000", Qty(lMain));
         }
 
         [Fact]
         public void DeletesBillButNotAnApprovedOne()
         {
-            long lChecked = Bill(Mater("MSD-M"), Place("MSD-S"), "admin");
-            long lMain = Bill(Mater("MSD-N"), Place("MSD-T"));
-            Ui.MessageAnswer = DialogResult.OK;
-            try
-            {
-                Ui.Run(delegate
-                {
-                    Form f = Ui.Open("物料对应仓位");
-                    Select(f, lChecked, "hmainid");
-                    Ui.Messages.Clear();
-                    Ui.ClickTool(f, "sc");
-                    Assert.Contains("单据已审核!不能删除", Ui.Messages);
-                    Select(f, lMain, "hmainid");
-                    Ui.ClickTool(f, "sc");
-                    Assert.Contains("删除项目成功！", Ui.Messages);
-                    f.Close();
-                });
-            }
-            finally { Ui.MessageAnswer = DialogResult.Yes; }
-            Assert.Equal(1, Db.Id("select count(*) from Gy_MaterStockPlace where HMainID=" + lChecked));
-            Assert.Equal(0, Db.Id("select count(*) from Gy_MaterStockPlace where HMainID=" + lMain));
+            ProductionLists.DeleteButNotAnApprovedOne("物料对应仓位", "Gy_MaterStockPlace", "HMainID", Bill(Mater("MSD-M"), Place("MSD-S"), "admin"), Bill(Mater("MSD-N"), Place("MSD-T")));
         }
 
         [Fact]
         public void ApprovesAndUnapproves()
         {
-            long lMain = Bill(Mater("MSC-M"), Place("MSC-S"));
-            Ui.Run(delegate
-            {
-                Form f = Ui.Open("物料对应仓位");
-                Select(f, lMain, "hmainid");
-                Ui.ClickTool(f, "sh");
-                Assert.Equal("admin", Db.Query("select HChecker from Gy_MaterStockPlace where HMainID=" + lMain).Rows[0][0]);
-                Ui.ClickTool(f, "fsh");
-                f.Close();
-            });
-            Assert.Equal("", Db.Query("select HChecker from Gy_MaterStockPlace where HMainID=" + lMain).Rows[0][0]);
+            ProductionLists.ApproveAndUnapprove("物料对应仓位", "Gy_MaterStockPlace", "HMainID", Bill(Mater("MSC-M"), Place("MSC-S")));
         }
 
         [Fact]

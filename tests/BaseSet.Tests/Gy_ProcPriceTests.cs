@@ -53,20 +53,7 @@ namespace BaseSet.Tests
         [Fact]
         public void BillWithoutMaterialIsRefused()
         {
-            Ui.Run(delegate
-            {
-                Form f = Ui.Open("工序工价资料");
-                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
-                {
-                    Ui.Pump();
-                    Ui.Messages.Clear();
-                    Ui.ClickTool(b, "bc");
-                    Assert.Contains("表体明细行不存在！请录入！", Ui.Messages);
-                    b.Close();
-                }));
-                Ui.ClickTool(f, "xz");
-                f.Close();
-            });
+            ProductionLists.EmptyBillIsRefused("工序工价资料");
         }
 
         [Fact]
@@ -102,71 +89,20 @@ namespace BaseSet.Tests
         public void EditsOpenedBill()
         {
             long lMain = Bill(Mater("PPE-M"), Proc("PPE-P"));
-            Ui.MessageAnswer = DialogResult.OK;
-            try
-            {
-                Ui.Run(delegate
-                {
-                    Form f = Ui.Open("工序工价资料");
-                    Select(f, lMain, "hmainid");
-                    Ui.ExpectDialog(Ui.Posted(delegate (Form b)
-                    {
-                        Ui.Pump();
-                        DataGridView g = Ui.Find<DataGridView>(b, "grdMain");
-                        Assert.Equal("PPE-M", g.Rows[0].Cells[Gy_ProcPrice.HMaterNumberCol].Value);
-                        Ui.ClickTool(b, "xg");
-                        g.Rows[0].Cells[Gy_ProcPrice.HPriceCol].Value = "6";
-                        Ui.ClickTool(b, "bc");
-                        b.Close();
-                    }));
-                    Ui.ClickTool(f, "xg");
-                    f.Close();
-                });
-            }
-            finally { Ui.MessageAnswer = DialogResult.Yes; }
+            ProductionLists.EditOpenedBill("工序工价资料", lMain, Gy_ProcPrice.HMaterNumberCol, "PPE-M", Gy_ProcPrice.HPriceCol, "6");
             Assert.Equal("6.000000", Price(lMain));
         }
 
         [Fact]
         public void DeletesBillButNotAnApprovedOne()
         {
-            long lChecked = Bill(Mater("PPD-M"), Proc("PPD-P"), "admin");
-            long lMain = Bill(Mater("PPD-N"), Proc("PPD-Q"));
-            Ui.MessageAnswer = DialogResult.OK;
-            try
-            {
-                Ui.Run(delegate
-                {
-                    Form f = Ui.Open("工序工价资料");
-                    Select(f, lChecked, "hmainid");
-                    Ui.Messages.Clear();
-                    Ui.ClickTool(f, "sc");
-                    Assert.Contains("单据已审核!不能删除", Ui.Messages);
-                    Select(f, lMain, "hmainid");
-                    Ui.ClickTool(f, "sc");
-                    Assert.Contains("删除项目成功！", Ui.Messages);
-                    f.Close();
-                });
-            }
-            finally { Ui.MessageAnswer = DialogResult.Yes; }
-            Assert.Equal(1, Db.Id("select count(*) from Gy_ProcPrice where HMainID=" + lChecked));
-            Assert.Equal(0, Db.Id("select count(*) from Gy_ProcPrice where HMainID=" + lMain));
+            ProductionLists.DeleteButNotAnApprovedOne("工序工价资料", "Gy_ProcPrice", "HMainID", Bill(Mater("PPD-M"), Proc("PPD-P"), "admin"), Bill(Mater("PPD-N"), Proc("PPD-Q")));
         }
 
         [Fact]
         public void ApprovesAndUnapproves()
         {
-            long lMain = Bill(Mater("PPC-M"), Proc("PPC-P"));
-            Ui.Run(delegate
-            {
-                Form f = Ui.Open("工序工价资料");
-                Select(f, lMain, "hmainid");
-                Ui.ClickTool(f, "sh");
-                Assert.Equal("admin", Db.Query("select HChecker from Gy_ProcPrice where HMainID=" + lMain).Rows[0][0]);
-                Ui.ClickTool(f, "fsh");
-                f.Close();
-            });
-            Assert.Equal("", Db.Query("select HChecker from Gy_ProcPrice where HMainID=" + lMain).Rows[0][0]);
+            ProductionLists.ApproveAndUnapprove("工序工价资料", "Gy_ProcPrice", "HMainID", Bill(Mater("PPC-M"), Proc("PPC-P")));
         }
 
         [Fact]

@@ -51,20 +51,7 @@ namespace BaseSet.Tests
         [Fact]
         public void BillWithoutProcessIsRefused()
         {
-            Ui.Run(delegate
-            {
-                Form f = Ui.Open("工艺参数");
-                Ui.ExpectDialog(Ui.Posted(delegate (Form b)
-                {
-                    Ui.Pump();
-                    Ui.Messages.Clear();
-                    Ui.ClickTool(b, "bc");
-                    Assert.Contains("表体明细行不存在！请录入！", Ui.Messages);
-                    b.Close();
-                }));
-                Ui.ClickTool(f, "xz");
-                f.Close();
-            });
+            ProductionLists.EmptyBillIsRefused("工艺参数");
         }
 
         [Fact]
@@ -90,71 +77,20 @@ namespace BaseSet.Tests
         public void EditsOpenedBill()
         {
             long lEntry = Bill(Proc("TPE-P"), Param("TPE-T"));
-            Ui.MessageAnswer = DialogResult.OK;
-            try
-            {
-                Ui.Run(delegate
-                {
-                    Form f = Ui.Open("工艺参数");
-                    Select(f, lEntry, "hmainid");
-                    Ui.ExpectDialog(Ui.Posted(delegate (Form b)
-                    {
-                        Ui.Pump();
-                        DataGridView g = Ui.Find<DataGridView>(b, "grdMain");
-                        Assert.Equal("TPE-T", g.Rows[0].Cells[Gy_TechParamByProc.HTechParamNumberCol].Value);
-                        Ui.ClickTool(b, "xg");
-                        g.Rows[0].Cells[Gy_TechParamByProc.HStdCol].Value = "15";
-                        Ui.ClickTool(b, "bc");
-                        b.Close();
-                    }));
-                    Ui.ClickTool(f, "xg");
-                    f.Close();
-                });
-            }
-            finally { Ui.MessageAnswer = DialogResult.Yes; }
+            ProductionLists.EditOpenedBill("工艺参数", lEntry, Gy_TechParamByProc.HTechParamNumberCol, "TPE-T", Gy_TechParamByProc.HStdCol, "15");
             Assert.Equal(15, Db.Id("select HStd from Gy_TechParamByProc where HEntryID=" + lEntry));
         }
 
         [Fact]
         public void DeletesBillButNotAnApprovedOne()
         {
-            long lChecked = Bill(Proc("TPD-P"), Param("TPD-T"), "admin");
-            long lEntry = Bill(Proc("TPD-Q"), Param("TPD-U"));
-            Ui.MessageAnswer = DialogResult.OK;
-            try
-            {
-                Ui.Run(delegate
-                {
-                    Form f = Ui.Open("工艺参数");
-                    Select(f, lChecked, "hmainid");
-                    Ui.Messages.Clear();
-                    Ui.ClickTool(f, "sc");
-                    Assert.Contains("单据已审核!不能删除", Ui.Messages);
-                    Select(f, lEntry, "hmainid");
-                    Ui.ClickTool(f, "sc");
-                    Assert.Contains("删除项目成功！", Ui.Messages);
-                    f.Close();
-                });
-            }
-            finally { Ui.MessageAnswer = DialogResult.Yes; }
-            Assert.Equal(1, Db.Id("select count(*) from Gy_TechParamByProc where HEntryID=" + lChecked));
-            Assert.Equal(0, Db.Id("select count(*) from Gy_TechParamByProc where HEntryID=" + lEntry));
+            ProductionLists.DeleteButNotAnApprovedOne("工艺参数", "Gy_TechParamByProc", "HEntryID", Bill(Proc("TPD-P"), Param("TPD-T"), "admin"), Bill(Proc("TPD-Q"), Param("TPD-U")));
         }
 
         [Fact]
         public void ApprovesAndUnapproves()
         {
-            long lEntry = Bill(Proc("TPC-P"), Param("TPC-T"));
-            Ui.Run(delegate
-            {
-                Form f = Ui.Open("工艺参数");
-                Select(f, lEntry, "hmainid");
-                Ui.ClickTool(f, "sh");
-                Assert.Equal("admin", Db.Query("select HChecker from Gy_TechParamByProc where HEntryID=" + lEntry).Rows[0][0]);
-                Ui.ClickTool(f, "fsh");
-                f.Close();
-            });
-            Assert.Equal("", Db.Query("select HChecker from Gy_TechParamByProc where HEntryID=" + lEntry).Rows[0][0]);
+            ProductionLists.ApproveAndUnapprove("工艺参数", "Gy_TechParamByProc", "HEntryID", Bill(Proc("TPC-P"), Param("TPC-T")));
         }
 
         [Fact]

@@ -2,8 +2,10 @@
 -- suppliers each user may use, and which suppliers each K3 user may use. A relation bill is the
 -- rows of one table that share HMainID; HUserID is the user text that the user picker gave.
 
--- The users, as the relation lists' tree reads them (one level, none stopped).
-create view h_v_Gy_UserRelation as select HItemID, HNumber, HName, 0 as HParentID, 0 as HStopflag from Gy_User;
+-- The users, as the relation lists' tree reads them (one level, none stopped). The tree shows
+-- "HNumber~HName" and lists the rows whose user starts with HNumber: here the user text that the
+-- picker stores (the name), then the user's code.
+create view h_v_Gy_UserRelation as select HItemID, HName as HNumber, HNumber as HName, 0 as HParentID, 0 as HStopflag from Gy_User;
 
 create table Gy_UserCustomerRelation (HItemID serial primary key, HMainID int not null default 0, HUserID varchar(500) default '',
   HCusID int default 0, HRemark varchar(200) default '', HChecker varchar(50) default '', HCheckDate timestamp);

@@ -437,6 +437,8 @@ namespace BaseSet
             // Clearing runs before the footer is filled because Sub_ClearBill resets the maker to
             // the current user.
             Sub_ClearBill();  
+            // The header is the loaded bill's (its first row); HItemID stays the bill's ID.
+            BillOld = BillNew.DetailColl[0];
             this.txtHMaker.Text = BillOld.HMaker;
             this.txtHMakeDate.Text = BillOld.HMakeDate;
             this.txtHChecker.Text = BillOld.HChecker;

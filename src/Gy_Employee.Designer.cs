@@ -1345,6 +1345,7 @@ namespace BaseSet
             this.txtHDormID.Size = new System.Drawing.Size(184, 25);
             this.txtHDormID.TabIndex = 356;
             this.txtHDormID.Tag = "0";
+            this.txtHDormID.TextChanged += new System.EventHandler(this.txtHDormID_TextChanged);
             // 
             // label11
             // 
@@ -1403,6 +1404,7 @@ namespace BaseSet
             this.txtHDutyID.Size = new System.Drawing.Size(184, 25);
             this.txtHDutyID.TabIndex = 351;
             this.txtHDutyID.Tag = "0";
+            this.txtHDutyID.TextChanged += new System.EventHandler(this.txtHDutyID_TextChanged);
             // 
             // label8
             // 

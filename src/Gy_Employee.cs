@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -195,10 +195,11 @@ namespace BaseSet
             if (InputMode == ClsPub.Enum_InputMode.iLook)
             {
                 stTab.SelectedIndex = 0;
-                // The list page comes back before the card pages go: a tab control left empty while
-                // its page holds the focus fails under Mono.
+                // The list page comes back and is chosen before the card pages go: a tab control left
+                // empty while its page holds the focus fails under Mono.
                 stTab.TabPages.Remove(tabPage1);
                 stTab.TabPages.Add(tabPage1);
+                stTab.SelectedTab = tabPage1;
                 stTab.TabPages.Remove(tabPage5);
                 stTab.TabPages.Remove(tabPage2);
                 grdMain.Enabled = true;
@@ -1042,6 +1043,16 @@ namespace BaseSet
             {
                 txtHDormID.Text = "";
             } 
+        }
+
+        private void txtHDutyID_TextChanged(object sender, EventArgs e)
+        {
+            if (txtHDutyID.Text.Trim() == "") { txtHDutyID.Tag = "0"; }
+        }
+
+        private void txtHDormID_TextChanged(object sender, EventArgs e)
+        {
+            if (txtHDormID.Text.Trim() == "") { txtHDormID.Tag = "0"; }
         }
 
         private void ly_Click(object sender, EventArgs e)

@@ -507,6 +507,9 @@ namespace BaseSet
             }
             // Sub_ClearBill already calls initGrid, so the grid is initialised twice here before
             // the rows are filled.
+            // The header is the loaded bill's (its first row); HItemID stays the bill's ID.
+            BillNew.DetailColl[0].HItemID = BillOld.HItemID;
+            BillOld = BillNew.DetailColl[0];
             Sub_ClearBill();
             initGrid();
             //*************单据明细显示**********************

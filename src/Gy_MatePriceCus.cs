@@ -439,6 +439,8 @@ namespace BaseSet
             this.Sub_ClearBill();
 
             //显示表头
+            // The header is the loaded bill's (its first row); HItemID stays the bill's ID.
+            BillOld = BillNew.DetailColl[0];
             this.txtHMaker.Text = BillOld.HMaker;
             this.txtHMakeDate.Text = BillOld.HMakeDate.ToShortDateString();
             this.txtHChecker.Text = BillOld.HChecker;

@@ -429,7 +429,12 @@ namespace BaseSet
                 System.Windows.Forms.MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
                 return;
             }
+            // The header is the loaded bill's (its first row); HItemID stays the bill's ID.
+            BillOld = BillNew.DetailColl[0];
             Sub_ClearBill();
+            txtHMaker.Text = BillOld.HMaker;
+            txtHMakeDate.Text = ClsPub.isDate(BillOld.HMakeDate).ToShortDateString();
+            txtHChecker.Text = BillOld.HChecker;
             initGrid();
             int n = 0;
             foreach (ClsGy_MatePriceProperty_Model oModel in BillNew.DetailColl)

@@ -420,6 +420,9 @@ namespace BaseSet
             else
             {
                 Sub_ClearBill();
+                // The header is the loaded bill's (its first row); HItemID stays the bill's ID.
+                BillNew.DetailColl[0].HItemID = BillOld.HItemID;
+                BillOld = BillNew.DetailColl[0];
                 this.txtHMaker.Text = BillOld.HMaker;
                 this.txtHMakeDate.Text = BillOld.HMakeDate;
                 this.txtHChecker.Text = BillOld.HChecker;

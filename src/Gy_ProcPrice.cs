@@ -418,6 +418,9 @@ namespace BaseSet
                         // Clearing first rebuilds an empty grid, so rows from an earlier record
                         // cannot remain.
                         Sub_ClearBill();
+                        // The header is the loaded bill's (its first row); HItemID stays the bill's ID.
+                        BillNew.DetailColl[0].HItemID = BillOld.HItemID;
+                        BillOld = BillNew.DetailColl[0];
                         txtHMaker.Text = BillOld.HMaker;//制单人
                         txtHMakeDate.Text = BillOld.HMakeDate;//制单日期
         

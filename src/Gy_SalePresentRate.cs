@@ -456,6 +456,8 @@ namespace BaseSet
             // record remain.
             Sub_ClearBill();
 
+            // The header is the loaded bill's (its first row); HItemID stays the bill's ID.
+            BillOld = BillNew.DetailColl[0];
             txtHMaker.Text = BillOld.HMaker;
             txtHMakeDate.Text = BillOld.HMakeDate.ToShortDateString();
             txtHChecker.Text = BillOld.HChecker;

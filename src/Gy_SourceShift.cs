@@ -374,6 +374,9 @@ namespace BaseSet
 
             Sub_ClearBill();
 
+            // The header is the loaded bill's (its first row); HItemID stays the bill's ID.
+            BillNew.DetailColl[0].HItemID = BillOld.HItemID;
+            BillOld = BillNew.DetailColl[0];
             this.txtHMaker.Text = BillOld.HMaker;
             this.txtHMakeDate.Text = BillOld.HMakeDate.ToShortDateString();
             this.txtHChecker.Text = BillOld.HChecker;

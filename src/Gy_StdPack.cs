@@ -411,6 +411,8 @@ namespace BaseSet
             else
             {
                 Sub_ClearBill();
+                // The header is the loaded bill's (its first row, when it has one); HItemID stays the bill's ID.
+                if (BillNew.DetailColl.Count > 0) BillOld = BillNew.DetailColl[0];
                 txtHMaker.Text = BillOld.HMaker;
                 txtHMakeDate.Text = BillOld.HMakeDate;
                 txtHChecker.Text = BillOld.HChecker;

@@ -437,6 +437,8 @@ namespace BaseSet
            
             ClsIF_Material_View oIF_Material_1 = new ClsIF_Material_View();
             ClsIF_Process_View oIF_Process_1 = new ClsIF_Process_View();
+            // The header is the loaded bill's (its first row); HItemID stays the bill's ID.
+            BillOld = BillNew.DetailColl[0];
             DataSet oData = oCn.RunProcReturn("Select * from h_v_Gy_StdWorkTimesListNew Where HitemID=" + this.BillOld.HItemID.ToString(), ModRightName);
             DataRow oRow = oData.Tables[0].Rows[0];
             // Clearing comes before filling because Sub_ClearBill blanks every TextBox in gbUp,

@@ -327,6 +327,7 @@ namespace BaseSet
             // Frozen columns are released before the data source is swapped.
             Xt_BaseBillFun.CancelFrozenCol(grdMain);
             grdMain.DataSource = oDs.Tables[0].DefaultView;
+            Xt_BaseBillFun.DisplayGrid(grdMain, this.Name, frmCondition.cmbHComplete.Text, ClsPub.isInt(frmCondition.txtFrozenCol.Text));
             //统计总数
             string sStr = "";
             sStr = Gy_BaseFun.GetTotalCols(oDs);

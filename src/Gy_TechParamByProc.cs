@@ -359,6 +359,8 @@ namespace BaseSet
             // does the same again before the rows are filled.
             Sub_ClearBill();
             //控件 按照前后顺序添加值
+            // The header is the loaded bill's (its first row); HItemID stays the bill's ID.
+            BillOld = BillNew.DetailColl[0];
             txtHMaker.Text = BillOld.HMaker;
             txtHMakeDate.Text = BillOld.HMakeDate.ToString();
             txtHChecker.Text = BillOld.HChecker;

@@ -307,6 +307,9 @@ namespace BaseSet
 
             // The clear step also rebuilds the grid, so the rows are refilled into an empty grid.
             Sub_ClearBill();
+            // The header is the loaded bill's (its first row); HItemID stays the bill's ID.
+            BillNew.DetailColl[0].HItemID = BillOld.HItemID;
+            BillOld = BillNew.DetailColl[0];
             txtHUserID.Text = BillOld.HUserID.ToString(); 
 
             initGrid();

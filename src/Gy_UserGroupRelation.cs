@@ -295,6 +295,9 @@ namespace BaseSet
                 return;
             }
             Sub_ClearBill();//清空单据
+            // The header is the loaded bill's (its first row); HItemID stays the bill's ID.
+            BillNew.DetailColl[0].HItemID = BillOld.HItemID;
+            BillOld = BillNew.DetailColl[0];
             txtHUserID.Text = BillOld.HUserID.ToString();
             //显示网格
             initGrid();

@@ -278,7 +278,9 @@ namespace BaseSet
 
             Sub_ClearBill();
 
-            // The header shows BillOld.HUserID, not a value from the loaded detail rows.
+            // The header is the loaded bill's (its first row); HItemID stays the bill's ID.
+            BillNew.DetailColl[0].HItemID = BillOld.HItemID;
+            BillOld = BillNew.DetailColl[0];
             txtHUserID.Text = BillOld.HUserID.ToString();
 
             initGrid();

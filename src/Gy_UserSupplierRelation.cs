@@ -396,6 +396,9 @@ namespace BaseSet
            else
            {
                Sub_ClearBill();
+               // The header is the loaded bill's (its first row); HItemID stays the bill's ID.
+               BillNew.DetailColl[0].HItemID = BillOld.HItemID;
+               BillOld = BillNew.DetailColl[0];
                txtHUserID.Text  = BillOld.HUserID.ToString();
               
                initGrid();

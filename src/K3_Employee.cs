@@ -107,10 +107,11 @@ namespace BaseSet
             if (InputMode == ClsPub.Enum_InputMode.Browse)
             {
                 stTab.SelectedIndex = 0;
-                // The list page comes back before the card page goes: a tab control left empty while
-                // its page holds the focus fails under Mono.
+                // The list page comes back and is chosen before the card page goes: a tab control left
+                // empty while its page holds the focus fails under Mono.
                 stTab.TabPages.Remove(tabPage1);
                 stTab.TabPages.Add(tabPage1);
+                stTab.SelectedTab = tabPage1;
                 stTab.TabPages.Remove(tabPage2);
 
                 grdMain.Enabled = true;

@@ -272,8 +272,8 @@ namespace BaseSet
             Sub_ClearBill();//先清空
             initGrid();//初始化表格
             ClsCN oCn = new ClsCN();
-            // Result row i is written into grid row i, so the grid must already have at least as
-            // many rows as the procedure returns.
+            // Result row i is written into grid row i; a row is added when i reaches the last one,
+            // so one spare row stays after the data.
             DataSet oDs = oCn.RunProcReturn("exec h_p_K3_Gy_GetNeedMaterICBomBillMain_tmp " + KeyID.ToString(), "h_t_Gy_ICBomBillMain_tmp");
             // When nothing comes back, the method returns before Sub_OperStatus, so the toolbar
             // keeps its previous state.
@@ -284,6 +284,7 @@ namespace BaseSet
             }
             for (int i = 0; i < oDs.Tables[0].Rows.Count; i++)
             {
+                if (i >= grdMain.RowCount - 1) grdMain.Rows.Add();
                 grdMain.Rows[i].Cells[2].Value = ClsPub.isLong(oDs.Tables[0].Rows[i]["HMaterGroupID"]);
                 grdMain.Rows[i].Cells[3].Value = ClsPub.isStrNull(oDs.Tables[0].Rows[i]["HParentNumber"]);
                 grdMain.Rows[i].Cells[9].Value = ClsPub.isLong(oDs.Tables[0].Rows[i]["HUnitGroupID"]);

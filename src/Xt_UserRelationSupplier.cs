@@ -379,10 +379,14 @@ namespace BaseSet
                 return;
             }
             Sub_ClearBill();
+            // The header is the loaded bill's (its first row); HItemID stays the bill's ID.
+            BillNew.DetailColl[0].HItemID = BillOld.HItemID;
+            BillOld = BillNew.DetailColl[0];
             txtHMaker.Text = BillOld.HMaker;
             txtHMakeDate.Text = BillOld.HMakeDate;
             txtHChecker.Text = BillOld.HChecker;
             txtHUserID.Text = BillOld.HUserID.ToString();
+            txtHUserID.Tag = BillOld.HUserID.ToString();
             initGrid();
             int iRow = 0;
             foreach (Model.ClsXt_UserRelationSupplier_Model oDetail in BillNew.DetailColl)

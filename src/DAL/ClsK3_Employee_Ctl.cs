@@ -4,18 +4,18 @@ using Pub_Class;
 namespace DAL
 {
     /// <summary>
-    /// k3.Employee: the K3 employee and its extension fields. The K3 employee screen saves the
+    /// Employee in the K3 database: the K3 employee and its extension fields. The K3 employee screen saves the
     /// record it shows with AddNew: the record of oModel.HItemID when it stands, else a new one.
     /// </summary>
     public class ClsK3_Employee_Ctl : DBUtility.ClsGy_Base_Ctl<Model.ClsK3_Employee_Model>
     {
-        public ClsK3_Employee_Ctl() : base("k3.Employee")
+        public ClsK3_Employee_Ctl() : base("Employee", new SQLHelper.ClsCNK3())
         {
         }
 
         public new bool AddNew()
         {
-            DataSet oDs = oCn.RunProcReturn("select 1 from k3.Employee where HItemID=@HItemID", TableName, ref ClsPub.sExeReturnInfo,
+            DataSet oDs = oCn.RunProcReturn("select 1 from " + TableName + " where HItemID=@HItemID", TableName, ref ClsPub.sExeReturnInfo,
                 oCn.Param("@HItemID", oModel.HItemID));
             if (oDs == null)
             {
@@ -30,7 +30,7 @@ namespace DAL
         /// </summary>
         public bool HavParentCode(string sParentCode, long lItemID)
         {
-            DataSet oDs = oCn.RunProcReturn("select HItemID from k3.Employee where HNumber=@HNumber and HItemID<>@HItemID and HStopflag=0",
+            DataSet oDs = oCn.RunProcReturn("select HItemID from " + TableName + " where HNumber=@HNumber and HItemID<>@HItemID and HStopflag=0",
                 TableName, ref ClsPub.sExeReturnInfo, oCn.Param("@HNumber", sParentCode), oCn.Param("@HItemID", lItemID));
             if (oDs == null || oDs.Tables[0].Rows.Count == 0)
             {

@@ -2,10 +2,10 @@ using Pub_Class;
 
 namespace DAL
 {
-    /// <summary>The K3 materials that K3_Material_EditList adds (k3.Material): AddNew inserts oModel.</summary>
+    /// <summary>The K3 materials that K3_Material_EditList adds (Material in the K3 database): AddNew inserts oModel.</summary>
     public class ClsK3_Material_Edit_Ctl : DBUtility.ClsGy_Base_Ctl<Model.ClsK3_Material_Edit_Model>
     {
-        public ClsK3_Material_Edit_Ctl() : base("k3.Material")
+        public ClsK3_Material_Edit_Ctl() : base("Material", new SQLHelper.ClsCNK3())
         {
         }
 

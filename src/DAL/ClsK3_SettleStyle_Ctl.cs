@@ -3,12 +3,12 @@ using Pub_Class;
 namespace DAL
 {
     /// <summary>
-    /// A K3 settlement method's extension record (k3.SettleStyle: code, name, remark, stop flag). The screen
+    /// A K3 settlement method's extension record (SettleStyle in the K3 database: code, name, remark, stop flag). The screen
     /// saves through AddNew: a new row when oModel.HItemID is 0, else the row of that ID.
     /// </summary>
     public class ClsK3_SettleStyle_Ctl : DBUtility.ClsGy_Base_Ctl<Model.ClsK3_SettleStyle_Model>
     {
-        public ClsK3_SettleStyle_Ctl() : base("k3.SettleStyle")
+        public ClsK3_SettleStyle_Ctl() : base("SettleStyle", new SQLHelper.ClsCNK3())
         {
         }
 

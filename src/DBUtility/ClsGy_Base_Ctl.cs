@@ -13,19 +13,29 @@ namespace DBUtility
     {
         public T oModel = new T();
         protected readonly string TableName;
-        protected readonly ClsCN oCn = new ClsCN();
+        protected readonly ClsCN oCn;
 
-        public ClsGy_Base_Ctl(string sTableName)
+        public ClsGy_Base_Ctl(string sTableName) : this(sTableName, new ClsCN())
         {
-            TableName = sTableName;
         }
 
+        /// <summary>A table of another database, reached through oConnection (ClsCNK3: the K3 database).</summary>
+        public ClsGy_Base_Ctl(string sTableName, ClsCN oConnection)
+        {
+            TableName = sTableName;
+            oCn = oConnection;
+        }
+
+        /// <summary>
+        /// The columns a save writes: every field but HItemID and HUseFlag, the use status, which the
+        /// use check alone writes (a new record takes the table's default, an edit keeps its status).
+        /// </summary>
         private List<DbParameter> Values(List<string> oNames)
         {
             List<DbParameter> oParams = new List<DbParameter>();
             foreach (FieldInfo oField in ClsDataMap.Fields(typeof(T)))
             {
-                if (oField.Name != "HItemID")
+                if (oField.Name != "HItemID" && oField.Name != "HUseFlag")
                 {
                     oNames.Add(oField.Name);
                     oParams.Add(oCn.Param("@" + oField.Name, ToColumn(oField, oField.GetValue(oModel))));

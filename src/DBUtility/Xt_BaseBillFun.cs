@@ -237,6 +237,21 @@ namespace DBUtility
                 oGrd.RowCount = BillRows;
             }
             ClsPub.LoadGridView(oGrd, sKey, ClsPub.AppPath);
+            oGrd.CellBeginEdit -= TextBeforeEdit;
+            oGrd.CellBeginEdit += TextBeforeEdit;
+        }
+
+        /// <summary>
+        /// Under Mono a cell parses what is typed into the type of the value it holds, so a number
+        /// that the code put there (1 after F7) would refuse 12.5: a text cell is edited as its text.
+        /// </summary>
+        private static void TextBeforeEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            DataGridViewCell oCell = ((DataGridView)sender)[e.ColumnIndex, e.RowIndex];
+            if (!e.Cancel && oCell is DataGridViewTextBoxCell && oCell.Value != null && !(oCell.Value is string))
+            {
+                oCell.Value = oCell.Value.ToString();
+            }
         }
 
         /// <summary>

@@ -77,25 +77,36 @@ namespace BaseSet.Tests
                 Assert.Equal("焊工", Ui.Find<TextBox>(f, "txtHWorkTypeID").Text);
                 Ui.Click(f, "cmdOK");
                 Assert.Equal(new[] { "保存完毕！" }, Ui.Messages);
+                // The next employee, added in the same screen, leaves every box empty.
+                Ui.Find<TextBox>(f, "txtHNumber").Text = "EA1002";
+                Ui.Find<TextBox>(f, "txtHName").Text = "次人";
+                Ui.Click(f, "cmdOK");
             });
-            Assert.Equal(string.Join(",", "新人", lDept, lGroup, lPost, lDuty, lDorm, lType, lCT),
-                Db.Query("select concat_ws(',',HName,HDeptID,HGroupID,HPostID,HDutyID,HDormID,HWorkTypeID,HCTPrjID) from Gy_Employee where HNumber='EA1001'").Rows[0][0]);
+            Assert.Equal(string.Join(",", "新人", lDept, lGroup, lPost, lDuty, lDorm, lType, lCT, "未使用"),
+                Db.Query("select concat_ws(',',HName,HDeptID,HGroupID,HPostID,HDutyID,HDormID,HWorkTypeID,HCTPrjID,HUseFlag) from Gy_Employee where HNumber='EA1001'").Rows[0][0]);
+            Assert.Equal("次人,0,0,0,0,0,0,0,未使用",
+                Db.Query("select concat_ws(',',HName,HDeptID,HGroupID,HPostID,HDutyID,HDormID,HWorkTypeID,HCTPrjID,HUseFlag) from Gy_Employee where HNumber='EA1002'").Rows[0][0]);
         }
 
         [Fact]
         public void EditsEmployee()
         {
-            long lID = EmpData.Employee("EE1", "旧名", EmpData.Dept("EE1D", "改部"));
+            long lID = EmpData.Employee("EE1", "旧名", EmpData.Dept("EE1D", "改部"), "已使用");
             EmpData.List(delegate (Form f)
             {
+                Assert.Equal("tabPage1", EmpData.Page(f));
                 EmpData.Select(f, "EE1");
+                Ui.ClickTool(f, "xg");
+                Ui.Click(f, "cmdCancel");
+                Assert.Equal("tabPage1", EmpData.Page(f));
                 Ui.ClickTool(f, "xg");
                 Assert.Equal("改部", Ui.Find<TextBox>(f, "txtHDeptID").Text);
                 Ui.Find<TextBox>(f, "txtHName").Text = "新名";
                 Ui.Click(f, "cmdOK");
                 Assert.Equal(new[] { "保存完毕！" }, Ui.Messages);
+                Assert.Equal("tabPage1", EmpData.Page(f));
             });
-            Assert.Equal("新名", Db.Query("select HName from Gy_Employee where HItemID=" + lID).Rows[0][0]);
+            Assert.Equal("新名,已使用", Db.Query("select HName||','||HUseFlag from Gy_Employee where HItemID=" + lID).Rows[0][0]);
         }
 
         [Fact]
@@ -300,6 +311,13 @@ namespace BaseSet.Tests
         public static long Employee(string sNumber, string sName, long lDeptID = 0, string sUseFlag = "未使用")
         {
             return Db.Id("insert into Gy_Employee(HNumber,HName,HDeptID,HUseFlag) values('" + sNumber + "','" + sName + "'," + lDeptID + ",'" + sUseFlag + "') returning HItemID");
+        }
+
+        /// <summary>The page the screen shows ("" when its chosen page is hidden).</summary>
+        public static string Page(Form f)
+        {
+            TabPage p = Ui.Find<TabControl>(f, "stTab").SelectedTab;
+            return p == null || !p.Visible ? "" : p.Name;
         }
 
         public static DataGridView Grid(Form f)

@@ -48,13 +48,14 @@ namespace BaseSet.Tests
                     Ui.Find<RadioButton>(d, sRadio).Checked = true;
                     Ui.ExpectDialog(Ui.Pick(s + "A-M"));
                     Ui.KeyInCell(Ui.Find<DataGridView>(d, "grdMain"), 0, 3, Keys.F7);
+                    PriceUi.Type(Ui.Find<DataGridView>(d, "grdMain"), 0, iCol, "12.5");
                     Ui.ClickTool(d, "bc");
                     Ui.ClickTool(d, "tc");
                 });
                 Ui.ClickTool(f, "xz");
             });
             Assert.Contains("单据存盘完毕!", Ui.Messages);
-            Assert.Equal(1, Db.Id("select count(*) from " + sTable + " where HMaterID=" + m + " and HRelationID=" + r + " and HMaker='admin'"));
+            Assert.Equal(1, Db.Id("select count(*) from " + sTable + " where HMaterID=" + m + " and HRelationID=" + r + " and HMaker='admin' and " + sField + "=12.5"));
         }
 
         [Theory, MemberData(nameof(Screens))]
@@ -97,6 +98,28 @@ namespace BaseSet.Tests
             }));
             Assert.Contains("删除项目成功！", Ui.Messages);
             Assert.Equal(0, Db.Id("select count(*) from " + sTable + " where HItemID=" + lID));
+        }
+
+        [Theory]
+        [InlineData("销售价格资料", "Gy_MatePriceCus", "Gy_Customer")]
+        [InlineData("采购价格资料", "Gy_MatePriceSup", "Gy_Supplier")]
+        [InlineData("产品辅助属性价格表", "Gy_MatePriceProperty", "Gy_PropertyType")]
+        [InlineData("销售赠送比率", "Gy_SalePresentRate", "Gy_Customer")]
+        public void AnApprovedBillOpenedFromItsListIsKept(string sCaption, string sTable, string sRelTable)
+        {
+            string s = sTable.Substring(3);
+            long lID = PriceUi.Row(sTable, PriceUi.Base("Gy_Material", s + "K-M"), PriceUi.Base(sRelTable, s + "K-R"), "boss");
+            PriceUi.OnList(sCaption, delegate (Form f)
+            {
+                PriceUi.Select(f, lID);
+                PriceUi.Bill(delegate (Form d)
+                {
+                    Ui.ApprovedBillIsKept(d, "admin", "boss");
+                    Ui.ClickTool(d, "tc");
+                });
+                Ui.ClickTool(f, "xg");
+            });
+            Assert.Equal("boss", Db.Query("select HChecker from " + sTable + " where HItemID=" + lID).Rows[0][0]);
         }
 
         [Theory, MemberData(nameof(Screens))]

@@ -136,6 +136,21 @@ namespace BaseSet.Tests
         }
 
         [Fact]
+        public void AnApprovedBillOpenedFromTheListIsKept()
+        {
+            long lMain = Bill(Source("SSK-R1"), Shift("SSK-W1"), "boss");
+            Ui.Run(delegate
+            {
+                Form f = Ui.Open("排班表");
+                ShowBillRow(f, "SSK-R1");
+                Ui.ExpectDialog(Ui.Posted(delegate (Form b) { Ui.Pump(); Ui.ApprovedBillIsKept(b, "admin", "boss"); b.Close(); }));
+                Ui.ClickTool(f, "xg");
+                f.Close();
+            });
+            Assert.Equal(1, Db.Id("select count(*) from Gy_SourceShift where HChecker='boss' and HMainID=" + lMain));
+        }
+
+        [Fact]
         public void DeletesTheBillOfTheRow()
         {
             long lMain = Bill(Source("SSD-R1"), Shift("SSD-W1"));

@@ -97,6 +97,31 @@ namespace BaseSet.Tests
         }
 
         [Fact]
+        public void SavedColumnWidthComesBackAndInternalColumnsAreHidden()
+        {
+            Row(Mater("SWG-M"), Proc("SWG-P"));
+            try
+            {
+                Ui.Run(delegate
+                {
+                    Form f = Ui.Open("标准工时");
+                    Ui.Find<DataGridView>(f, "grdMain").Columns["物料代码"].Width = 137;
+                    Ui.ClickTool(f, "bclk");
+                    f.Close();
+                    f = Ui.Open("标准工时");
+                    DataGridView g = Ui.Find<DataGridView>(f, "grdMain");
+                    Assert.Equal(137, g.Columns["物料代码"].Width);
+                    Assert.Equal(new[] { "物料代码", "物料名称", "规格型号", "工序代码" }, g.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name).Take(4));
+                    f.Close();
+                });
+            }
+            finally
+            {
+                System.IO.File.Delete(System.IO.Path.Combine(Pub_Class.ClsPub.AppPath, "GridView", "Gy_StdWorkTimesList.txt"));
+            }
+        }
+
+        [Fact]
         public void ListsByMaterialOrProcessTreeQueryAndRefresh()
         {
             long lMater = Mater("SWL-M"), lProc = Proc("SWL-P");

@@ -77,6 +77,28 @@ namespace BaseSet.Tests
 
         [Theory]
         [MemberData(nameof(Screens))]
+        public void AClickOnAUserInTheTreeListsThatUsersRows(string sCaption, string sTable, string sCol, string sRecords)
+        {
+            string p = Prefix(sTable, "T");
+            Db.Query("insert into Gy_User(HNumber,HName) values('" + p + "','" + p + "树') returning HItemID");
+            long lA = Bill(sTable, sCol, p + "树", Record(sRecords, p + "1"));
+            long lB = Bill(sTable, sCol, p + "树", Record(sRecords, p + "2"));
+            long lOther = Bill(sTable, sCol, p + "他", Record(sRecords, p + "3"));
+            Ui.Run(delegate
+            {
+                Form f = Ui.Open(sCaption);
+                DataGridView g = Ui.Find<DataGridView>(f, "grdMain");
+                PriceUi.Node(f, p + "树");
+                Assert.Equal(new[] { lA.ToString(), lB.ToString() }, UiRel.Col(g, "hmainid").OrderBy(s => s));
+                TreeView tv = Ui.Find<TreeView>(f, "tv");
+                Ui.ClickNode(tv, tv.Nodes[0]);
+                Assert.Contains(lOther.ToString(), UiRel.Col(g, "hmainid"));
+                f.Close();
+            });
+        }
+
+        [Theory]
+        [MemberData(nameof(Screens))]
         public void AddsBillForPickedUserWithPickedRows(string sCaption, string sTable, string sCol, string sRecords)
         {
             string p = Prefix(sTable, "A");
@@ -143,13 +165,13 @@ namespace BaseSet.Tests
                 {
                     Ui.Pump();
                     DataGridView g = Ui.Find<DataGridView>(b, "grdMain");
+                    Assert.Equal(p + "甲", Ui.Find<TextBox>(b, "txtHUserID").Text);
                     Assert.Equal(p + "1", g.Rows[0].Cells[NumberCol].Value);
                     Assert.Equal(p + "2", g.Rows[1].Cells[NumberCol].Value);
                     Assert.False(UiRel.Tool(b, "bc").Enabled);
                     b.Close();
                 }));
-                f.GetType().GetMethod("xg_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(f, new object[] { null, System.EventArgs.Empty });
+                Ui.Handler(f, "xg_Click");
                 f.Close();
             });
         }

@@ -42,6 +42,7 @@ namespace BaseSet.Tests
             long lDept = EmpData.Dept("KE1D", "金部");
             Screen(delegate (Form f)
             {
+                Assert.Equal("tabPage1", EmpData.Page(f));
                 EmpData.Select(f, "KE1");
                 Ui.ClickTool(f, "xg");
                 Ui.Find<TextBox>(f, "txtHName").Text = "新名";
@@ -51,6 +52,7 @@ namespace BaseSet.Tests
                 Ui.Click(f, "cmdOK");
                 Assert.Equal(new[] { "保存完毕！" }, Ui.Messages);
                 Assert.Equal("新名", EmpData.Col(f, "职员名称", "KE1").Single());
+                Assert.Equal("tabPage1", EmpData.Page(f));
             });
             Assert.Equal("新名," + lDept, Db.Query("select concat_ws(',',HName,HDeptID) from k3.Employee where HItemID=" + lID).Rows[0][0]);
             Assert.Equal(1, Db.Id("select count(*) from k3.Employee where HNumber='KE1'"));

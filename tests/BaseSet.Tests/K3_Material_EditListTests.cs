@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -53,6 +54,18 @@ namespace BaseSet.Tests
                 Assert.Equal("已导入", g.Rows[0].Cells[K3_Material_EditList.HRemarkCol].Value);
             });
             Assert.Equal(lParent + ",THMEA01,THMEA01," + lGroup + "," + lUnit + ",2,admin", K3Material("MEA.01"));
+        }
+
+        [Fact]
+        public void ListsEveryWaitingMaterial()
+        {
+            string[] sNumbers = Enumerable.Range(1, 25).Select(i => "MEW." + i.ToString("00")).ToArray();
+            Waiting(0, 0, sNumbers);
+            ExtList.Open(Caption, delegate (Form f)
+            {
+                Assert.Equal(sNumbers, ExtList.Grid(f).Rows.Cast<DataGridViewRow>().Select(r => Pub_Class.ClsPub.isStrNull(r.Cells[K3_Material_EditList.HLongNumberCol].Value))
+                    .Where(s => s != "").OrderBy(s => s));
+            });
         }
 
         [Fact]

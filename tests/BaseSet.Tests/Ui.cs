@@ -172,6 +172,25 @@ namespace BaseSet.Tests
             };
         }
 
+        /// <summary>Runs the form's own handler sName (as its button does, whether shown enabled or not).</summary>
+        public static void Handler(Form f, string sName)
+        {
+            f.GetType().GetMethod(sName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(f, new object[] { null, EventArgs.Empty });
+            Pump();
+        }
+
+        /// <summary>A bill form opened on an approved bill: it shows the bill's maker and checker and refuses 修改 and 删除.</summary>
+        public static void ApprovedBillIsKept(Form b, string sMaker, string sChecker)
+        {
+            Assert.Equal(sMaker, Find<Control>(b, "txtHMaker").Text);
+            Assert.Equal(sChecker, Find<Control>(b, "txtHChecker").Text);
+            Messages.Clear();
+            Handler(b, "xg_Click");
+            Handler(b, "sc_Click");
+            Assert.Equal(new[] { "此单据已经被审核，不允许修改", "此单据已经被审核，不允许删除" }, Messages);
+        }
+
         /// <summary>Clicks the toolbar button (a ToolStripItem) of that name.</summary>
         public static void ClickTool(Control oParent, string sName)
         {

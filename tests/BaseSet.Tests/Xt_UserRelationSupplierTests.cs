@@ -13,7 +13,7 @@ namespace BaseSet.Tests
             long lMain = Db.Id("select coalesce(max(HMainID),0)+1 from Xt_UserRelationSupplier");
             foreach (long lSup in lSups)
             {
-                Db.Query("insert into Xt_UserRelationSupplier(HMainID,HUserID,HSupID,HChecker) values(" + lMain + "," + lUser + "," + lSup + ",'" + sChecker + "') returning HItemID");
+                Db.Query("insert into Xt_UserRelationSupplier(HMainID,HUserID,HSupID,HChecker,HMaker) values(" + lMain + "," + lUser + "," + lSup + ",'" + sChecker + "','admin') returning HItemID");
             }
             return lMain;
         }
@@ -140,8 +140,6 @@ namespace BaseSet.Tests
                 OpenBill(lMain, delegate (Form b)
                 {
                     Ui.ClickTool(b, "xg");
-                    Ui.ExpectDialog(Ui.Pick("XTE-U"));
-                    Ui.Click(b, "cmdHUserID");
                     Ui.ExpectDialog(Ui.Pick("XTE-2"));
                     Ui.KeyInCell(Ui.Find<DataGridView>(b, "grdMain"), 0, Xt_UserRelationSupplier.HSupNumberCol, Keys.F7);
                     Ui.Messages.Clear();
@@ -149,7 +147,15 @@ namespace BaseSet.Tests
                     Assert.Contains("单据存盘完毕!", Ui.Messages);
                 });
             });
-            Assert.Equal(l2, Db.Id("select HSupID from Xt_UserRelationSupplier where HMainID=" + lMain));
+            Assert.Equal(l2 + "," + lU, Db.Query("select HSupID||','||HUserID from Xt_UserRelationSupplier where HMainID=" + lMain).Rows[0][0]);
+        }
+
+        [Fact]
+        public void AnApprovedBillOpenedIsKept()
+        {
+            long lMain = Bill(Gy_UserRelationTests.Record("Gy_Customer", "XTK-U"), "boss", Gy_UserRelationTests.Record("Gy_Supplier", "XTK-1"));
+            Ui.Run(() => OpenBill(lMain, b => Ui.ApprovedBillIsKept(b, "admin", "boss")));
+            Assert.Equal(1, Db.Id("select count(*) from Xt_UserRelationSupplier where HChecker='boss' and HMainID=" + lMain));
         }
 
         [Fact]

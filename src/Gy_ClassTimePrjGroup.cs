@@ -94,6 +94,7 @@ namespace BaseSet
                 if (!oUnGp.AddNew())
                 {
                     MessageBox.Show("新增失败！请与管理员联系！", "提示");
+                    return;
                 }
             }
             else 
@@ -103,10 +104,11 @@ namespace BaseSet
                 if (!oUnGp.ModifyByID(this.HItemID))
                 {
                     MessageBox.Show("修改失败！请与管理员联系！", "提示");
+                    return;
                 }
             }                 
-            // The form closes even when saving fails, so the user's entries are lost after the
-            // message.
+            // The form closes only after a successful save, so the user's entries stay after a
+            // failure message.
             this.Close();
         }
 

@@ -214,6 +214,10 @@ namespace BaseSet
 
         private void Sub_CheckBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName))
+            {
+                return;
+            }
             // The check date shown is read from BillOld, so it displays whatever that model held
             // before the call.
             if (BillNew.CheckBill(BillOld.HItemID, ref ClsPub.sExeReturnInfo))
@@ -231,6 +235,10 @@ namespace BaseSet
 
         private void Sub_AbandonCheck()
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName))
+            {
+                return;
+            }
             if (BillNew.AbandonCheck(BillOld.HItemID, ref ClsPub.sExeReturnInfo))
             {
                 this.BillChange = true;

@@ -185,7 +185,11 @@ namespace BaseSet
                 {
                     if (WriteClass2(i))//写单据数组
                     {
-                        if (!(BillNew.AddBill(ref ClsPub.sExeReturnInfo)))
+                        if (ClsPub.isStrNull(grdMain.Rows[i].Cells[HMPCol].Value) == "" && ClsPub.isStrNull(grdMain.Rows[i].Cells[HCLCol].Value) != "")
+                        {
+                            n = n + 1;
+                        }
+                        else if (!(BillNew.AddBill(ref ClsPub.sExeReturnInfo)))
                         {
                             str = str + "," + i.ToString();
                         }
@@ -481,13 +485,11 @@ namespace BaseSet
                     else
                     {
                         // When HMPCol is empty but HCLCol is filled, an alternative BOM is written
-                        // for the HJJGCol material instead. True is returned whatever WriteClass3
-                        // reports, and the caller then passes BillNew to AddBill with an empty
-                        // detail list.
+                        // for the HJJGCol material instead. The result of WriteClass3 is returned,
+                        // and the caller does not pass BillNew to AddBill for such a row.
                         if (ClsPub.isStrNull(grdMain.Rows[row].Cells[HCLCol].Value) != "")
                         {
-                            WriteClass3(HJJGCol, row);
-                            return true;
+                            return WriteClass3(HJJGCol, row);
                         }
                     }
 

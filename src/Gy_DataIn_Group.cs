@@ -200,8 +200,8 @@ namespace BaseSet
                 this.oProc.HOldNumber = "";
             }
             #region 部门
-            // The department cell is matched by number here and by name further down; both lookups
-            // must succeed with the same text.
+            // The department cell is matched by number here and again further down; both lookups
+            // find the same department.
             if (this.oFactory.GetInfoByNumber(Factory) == true)
             {
                 this.oProc.oModel.HDeptID = this.oFactory.omodel.HItemID;
@@ -226,8 +226,8 @@ namespace BaseSet
             this.oProc.oModel.HStopflag = false;
             this.oProc.oModel.HRemark = "";
             this.oProc.oModel.HBarCode = "";
-            // A failed name lookup rejects the row with no message.
-            if (this.oFactory.GetInfoByName(Factory) == true)
+            // A failed lookup rejects the row with no message.
+            if (this.oFactory.GetInfoByNumber(Factory) == true)
             {
                 this.oProc.oModel.HDeptID = this.oFactory.omodel.HItemID;
             }

@@ -271,8 +271,13 @@ namespace BaseSet
 
             sBeginDate = Pub_Class.ClsPub.isStrNull(grdMain.Rows[row].Cells[HBeginDateCol].Value);
             // The period cell is expected to hold two dates joined by the "—" character; a cell
-            // without that separator leaves only one element, so reading the end date throws.
+            // without that separator leaves only one element, and the row is skipped.
             sDate = sBeginDate.Split(tt);
+            if (sDate.Length < 2)
+            {
+                MessageBox.Show("第" + row.ToString() + "行," + sRoomNumber + "抄表起止时间格式不正确！");
+                return false;
+            }
 
             //年
             oBill.omodel.HYear = Pub_Class.ClsPub.isLong(cmbHYear.Text);

@@ -175,7 +175,7 @@ namespace BaseSet
                         bCheck = true;
                     }
                     //判断仓位存在
-                    if (!oSPHlp.GetInfoByName(sp))
+                    if (!oSPHlp.GetInfoByNumber(sp))
                     {
                         sErrItem = "[" + sp + "]仓位不存在";
                         if (!sErr.Contains(sErrItem))

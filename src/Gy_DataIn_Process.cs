@@ -75,6 +75,11 @@ namespace BaseSet
         /// </summary>
         public override void Sub_DataIn()
         {
+            if (Gy_BaseFun.Fun_GetCol("工序代码", this.grdMain) == -1 || Gy_BaseFun.Fun_GetCol("工序", this.grdMain) == -1 || Gy_BaseFun.Fun_GetCol("所属部门", this.grdMain) == -1)
+            {
+                MessageBox.Show("导入文件缺少工序代码、工序或所属部门列！", "提示");
+                return;
+            }
             //写操作部分
             for (int i = 0; i <= this.grdMain.Rows.Count - 1; i++)
             {
@@ -180,7 +185,7 @@ namespace BaseSet
                 this.oProc.HOldNumber = "";
             }
             #region 部门
-            // The department text must match a department number here and a department name below.
+            // The department text must match a department number.
             if (this.oFactory.GetInfoByNumber(Factory) == true)
             {
                 this.oProc.oModel.HDeptID = this.oFactory.omodel.HItemID;
@@ -205,7 +210,7 @@ namespace BaseSet
             this.oProc.oModel.HStopflag = false;
             this.oProc.oModel.HRemark ="";
             this.oProc.oModel.HBarCode = "";
-            if (this.oFactory.GetInfoByName(Factory) == true)
+            if (this.oFactory.GetInfoByNumber(Factory) == true)
             {
                 this.oProc.oModel.HDeptID = this.oFactory.omodel.HItemID;
             }

@@ -219,6 +219,10 @@ namespace BaseSet
                         WriteClass(i);
                     }
                 }
+                else if (ClsPub.isStrNull(grdMain.Rows[i].Cells[0].Value) == "" && ClsPub.isStrNull(grdMain.Rows[i].Cells[3].Value) == "")
+                {
+                    continue;
+                }
                 else
                 {
                     MessageBox.Show("物料代码或工序代码为空!原因:" + ClsPub.sExeReturnInfo, "提示");
@@ -226,14 +230,13 @@ namespace BaseSet
                 }
             }
             // The loop only saves a group when the next group begins, so the last group is saved
-            // here. This final save always skips products that already have a routing, whatever
-            // the append box says.
+            // here. This final save follows the append box the same way as the saves in the loop.
             if (BillNew.DetailColl.Count > 0)
             {
                 SQLHelper.ClsCN oCN = new SQLHelper.ClsCN();
                 bool isSucc = false;
                 DataSet oDS = oCN.RunProcReturn("Select HMaterID from Gy_RoutingBillMain Where HMaterID=" + BillNew.omodel.HMaterID.ToString(), "Gy_RoutingBillMain");
-                if (oDS.Tables[0].Rows.Count == 0)
+                if (!checkadd.Checked || oDS.Tables[0].Rows.Count == 0)
                 {
                     isSucc = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
                     if (!isSucc)
@@ -324,7 +327,7 @@ namespace BaseSet
         /// <summary>
         /// Validates every row before anything is saved, so a bad product, process or work-centre
         /// code stops the whole import with no routing written. Rows with column 0 or 3 empty are
-        /// skipped here but rejected later in Sub_DataIn.
+        /// skipped here; Sub_DataIn skips rows with both empty and rejects the rest.
         /// </summary>
         private bool Checkdata()
         {

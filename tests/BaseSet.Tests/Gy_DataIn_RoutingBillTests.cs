@@ -34,6 +34,15 @@ namespace BaseSet.Tests
             Assert.Equal(lCenter, Pub_Class.ClsPub.isLong(oRows[0]["HCenterID"]));
             Assert.Equal(10, Pub_Class.ClsPub.isDoule(oRows[0]["HWorkQty"]));
             Assert.Equal(1, Pub_Class.ClsPub.isDoule(oRows[0]["HBeginDayQty"]));
+            string sAgain = Sheet.Write(".xls", "工艺路线", Head, Sheet.Row("DIR-M2", "DIR-P1", "车", "DIR-C", "6", "0", "0"), Sheet.Row("", "", "", "", "", "", ""));
+            Ui.Run(delegate
+            {
+                System.Windows.Forms.Form f = Ui.Open("工艺路线导入");
+                Ui.Find<System.Windows.Forms.CheckBox>(f, "checkadd").Checked = false;
+                Sheet.Import(f, sAgain);
+                f.Close();
+            });
+            Assert.Equal(2, Db.Id("select count(*) from Gy_RoutingBillMain m join k3.Material t on t.HItemID=m.HMaterID where t.HNumber='DIR-M2'"));
         }
     }
 }

@@ -231,7 +231,8 @@ namespace BaseSet
             else
             {
                 this.oSource.oModel.HProcID = 0;
-                // A process code that is not found rejects the row with no message.
+                // A process code that is not found rejects the row after a message.
+                MessageBox.Show("第" + row.ToString() + "行," + cProcNumber + "没有找到对应的工序！");
                 return false;
             }
             return true;

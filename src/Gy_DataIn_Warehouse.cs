@@ -241,7 +241,7 @@ namespace BaseSet
 
                     if (isFirstRowColumn)
                     {
-                        for (int i = firstRow.FirstCellNum; i < cellCount; ++i)
+                        for (int i = 0; i < cellCount; ++i)
                         {
                             ICell cell = firstRow.GetCell(i);
                             if (cell != null)
@@ -252,6 +252,14 @@ namespace BaseSet
                                     DataColumn column = new DataColumn(cellValue);
                                     data.Columns.Add(column);
                                 }
+                                else
+                                {
+                                    data.Columns.Add(new DataColumn());
+                                }
+                            }
+                            else
+                            {
+                                data.Columns.Add(new DataColumn());
                             }
                         }
                         // With a header row, data starts on the row after the first used row.
@@ -286,6 +294,7 @@ namespace BaseSet
             catch (Exception ex)
             {
                 Console.WriteLine("Exception: " + ex.Message);
+                MessageBox.Show("Excel读取失败：" + ex.Message, "提示");
                 return null;
             }
         }

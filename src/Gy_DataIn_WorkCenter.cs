@@ -94,6 +94,11 @@ namespace BaseSet
 
 
                     }
+                    else
+                    {
+                        MessageBox.Show("第" + (i + 1).ToString() + "行导入失败!", "提示");
+                        return;
+                    }
                 }
                 else
                 {
@@ -197,9 +202,7 @@ namespace BaseSet
                 oProc.HOldNumber = "";
             }
 
-            // The department cell is looked up by number here and again by name below. The row
-            // passes only if both lookups succeed, and HDeptID keeps the result of the name
-            // lookup.
+            // The department cell is looked up by number here and again below.
             if (oFactory.GetInfoByNumber(cFactoryNumber))
             {
                 this.oProc.oModel.HDeptID = this.oFactory.omodel.HItemID;
@@ -226,14 +229,14 @@ namespace BaseSet
 
             oProc.oModel.HBarCode = "";
 
-            if (oFactory.GetInfoByName(cFactoryNumber))
+            if (oFactory.GetInfoByNumber(cFactoryNumber))
             {
                 this.oProc.oModel.HDeptID = this.oFactory.omodel.HItemID;
             }
             else
             {
                 this.oProc.oModel.HDeptID = 0;
-                // A failed name lookup rejects the row with no message.
+                // A failed lookup rejects the row with no message.
                 return false;
             }
 

@@ -125,7 +125,7 @@ namespace BaseSet
             DataSet ds = new DataSet();
             string sSql = "";
             string sCondition1 = "";
-            LoadTree();//加载树形结构
+            if (tv.Nodes.Count == 0) LoadTree();//加载树形结构
             if (ClsPub.isStrNull(sCondition) == "" && frmCondition.SqlStr.Trim().Length != 0)
             {
                 //模糊查询
@@ -141,7 +141,6 @@ namespace BaseSet
                 sSql = "Select * from h_v_Gy_EmployeeList order by " + ModName + "代码";
             }
             ds = oclscn.RunProcReturn(sSql, ViewName, ref ClsPub.sExeReturnInfo);
-            Sub_ShowStopFlag();
             if (ds == null)
                 MessageBox.Show("显示失败！原因：" + ClsPub.sExeReturnInfo);
             else
@@ -151,6 +150,7 @@ namespace BaseSet
                 HItemIDCol = Fun_GetCol("HItemID");
                 HDeptIDCol = Fun_GetCol("部门代码");
                 HNumberCol = Fun_GetCol(ModName+"代码");
+                Sub_ShowStopFlag();
                 sCondition = "";
             }
         }
@@ -1123,6 +1123,7 @@ namespace BaseSet
         //引入
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
+            if (grdMain.CurrentCell == null) return;
             long lngItemID = ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[HItemIDCol].Value);
             ClsCN oCls = new ClsCN();
             DataSet ds = new DataSet();

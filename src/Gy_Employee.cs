@@ -129,7 +129,7 @@ namespace BaseSet
             DataSet ds = new DataSet();
             String sSql = "";
             string sSql1 = "";
-            LoadTree();
+            if (tv.Nodes.Count == 0) LoadTree();
             if (Pub_Class.ClsPub.isStrNull(sCondition) == "" && frmCondition.SqlStr.Trim().Length > 0)
             {
                 sSql = frmCondition.SqlStr + sSql1 + " order by " + ModName + "代码";
@@ -145,8 +145,6 @@ namespace BaseSet
             }
             ds = oCn.RunProcReturn(sSql, ViewName, ref Pub_Class.ClsPub.sExeReturnInfo);
 
-            Sub_ShowStopFlag();
-
             if (ds == null)
             {
                 MessageBox.Show("显示失败！原因：" + Pub_Class.ClsPub.sExeReturnInfo);
@@ -158,6 +156,7 @@ namespace BaseSet
                 HItemIDCol = Fun_GetCol("HItemID");
                 HDeptIDCol = Fun_GetCol("部门代码");
                 HNumberCol = Fun_GetCol(ModName +  "代码");
+                Sub_ShowStopFlag();
                 sCondition = "";
             }
         }
@@ -1091,6 +1090,7 @@ namespace BaseSet
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
+            if (grdMain.CurrentCell == null) return;
             long sItemID = ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[HItemIDCol].Value);
            //将当前贝士达中的职员引入到PAY系统中
             SQLHelper.ClsCN oCn = new ClsCN();

@@ -373,6 +373,7 @@ namespace BaseSet
             try
             {
                 this.tv.Nodes.Clear();
+                this.CurNode = new TreeNode();
                 this.tv.ImageList = this.imageList1;
                 TreeNode myroot = this.tv.Nodes.Add("T0", sTitle, 0, 1);
                 LoadAllNodes(myroot);

@@ -787,6 +787,7 @@ namespace BaseSet
 				// in Browse.
 				txtHChecker.Text = "";
 				txtHCheckDate.Text = "";
+				BillOld.HChecker = "";
 				Sub_OperStatus();
 			}
 			else

@@ -125,6 +125,7 @@ namespace BaseSet
                 }
                 else
                 {
+                    BillChange = true;
                     MessageBox.Show("删除成功", "提示");
                     BillOld = new Model.ClsGy_MatePriceSup_Model();
                     BillStatus = Pub_Class.ClsPub.Enum_BillStatus.OldBill;

@@ -408,6 +408,7 @@ namespace BaseSet
             try
             {
                 tv.Nodes.Clear();
+                CurNode = new System.Windows.Forms.TreeNode();
                 tv.ImageList = imageList1;
                 System.Windows.Forms.TreeNode rootTreeNode = tv.Nodes.Add("T0", sTemp, 0, 1);
                 LoadAllNodes(rootTreeNode);

@@ -495,6 +495,7 @@ namespace BaseSet
             try
             {
                 tv.Nodes.Clear();
+                CurNode = new TreeNode();
                 tv.ImageList = imageList1;
 
                 // The root is named "T0" so LoadAllNodes strips the "T" and queries parent 0.

@@ -214,6 +214,7 @@ namespace BaseSet
         /// </summary>
         private void Sub_CheckBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             if (BillNew.CheckBill(BillOld.HItemID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
@@ -235,6 +236,7 @@ namespace BaseSet
         /// </summary>
         private void Sub_AbandonCheck()
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             if (BillNew.AbandonCheck(BillOld.HItemID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;

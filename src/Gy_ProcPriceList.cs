@@ -103,6 +103,7 @@ namespace BaseSet
             // material and process by reading only wl.Checked.
             kh.Checked = true;
             wl.Checked = false;
+            CurNode = new TreeNode();
             LoadTree();
             Display();
         }
@@ -112,6 +113,7 @@ namespace BaseSet
         {
             kh.Checked = false;
             wl.Checked = true;
+            CurNode = new TreeNode();
             LoadTree();
             Display();
         }
@@ -509,6 +511,10 @@ namespace BaseSet
         private void sh_Click(object sender, EventArgs e)
         {
             Int64 MainID = 0;
+            if (Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName) == false)
+            {
+                return;
+            }
             if (grdMain.SelectedRows.Count == 0)
             {
                 MessageBox.Show("请至少选择一行！", "提示");
@@ -550,6 +556,10 @@ namespace BaseSet
         private void fsh_Click(object sender, EventArgs e)
         {
             Int64 MainID = 0;
+            if (Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName) == false)
+            {
+                return;
+            }
             if (grdMain.SelectedRows.Count == 0)
             {
                 MessageBox.Show("请至少选择一行！", "提示");

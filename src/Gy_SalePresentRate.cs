@@ -165,6 +165,9 @@ namespace BaseSet
                 BillOld = new ClsGy_SalePresentRate_Model();
                 BillStatus = ClsPub.Enum_BillStatus.浏览;
                 Sub_OperStatus();
+                Sub_ClearBill();
+                xg.Enabled = false;
+                sc.Enabled = false;
             }
         }
 
@@ -251,6 +254,7 @@ namespace BaseSet
                 BillChange = true;
                 txtHChecker.Text = "";
                 txtHCheckDate.Text = "";
+                BillOld.HChecker = "";
                 Sub_OperStatus();
             }
             else
@@ -583,6 +587,7 @@ namespace BaseSet
                     oDetail.HPresentRate = ClsPub.isSingle(grdMain.Rows[i].Cells[HPresentRateCol].Value);
                     oDetail.HBeginDate = ClsPub.isDate(grdMain.Rows[i].Cells[HBeginDateCol].Value);
                     oDetail.HEndDate = ClsPub.isDate(grdMain.Rows[i].Cells[HEndDateCol].Value);
+                    oDetail.HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[HRemarkCol].Value);
                     oDetail.HUsed = true;
                     oDetail.HMaker = ClsPub.CurUserName;
                     // The make date comes from the server, not the local clock.

@@ -139,6 +139,7 @@ namespace BaseSet
                 }
                 else
                 {
+                    BillChange = true;
                     MessageBox.Show("删除成功", "提示");
                     // After a delete, BillOld is replaced with an empty model so no later action
                     // refers to the deleted ID.
@@ -192,6 +193,7 @@ namespace BaseSet
         {
             // On success the checker shown is the current user, and the check date comes from
             // BillOld as loaded, not from the database after the check.
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             if (BillNew.CheckBill(BillOld.HItemID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
@@ -205,6 +207,7 @@ namespace BaseSet
 
         private void Sub_AbandonCheck()
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             if (BillNew.AbandonCheck(BillOld.HItemID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;

@@ -451,6 +451,8 @@ namespace BaseSet
         /// </summary>
         private void sh_Click(object sender, EventArgs e)
         {
+            if (Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName) == false)
+                return;
             Int64 iHitemID = 0;
             if (grdMain.SelectedRows.Count == 0)
             {
@@ -492,6 +494,8 @@ namespace BaseSet
         /// </summary>
         private void fsh_Click(object sender, EventArgs e)
         {
+            if (Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName) == false)
+                return;
             Int64 iHitemID = 0;
             if (grdMain.SelectedRows.Count == 0)
             {

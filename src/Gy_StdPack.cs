@@ -211,6 +211,7 @@ namespace BaseSet
         /// </summary>
         private void Sub_CheckBill()
         {//审核   
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName)) { return; }
             if(BillNew.CheckBill(BillOld.HItemID,ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 BillChange=true;
@@ -224,6 +225,7 @@ namespace BaseSet
 
         private void Sub_AbandonCheck()
         {//反审核            
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName)) { return; }
             if (BillNew.AbandonCheck(BillOld.HItemID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 BillChange = true;

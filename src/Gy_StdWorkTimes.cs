@@ -253,10 +253,20 @@ namespace BaseSet
         //修改
         private void xg_Click(object sender, EventArgs e)
         {
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameEdit, 1, true, ClsPub.CurUserName))
+            {
+                return;
+            }
+            if (BillOld.HChecker != "" && BillOld.HChecker != null)
+            {
+                MessageBox.Show("此单据已经被审核，不允许修改", "提示");
+                return;
+            }
+            bool bTran = false;
             try
             {
                 // Text that does not parse as a decimal throws. The catch below then shows a
-                // message and rethrows.
+                // message.
                 if (Convert.ToDecimal(this.txtHStdWorkTimes.Text.ToString()) <= 0)
                 {
                     MessageBox.Show("标准工时必须大于0", "提示");
@@ -293,6 +303,7 @@ namespace BaseSet
                     ",HMaker='" + ClsPub.isStrNull(ClsPub.CurUserName).Replace("'", "''") + "',HMakeDate='" + DateTime.Now + "',HUSEORGID=" + ClsPub.HOrgID.ToString() +
                     " where HItemID=" + this.BillOld.HItemID.ToString() + "");
                 oCn.BeginTran();
+                bTran = true;
                 oCn.RunProc(sSql);
                 oCn.Commit();
                 // The form does not reload after the update; the user has to reopen the record to
@@ -301,9 +312,11 @@ namespace BaseSet
             }
             catch (Exception)
             {
-                oCn.RollBack();
+                if (bTran)
+                {
+                    oCn.RollBack();
+                }
                 MessageBox.Show("修改失败", "提示");
-                throw;
             }
         }
         //删除

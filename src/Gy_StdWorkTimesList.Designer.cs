@@ -288,7 +288,6 @@ namespace BaseSet
             this.gs.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.gs.ToolTipText = "工时";
             this.gs.Click += new System.EventHandler(this.gs_Click);
-            this.gs.LocationChanged += new System.EventHandler(this.gs_Click);
             // 
             // wl
             // 

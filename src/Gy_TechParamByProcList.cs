@@ -336,7 +336,7 @@ namespace BaseSet
 
             // The order column is built from ModName, so with "工艺参数" the clause reads "order by
             // 工艺参数代码"; renaming ModName changes the column the view must expose.
-            sverr01 = "select * from h_v_Gy_TechParamByProcList order by " + ModName + "代码";
+            sverr01 = (frmCondition.SqlStr.Trim().Length == 0 ? "select * from h_v_Gy_TechParamByProcList" : frmCondition.SqlStr) + " order by " + ModName + "代码";
             oDS = oCN.RunProcReturn(sverr01, ViewName);
             if (oDS == null)
             {

@@ -69,6 +69,14 @@ namespace BaseSet.Tests
                 long lNew = Bill(Proc("TPL-Q"), Param("TPL-U"));
                 Ui.ClickTool(f, "xs");
                 Assert.Contains(lNew.ToString(), Col(g, "hmainid"));
+                Ui.ExpectDialog(delegate (Form q)
+                {
+                    Pub_Control.frmBillQueryCondition_Base c = (Pub_Control.frmBillQueryCondition_Base)q;
+                    c.grdCondition.Rows.Add("工艺参数代码", "=", "TPL-U", "并且");
+                    c.cmdOK.PerformClick();
+                });
+                Ui.ClickTool(f, "cx");
+                Assert.Equal(new[] { lNew.ToString() }, Col(g, "hmainid"));
                 f.Close();
             });
         }

@@ -393,6 +393,7 @@ namespace BaseSet
                         // Every detail row gets the user from the header text box, not from the
                         // hidden user columns in the grid.
                         oModGrid.HUserID = ClsPub.isStrNull (txtHUserID.Text );
+                        oModGrid.HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[HRemarkCol].Value);
                         BillNew.DetailColl.Add(oModGrid);
                  }
             }

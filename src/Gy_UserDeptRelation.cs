@@ -372,6 +372,7 @@ namespace BaseSet
                     // Every detail gets the whole user text as it stands. If the picker returned
                     // several users, each detail carries that same combined string.
                     oDetail.HUserID = ClsPub.isStrNull(txtHUserID.Text);
+                    oDetail.HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[HRemarkCol].Value);
                     BillNew.DetailColl.Add(oDetail);
                 }
             }

@@ -445,6 +445,7 @@ namespace BaseSet
                     // Every detail row takes its user from the header text box, so all saved links
                     // point to the single chosen user.
                     DetailModel.HUserID = ClsPub.isStrNull(txtHUserID.Text);
+                    DetailModel.HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[HRemarkCol].Value);
                     BillNew.DetailColl.Add(DetailModel);
                 }
             }//for i

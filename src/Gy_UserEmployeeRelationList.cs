@@ -209,7 +209,7 @@ namespace BaseSet
         /// </summary>
         private bool AllowRow()
         {
-            if (grdMain.CurrentRow.Index >= 0 && grdMain.CurrentRow.Index <= grdMain.RowCount - 1) return true; else return false;
+            if (grdMain.CurrentRow != null && grdMain.CurrentRow.Index >= 0 && grdMain.CurrentRow.Index <= grdMain.RowCount - 1) return true; else return false;
         }
 
         private void bclk_Click(object sender, EventArgs e)

@@ -363,6 +363,7 @@ namespace BaseSet
                     // Every detail row takes the whole user text, which may hold several users
                     // picked in the multi-select dialog; the grid's user columns are not read.
                     m1.HUserID = ClsPub.isStrNull(txtHUserID.Text);
+                    m1.HRemark = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[HRemarkCol].Value);
                     BillNew.DetailColl.Add(m1); 
                 }
             }

@@ -344,6 +344,7 @@ namespace BaseSet
                 {
                     Model.ClsGy_UserMaterRelation_Model oSub = new Model.ClsGy_UserMaterRelation_Model();
                     oSub.HMaterID = ClsPub.isLong(grdMain.Rows[i].Cells[(int)HMaterIDCol].Value);
+                    oSub.HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[(int)HRemarkCol].Value);
                     // Every saved pair takes the user text from the header box, so all rows in one
                     // save share the same user value; the picker can fill that box with several
                     // users at once.

@@ -406,6 +406,10 @@ namespace BaseSet
         private void sh_Click(object sender, EventArgs e)
         {
             long lngItemID = 0;
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName))
+            {
+                return;
+            }
 
             if (grdMain.SelectedRows.Count == 0)
             {
@@ -449,6 +453,10 @@ namespace BaseSet
         private void fsh_Click(object sender, EventArgs e)
         {
             long lngItemID = 0;
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName))
+            {
+                return;
+            }
             if (grdMain.SelectedRows.Count == 0)
             {
                 MessageBox.Show("请至少选择一行！", "提示");

@@ -385,6 +385,7 @@ namespace BaseSet
                     // picker runs in multi-select mode, so this text is stored exactly as the
                     // picker returned it and may name several users.
                     ochildModel.HUserID = ClsPub.isStrNull(txtHUserID.Text);
+                    ochildModel.HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[HRemarkCol].Value);
                  
                     BillNew.DetailColl.Add(ochildModel);
                 }

@@ -152,9 +152,9 @@ namespace BaseSet
             CurNode = e.Node;
             if (CurNode != null)
             {
-                // Children are loaded only for a node that has none yet. Every click still
+                // Children are loaded only for the root node when it has none yet. Every click still
                 // refreshes the grid.
-                if (CurNode.Nodes.Count == 0)
+                if (CurNode.Nodes.Count == 0 && CurNode.Parent == null)
                 {
                     LoadAllNodes(CurNode);
                 }

@@ -156,9 +156,9 @@ namespace BaseSet
             {
                 if (MessageBox.Show("确定要删除当前项目？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
                 {
-                    // Delete reads the id from column HItemIDCol (0), while edit, approve and
-                    // unapprove look up the "hmainid" column by name.
-                    long HItemID = ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[HItemIDCol].Value);
+                    // Delete, like edit, approve and unapprove, looks up the "hmainid" column by
+                    // name.
+                    long HItemID = ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[Fun_GetCol("hmainid")].Value);
                     // The record is confirmed to exist before DeleteByID. If it is not found,
                     // nothing is shown and nothing is deleted.
                     if (oMatePrce.ShowBill(HItemID, ref ClsPub.sExeReturnInfo))

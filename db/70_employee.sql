@@ -8,6 +8,9 @@ alter table Gy_Employee add column if not exists HSignDate timestamp;
 alter table k3.Employee add column if not exists HShortNumber varchar(50) default '';
 alter table k3.Employee add column if not exists HLevel int default 0;
 alter table k3.Employee add column if not exists HSignDate timestamp;
+-- The record views (05_lookups.sql) take the columns added here too.
+create or replace view h_v_Gy_Employee as select * from Gy_Employee;
+create or replace view h_v_K3_Employee as select * from k3.Employee;
 
 -- The list of Gy_Employee: ordered and filtered by 职员代码 (the tree gives "职员代码 like 'code%'");
 -- 禁用标记 colours stopped rows.

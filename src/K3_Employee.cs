@@ -485,6 +485,7 @@ namespace BaseSet
                 txtHBankAccount.Text = oEmpHlp.omodel.HBankAccount;
                 txtHIDCard.Text = oEmpHlp.omodel.HIDCard;
                 dtpHInComDate.Value = oEmpHlp.omodel.HInComDate;
+                dtpHSignDate.Value = oEmpHlp.omodel.HSignDate;
                 cmbHSex.Text = oEmpHlp.omodel.HSex;
                 cmbHEmpType.Text = oEmpHlp.omodel.HEmpType;
                 cmbHPayType.Text = oEmpHlp.omodel.HPayType;

@@ -40,6 +40,7 @@ namespace BaseSet.Tests
         {
             long lID = K3Employee("KE1", "旧名");
             long lDept = EmpData.Dept("KE1D", "金部");
+            Db.Query("update k3.Employee set HSignDate='2020-03-04' where HItemID=" + lID + " returning HItemID");
             Screen(delegate (Form f)
             {
                 Assert.Equal("tabPage1", EmpData.Page(f));
@@ -56,6 +57,7 @@ namespace BaseSet.Tests
             });
             Assert.Equal("新名," + lDept, Db.Query("select concat_ws(',',HName,HDeptID) from k3.Employee where HItemID=" + lID).Rows[0][0]);
             Assert.Equal(1, Db.Id("select count(*) from k3.Employee where HNumber='KE1'"));
+            Assert.Equal("2020-03-04", Db.Query("select to_char(HSignDate,'YYYY-MM-DD') from k3.Employee where HItemID=" + lID).Rows[0][0]);
         }
 
         [Fact]

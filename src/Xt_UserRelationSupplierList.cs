@@ -471,6 +471,10 @@ namespace BaseSet
 
         private void sh_Click(object sender, System.EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, ClsPub.CurUserID, true, ClsPub.CurUserName))
+            {
+                return;
+            }
             long hItemId = 0;
             if (grdMain.SelectedRows.Count == 0)
             {
@@ -503,6 +507,10 @@ namespace BaseSet
 
         private void fsh_Click(object sender, System.EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, ClsPub.CurUserID, true, ClsPub.CurUserName))
+            {
+                return;
+            }
             long hItemId = 0;
             if (grdMain.SelectedRows.Count == 0)
             {

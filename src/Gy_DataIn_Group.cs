@@ -79,6 +79,11 @@ namespace BaseSet
         /// </summary>
         public override void Sub_DataIn()
         {
+            if (Gy_BaseFun.Fun_GetCol("班组代码", this.grdMain) == -1 || Gy_BaseFun.Fun_GetCol("班组", this.grdMain) == -1 || Gy_BaseFun.Fun_GetCol("所属部门", this.grdMain) == -1 || Gy_BaseFun.Fun_GetCol("班组总人数", this.grdMain) == -1 || Gy_BaseFun.Fun_GetCol("工序", this.grdMain) == -1)
+            {
+                MessageBox.Show("导入文件缺少班组代码、班组、所属部门、班组总人数或工序列！", "提示");
+                return;
+            }
             //写操作部分
             for (int i = 0; i <= this.grdMain.Rows.Count - 1; i++)
             {

@@ -74,6 +74,11 @@ namespace BaseSet
 
         public override void Sub_DataIn()
         {
+            if (Gy_BaseFun.Fun_GetCol("资源代码", this.grdMain) == -1 || Gy_BaseFun.Fun_GetCol("资源名称", this.grdMain) == -1 || Gy_BaseFun.Fun_GetCol("类型", this.grdMain) == -1 || Gy_BaseFun.Fun_GetCol("工作中心代码", this.grdMain) == -1 || Gy_BaseFun.Fun_GetCol("工序代码", this.grdMain) == -1 || Gy_BaseFun.Fun_GetCol("备注", this.grdMain) == -1)
+            {
+                MessageBox.Show("导入文件缺少资源代码、资源名称、类型、工作中心代码、工序代码或备注列！", "提示");
+                return;
+            }
 
             // Rows are saved as they pass, so a stop part way leaves the earlier rows already
             // written.

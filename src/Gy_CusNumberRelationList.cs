@@ -493,6 +493,7 @@ namespace BaseSet
             try
             {
                 tv.Nodes.Clear();
+                CurNode = new TreeNode();
                 tv.ImageList = imageList1;
                 TreeNode Node = tv.Nodes.Add("T0", rootText , 0, 1);
                 LoadAllNodes(Node);

@@ -383,6 +383,7 @@ namespace BaseSet
             try
             {
                 tv.Nodes.Clear();
+                CurNode = new TreeNode();
                 tv.ImageList = this.imageList1;
                 //画树形目录
                 TreeNode FirstNode = tv.Nodes.Add("T0", root, 0, 1);

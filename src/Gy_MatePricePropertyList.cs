@@ -392,6 +392,7 @@ namespace BaseSet
             try
             {
                 tv.Nodes.Clear();
+                CurNode = new TreeNode();
                 tv.ImageList = imageList1; 
                 TreeNode tmpNode = tv.Nodes.Add("T0", allTextNode, 0, 1);
                 LoadAllNodes(tmpNode);

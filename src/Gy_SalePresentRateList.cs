@@ -451,6 +451,7 @@ namespace BaseSet
             try
             {
                 tv.Nodes.Clear();
+                CurNode = new TreeNode();
                 tv.ImageList = imageList1;
                 TreeNode tn1 = tv.Nodes.Add("T0", ss, 0, 1);
 

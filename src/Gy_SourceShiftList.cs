@@ -434,6 +434,7 @@ namespace BaseSet
             {
                 //清空treeview
                 tv.Nodes.Clear();
+                CurNode = new TreeNode();
                 tv.ImageList = imageList1;
                 //添加主目录
                 TreeNode rNode = tv.Nodes.Add("T0", strshow, 0, 1);

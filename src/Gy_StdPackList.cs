@@ -463,6 +463,7 @@ namespace BaseSet
             try
             {
                 tv.Nodes.Clear();
+                CurNode = new TreeNode();
                 tv.ImageList = imageList1;
                 TreeNode oTvNode = tv.Nodes.Add("T0", strHeadName, 0, 1);
                 LoadAllNodes(oTvNode);

@@ -409,6 +409,7 @@ namespace BaseSet
             try
             {
                 tv.Nodes.Clear();
+                CurNode = new TreeNode();
                 tv.ImageList = imageList1;
                 TreeNode node0 = tv.Nodes.Add("T0", sType, 0, 1);
                 LoadAllNodes(node0);

@@ -244,6 +244,7 @@ namespace BaseSet
                 this.BillChange = true;
                 this.txtHChecker.Text = "";
                 this.txtHCheckDate.Text = "";
+                BillOld.HChecker = "";
                 Sub_OperStatus();
             }
             else

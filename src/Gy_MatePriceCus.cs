@@ -257,6 +257,7 @@ namespace BaseSet
                 BillChange = true;
                 txtHChecker.Text = "";
                 txtHCheckDate.Text = "";
+                BillOld.HChecker = "";
                 Sub_OperStatus();
             }
             else

@@ -213,6 +213,7 @@ namespace BaseSet
                 BillChange = true;
                 txtHChecker.Text = "";
                 txtHCheckDate.Text = "";
+                BillOld.HChecker = "";
                 Sub_OperStatus();
             }
             else

@@ -231,6 +231,7 @@ namespace BaseSet
                 BillChange = true;
                 txtHChecker.Text = "";
                 txtHCheckDate.Text = "";
+                BillOld.HChecker = "";
                 Sub_OperStatus();
             }
             else

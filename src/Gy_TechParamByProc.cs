@@ -191,6 +191,7 @@ namespace BaseSet
                 BillChange = true;
                 txtHChecker.Text = "";
                 txtHCheckDate.Text = "";
+                BillOld.HChecker = "";
                 Sub_OperStatus();
             }
             else

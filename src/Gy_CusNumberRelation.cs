@@ -146,6 +146,7 @@ namespace BaseSet
             }
             else
             {
+                this.BillChange = true;
                 MessageBox.Show("删除成功", "提示");
                 // After a delete the form holds an empty model in show mode, so edit and delete
                 // would act on ID 0.

@@ -239,6 +239,7 @@ namespace BaseSet
                 }
                 else
                 {
+                    this.BillChange = true;
                     MessageBox.Show("删除成功", "提示");
                     // After deleting, BillOld is reset so its HItemID no longer points at the
                     // removed record. The grid keeps its rows until the next load.

@@ -179,6 +179,7 @@ namespace BaseSet
                 MessageBox.Show("删除失败,原因:" + ClsPub.sExeReturnInfo, "提示");
                 return;
             }
+            BillChange = true;
             MessageBox.Show("删除成功", "提示");
             // After a delete the model is replaced with an empty one, so the view mode that
             // follows has no record behind it.

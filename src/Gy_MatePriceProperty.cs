@@ -304,6 +304,7 @@ namespace BaseSet
                 }
                 else
                 {
+                    BillChange = true;
                     System.Windows.Forms.MessageBox.Show("删除成功", "提示");
                     // After a delete, BillOld is replaced with an empty model, so later actions
                     // use its default HItemID.

@@ -163,6 +163,7 @@ namespace BaseSet
                 }
                 else
                 {
+                    BillChange = true;
                     MessageBox.Show("删除成功", "提示");
                     // After a delete, BillOld is replaced with an empty model so later actions no
                     // longer point at the deleted ID.

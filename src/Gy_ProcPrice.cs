@@ -153,6 +153,7 @@ namespace BaseSet
                 }
                 else
                 {
+                    BillChange = true;
                     MessageBox.Show("删除成功", "提示");
                     BillOld = new ClsGy_ProcPrice_Model();
                     BillStatus = ClsPub.Enum_BillStatus.OperUpdate;

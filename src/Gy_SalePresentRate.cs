@@ -161,6 +161,7 @@ namespace BaseSet
             }
             else
             {
+                BillChange = true;
                 MessageBox.Show("删除成功", "提示");
                 BillOld = new ClsGy_SalePresentRate_Model();
                 BillStatus = ClsPub.Enum_BillStatus.浏览;

@@ -141,6 +141,7 @@ namespace BaseSet
                 }
                 else
                 {
+                    BillChange = true;
                     MessageBox.Show("删除成功", "提示");
                     BillOld = new Model.ClsGy_StdPack_Model();
                     BillStatus = Pub_Class.ClsPub.Enum_BillStatus.STATUS_SHOW;

@@ -158,6 +158,7 @@ namespace BaseSet
                 }
                 else
                 {
+                    BillChange = true;
                     MessageBox.Show("删除成功", "提示");
                     // A fresh model resets HItemID, so no later action targets the deleted record.
                     BillOld = new ClsGy_StdWorkTimes_Model();

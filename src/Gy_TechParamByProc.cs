@@ -102,6 +102,7 @@ namespace BaseSet
                 }
                 else
                 {
+                    BillChange = true;
                     MessageBox.Show("删除成功", "提示");
                     // After a delete, the model is reset to a new instance. The grid keeps showing
                     // the deleted rows until the next load.

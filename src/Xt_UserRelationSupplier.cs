@@ -142,6 +142,7 @@ namespace BaseSet
                 }
                 else
                 {
+                    BillChange = true;
                     MessageBox.Show("删除成功", "提示");
                     // After a delete the loaded model is replaced with an empty one, so later
                     // actions have no ID to work on.

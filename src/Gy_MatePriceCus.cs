@@ -600,6 +600,7 @@ namespace BaseSet
                     // passed as GetServerDate defines it.
                     oDetailModel.HMakeDate = ClsPub.isDate(ClsPub.GetServerDate(-1));
 
+                    oDetailModel.HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[Gy_MatePriceCus.HRemarkCol].Value);
                     BillNew.DetailColl.Add(oDetailModel); //将分录的一行增加到分录中
                 }
             }//表体循环

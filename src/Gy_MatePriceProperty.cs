@@ -571,6 +571,7 @@ namespace BaseSet
                     dNewModel.HMaker = ClsPub.CurUserName;
                     // The make date comes from the server rather than the local clock.
                     dNewModel.HMakeDate = ClsPub.isStrNull(ClsPub.GetServerDate(-1));
+                    dNewModel.HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[HRemarkCol].Value);
                     BillNew.DetailColl.Add(dNewModel);
                 }
             }

@@ -552,6 +552,7 @@ namespace BaseSet
                 // The make date is taken from the server rather than the local clock, then run
                 // through isDate.
                 mDetail.HMakeDate = Pub_Class.ClsPub.isDate(Pub_Class.ClsPub.GetServerDate(-1));
+                mDetail.HRemark = Pub_Class.ClsPub.isStrNull(grdMain.Rows[j].Cells[HRemarkCol].Value);
                 BillNew.DetailColl.Add(mDetail);
             }
             bool Action;

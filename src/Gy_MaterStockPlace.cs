@@ -553,6 +553,7 @@ namespace BaseSet
                     oModelTmp.HStopflag = true;
                     oModelTmp.HMaker = ClsPub.CurUserName;
                     oModelTmp.HMakeDate=DateTime.Today.ToString();
+                    oModelTmp.HRemark = ClsPub.isStrNull(this.grdMain.Rows[n].Cells[HRemarkCol].Value);
                     BillNew.DetailColl.Add(oModelTmp);
                 }
             }

@@ -520,6 +520,7 @@ namespace BaseSet
                     oItem.HMakeDate = DateTime.Today.ToString();
                     oItem.HSupID = ClsPub.isLong(grdMain.Rows[i].Cells[HSupIDCol].Value);
                     oItem.HUserID = ClsPub.isLong(grdMain.Rows[i].Cells[HUserIDCol].Value);
+                    oItem.HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[HRemarkCol].Value);
                     BillNew.DetailColl.Add(oItem);
                 }
             }

@@ -208,7 +208,7 @@ namespace BaseSet
             if (grdMain.CurrentRow == null)
                 return false;
 
-            if (grdMain.CurrentRow.Index >= 0 && grdMain.CurrentRow.Index <= grdMain.RowCount - 1)
+            if (grdMain.CurrentRow != null && grdMain.CurrentRow.Index >= 0 && grdMain.CurrentRow.Index <= grdMain.RowCount - 1)
                 return true;
 
             return false;

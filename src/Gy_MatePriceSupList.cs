@@ -225,7 +225,7 @@ namespace BaseSet
             if (grdMain.CurrentRow == null)
                 return false;
             // A current row index outside 0..RowCount-1 counts as no usable row.
-            if (grdMain.CurrentRow.Index >= 0 && grdMain.CurrentRow.Index <= grdMain.RowCount - 1)
+            if (grdMain.CurrentRow != null && grdMain.CurrentRow.Index >= 0 && grdMain.CurrentRow.Index <= grdMain.RowCount - 1)
                 return true;
             else
                 return false;

@@ -256,7 +256,7 @@ namespace BaseSet
             if (grdMain.CurrentRow == null)
                 return false;
             // Also guards against a current row index outside the grid's row range.
-            if (grdMain.CurrentRow.Index >= 0 && grdMain.CurrentRow.Index <= (grdMain.RowCount - 1))
+            if (grdMain.CurrentRow != null && grdMain.CurrentRow.Index >= 0 && grdMain.CurrentRow.Index <= (grdMain.RowCount - 1))
                 return true;
             return false;
         }

@@ -277,7 +277,7 @@ namespace BaseSet
             {
                 return false;
             }
-            if (grdMain.CurrentRow.Index >= 0 && grdMain.CurrentRow.Index <= grdMain.RowCount - 1)
+            if (grdMain.CurrentRow != null && grdMain.CurrentRow.Index >= 0 && grdMain.CurrentRow.Index <= grdMain.RowCount - 1)
                 return true;
             else
                 return false;

@@ -204,7 +204,7 @@ namespace BaseSet
         private bool AllowRow()
         {
             if (grdMain.CurrentRow == null) return false;
-            if (grdMain.CurrentRow.Index >= 0 && grdMain.CurrentRow.Index <= grdMain.RowCount - 1) return true;
+            if (grdMain.CurrentRow != null && grdMain.CurrentRow.Index >= 0 && grdMain.CurrentRow.Index <= grdMain.RowCount - 1) return true;
             else return false;
         }
         #endregion

@@ -30,4 +30,4 @@ create table k3.AuxItem (HItemID serial primary key, HNumber varchar(50) default
   HParentID int default 0, HStopflag int default 0);
 create view h_v_K3_AuxItem as select * from k3.AuxItem;
 
-insert into Gy_UserRight(HUserName,HRightName) values ('admin','Gy_StdPackList_Edit');
+insert into Gy_UserRight(HUserName,HRightName) values ('admin','Gy_StdPackList_Edit'), ('admin','Gy_StdPackList_Check');

@@ -68,4 +68,7 @@ create view h_v_Xt_UserRelationSupplierList as
 
 insert into Gy_UserRight(HUserName,HRightName) values ('admin','Gy_UserCustomerRelation_Edit'),('admin','Gy_UserDeptRelation_Edit'),
   ('admin','Gy_UserEmployeeRelation_Edit'),('admin','Gy_UserGroupRelation_Edit'),('admin','Gy_UserMaterRelation_Edit'),
-  ('admin','Gy_UserStockRelation_Edit'),('admin','Gy_UserSupplierRelation_Edit'),('admin','Xt_UserRelationSupplier_Edit');
+  ('admin','Gy_UserStockRelation_Edit'),('admin','Gy_UserSupplierRelation_Edit'),('admin','Xt_UserRelationSupplier_Edit'),
+  ('admin','Gy_UserCustomerRelation_Check'),('admin','Gy_UserDeptRelation_Check'),('admin','Gy_UserEmployeeRelation_Check'),
+  ('admin','Gy_UserGroupRelation_Check'),('admin','Gy_UserMaterRelation_Check'),('admin','Gy_UserStockRelation_Check'),
+  ('admin','Gy_UserSupplierRelation_Check'),('admin','Xt_UserRelationSupplier_Check');

@@ -84,4 +84,7 @@ create table if not exists k3.Customer (HItemID serial primary key, HNumber varc
 create or replace view h_v_K3_Customer as select * from k3.Customer;
 
 -- The rights the screens check.
-insert into Gy_UserRight(HUserName,HRightName) values ('admin','Gy_CusNumberRelationList_Edit');
+insert into Gy_UserRight(HUserName,HRightName) values ('admin','Gy_CusNumberRelationList_Edit'), ('admin','Gy_CusNumberRelationList_Check'),
+  ('admin','Gy_MatePriceCus'), ('admin','Gy_MatePriceCus_Check'), ('admin','Gy_MatePriceSup'), ('admin','Gy_MatePriceSup_Check'),
+  ('admin','Gy_MatePriceProperty'), ('admin','Gy_MatePriceProperty_Check'), ('admin','Gy_SalePresentRate'), ('admin','Gy_SalePresentRate_Check'),
+  ('admin','Gy_MaterStockPlace'), ('admin','Gy_MaterStockPlace_Check');

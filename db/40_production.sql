@@ -81,7 +81,7 @@ from Gy_MateMouldInfo i left join h_v_Gy_Material m on m.HItemID = i.HMaterID le
 
 -- The rights the screens check.
 insert into Gy_UserRight(HUserName,HRightName) values
-  ('admin','Gy_StdWorkTimesList_Edit'), ('admin','Gy_StdWorkTimes_Edit'),
-  ('admin','Gy_ProcPriceList_Edit'), ('admin','Gy_ProcPrice_Edit'),
+  ('admin','Gy_StdWorkTimesList_Edit'), ('admin','Gy_StdWorkTimes_Edit'), ('admin','Gy_StdWorkTimesList_Check'), ('admin','Gy_StdWorkTimes_Check'),
+  ('admin','Gy_ProcPriceList_Edit'), ('admin','Gy_ProcPrice_Edit'), ('admin','Gy_ProcPriceList_Check'), ('admin','Gy_ProcPrice_Check'),
   ('admin','Gy_TechParamByProcList_Edit'), ('admin','Gy_TechParamByProcList_Check'),
   ('admin','Gy_MateMouldInfo_Edit'), ('admin','Gy_MateMouldInfo_Delete');

@@ -510,6 +510,7 @@ namespace BaseSet
 
         private void sh_Click(object sender, EventArgs e)
         {
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName)) return;
             long HitemID = 0;
             if (grdMain.SelectedRows.Count == 0)
             {
@@ -552,6 +553,7 @@ namespace BaseSet
 
         private void fsh_Click(object sender, EventArgs e)
         {
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName)) return;
             long HitemID = 0;
             if (grdMain.SelectedRows.Count == 0)
             {

@@ -235,6 +235,7 @@ namespace BaseSet
         //审核单据
         private void Sub_CheckBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             if (BillNew.CheckBill(BillOld.HItemID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
@@ -253,6 +254,7 @@ namespace BaseSet
         //放弃审核
         private void Sub_AbandonCheck()
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             if (BillNew.AbandonCheck(BillOld.HItemID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;

@@ -386,6 +386,7 @@ namespace BaseSet
 
         private void sh_Click(object sender, EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             long iItemID = 0;
             if (grdMain.SelectedRows.Count == 0)
             {
@@ -422,6 +423,7 @@ namespace BaseSet
 
         private void fsh_Click(object sender, EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             long iItemID = 0;
             if (grdMain.SelectedRows.Count == 0)
             {

@@ -782,6 +782,7 @@ namespace BaseSet
 		}
 		private void Sub_AbandonCheck()
 		{
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
 			if (BillNew.AbandonCheck(BillOld.HItemID, ref ClsPub.sExeReturnInfo) == true)
 			{
 				BillChange = true;
@@ -804,6 +805,7 @@ namespace BaseSet
         }
 		private void Sub_CheckBill()
 		{
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
 			if (BillNew.CheckBill(BillOld.HItemID, ref ClsPub.sExeReturnInfo) == true)
 			{
 				BillChange = true;

@@ -411,6 +411,7 @@ namespace BaseSet
         /// </summary>
         private void sh_Click(object sender, EventArgs e)
         {
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName)) return;
             Int64 iMainID = 0;
             if (grdMain.SelectedRows.Count == 0)
             {
@@ -450,6 +451,7 @@ namespace BaseSet
         /// </summary>
         private void fsh_Click(object sender, EventArgs e)
         {
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName)) return;
             Int64 iMainID = 0;
             if (grdMain.SelectedRows.Count == 0)
             {

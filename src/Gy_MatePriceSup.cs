@@ -182,6 +182,7 @@ namespace BaseSet
 
         private void Sub_CheckBill()
         {
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName)) return;
             // The approval date shown comes from BillOld and is not refreshed after CheckBill, so
             // the label shows whatever date BillOld already held.
             if (BillNew.CheckBill(BillOld.HItemID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
@@ -199,6 +200,7 @@ namespace BaseSet
 
         private void Sub_AbandonCheck()
         {
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName)) return;
             if (BillNew.AbandonCheck(BillOld.HItemID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
             {
                 BillChange = true;

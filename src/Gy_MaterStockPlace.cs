@@ -224,6 +224,7 @@ namespace BaseSet
         /// </summary>
         private void Sub_CheckBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             // On success, the in-memory record and the footer labels are updated to match, so the
             // browse-mode button rules see the new checker without a reload.
             if (BillNew.CheckBill(BillOld.HItemID, ref Pub_Class.ClsPub.sExeReturnInfo))
@@ -244,6 +245,7 @@ namespace BaseSet
         /// </summary>
         private void Sub_AbandonCheck()  
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             // Clearing the checker unlocks edit and delete again through Sub_OperStatus.
             if (BillNew.AbandonCheck(BillOld.HItemID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {

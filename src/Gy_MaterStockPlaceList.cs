@@ -510,6 +510,7 @@ namespace BaseSet
 
         private void sh_Click(object sender, EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             long CurRowItemID = 0;
             if (grdMain.SelectedRows.Count == 0)
             {
@@ -548,6 +549,7 @@ namespace BaseSet
 
         private void fsh_Click(object sender, EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             long CurRowItemID = 0;
             if (grdMain.SelectedRows.Count == 0)
             {

@@ -202,6 +202,7 @@ namespace BaseSet
         /// </summary>
         private void Sub_CheckBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             if (BillNew.CheckBill(BillOld.HItemID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
@@ -218,6 +219,7 @@ namespace BaseSet
         }
         private void Sub_AbandonCheck()
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             if (BillNew.AbandonCheck(BillOld.HItemID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;

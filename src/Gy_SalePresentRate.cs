@@ -233,6 +233,7 @@ namespace BaseSet
         /// </summary>
         private void Sub_CheckBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             if (BillNew.CheckBill(BillOld.HItemID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
@@ -249,6 +250,7 @@ namespace BaseSet
 
         private void Sub_AbandonCheck()
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             // Clearing the checker label before Sub_OperStatus re-enables edit and delete.
             if (BillNew.AbandonCheck(BillOld.HItemID, ref ClsPub.sExeReturnInfo))
             {

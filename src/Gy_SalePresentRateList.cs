@@ -465,6 +465,7 @@ namespace BaseSet
 
         private void sh_Click(object sender, EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             long CurID = 0;
 
             if (grdMain.SelectedRows.Count == 0)
@@ -507,6 +508,7 @@ namespace BaseSet
 
         private void fsh_Click(object sender, EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             long CurID = 0;
 
             if (grdMain.SelectedRows.Count == 0)

@@ -476,6 +476,7 @@ namespace BaseSet
 
         private void sh_Click(object sender, EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             long lID;
             if (grdMain.SelectedRows.Count == 0)
             {
@@ -519,6 +520,7 @@ namespace BaseSet
         public Gy_StdPack oFrm;
         private void fsh_Click(object sender, EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             long lID;
             if (grdMain.SelectedRows.Count == 0)
             {

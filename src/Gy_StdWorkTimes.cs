@@ -212,6 +212,7 @@ namespace BaseSet
         #region 审核类函数
         private void Sub_CheckBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             // On failure the reason comes back through sExeReturnInfo, which is passed by
             // reference.
             if (BillNew.CheckBill(BillOld.HItemID, ref ClsPub.sExeReturnInfo))
@@ -231,6 +232,7 @@ namespace BaseSet
 
         private void Sub_AbandonCheck()
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             if (BillNew.AbandonCheck(BillOld.HItemID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;

@@ -424,6 +424,7 @@ namespace BaseSet
 
         private void sh_Click(object sender, EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             long HItemID = 0;
             if (grdMain.SelectedRows.Count == 0)
             {
@@ -457,6 +458,7 @@ namespace BaseSet
 
         private void fsh_Click(object sender, EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             long HItemID = 0;
             if (grdMain.SelectedRows.Count == 0)
             {

@@ -167,6 +167,7 @@ namespace BaseSet
         /// <returns></returns>
         private void Sub_CheckBill()
         {
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName)) return;
             if (BillNew.CheckBill(BillOld.HEntryID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
@@ -187,6 +188,7 @@ namespace BaseSet
         /// <returns></returns>
         private void Sub_AbandonCheck()
         {
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName)) return;
             if (BillNew.AbandonCheck(BillOld.HEntryID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 BillChange = true;

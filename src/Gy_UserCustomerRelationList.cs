@@ -390,6 +390,7 @@ namespace BaseSet
 
         private void sh_Click(object sender, System.EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             long lItemId = 0;
             if (grdMain.SelectedRows.Count == 0)
             {
@@ -428,6 +429,7 @@ namespace BaseSet
 
         private void fsh_Click(object sender, System.EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             long lItemId = 0;
             if (grdMain.SelectedRows.Count == 0)
             {

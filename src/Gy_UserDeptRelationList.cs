@@ -454,6 +454,7 @@ namespace BaseSet
         /// <param name="e"></param>
         private void sh_Click(object sender, EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             long myid = 0;
             if (grdMain.SelectedRows.Count == 0)
             {
@@ -499,6 +500,7 @@ namespace BaseSet
         /// <param name="e"></param>
         private void fsh_Click(object sender, EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             long hitemid = 0;
             if (grdMain.SelectedRows.Count == 0)
             {

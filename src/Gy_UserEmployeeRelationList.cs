@@ -379,6 +379,7 @@ namespace BaseSet
         /// </summary>
         private void sh_Click(object sender, EventArgs e)
         {
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName)) return;
             long iHItemID = 0;
             if (grdMain.SelectedRows.Count == 0)
             {
@@ -415,6 +416,7 @@ namespace BaseSet
         /// </summary>
         private void fsh_Click(object sender, EventArgs e)
         {
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName)) return;
             long iHItemID = 0;
             if (grdMain.SelectedRows.Count == 0)
             {

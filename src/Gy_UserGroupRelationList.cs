@@ -371,6 +371,7 @@ namespace BaseSet
 
         private void sh_Click(object sender, EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             if (grdMain.SelectedRows.Count == 0)
             {
                 MessageBox.Show("请至少选择一行！", "提示");
@@ -405,6 +406,7 @@ namespace BaseSet
 
         private void fsh_Click(object sender, EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             if (grdMain.SelectedRows.Count == 0)
             {
                 MessageBox.Show("请至少选择一行！", "提示");

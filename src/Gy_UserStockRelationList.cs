@@ -421,6 +421,7 @@ namespace BaseSet
 
         private void sh_Click(object sender, EventArgs e)
         {
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName)) return;
             Int64 k = 0;
             //如果实际选择的行 小于0
             if (grdMain.SelectedRows.Count == 0)
@@ -453,6 +454,7 @@ namespace BaseSet
 
         private void fsh_Click(object sender, EventArgs e)
         {
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName)) return;
             Int64 k = 0;
             if (grdMain.SelectedRows.Count == 0)
             {

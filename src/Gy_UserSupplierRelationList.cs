@@ -456,6 +456,7 @@ namespace BaseSet
         /// </summary>
         private void sh_Click(object sender, EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
 
             long HItemID = 0;
 
@@ -500,6 +501,7 @@ namespace BaseSet
         /// </summary>
         private void fsh_Click(object sender, EventArgs e)
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
 
             long HItemID = 0;
 

@@ -197,6 +197,7 @@ namespace BaseSet
 
         private void Sub_CheckBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             if (BillNew.CheckBill(BillOld.HItemID, out ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
@@ -214,6 +215,7 @@ namespace BaseSet
 
         private void Sub_AbandonCheck()
         {
+            if (!ClsPub.Security_Log(ModRightNameCheck, 1, true, ClsPub.CurUserName)) return;
             if (BillNew.AbandonCheck(BillOld.HItemID, out ClsPub.sExeReturnInfo))
             {
                 BillChange = true;

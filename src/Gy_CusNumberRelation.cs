@@ -148,11 +148,13 @@ namespace BaseSet
             {
                 this.BillChange = true;
                 MessageBox.Show("删除成功", "提示");
-                // After a delete the form holds an empty model in show mode, so edit and delete
-                // would act on ID 0.
+                // After a delete the form holds an empty model in show mode; edit and delete are
+                // turned off, as they would act on ID 0.
                 this.BillOld = new ClsGy_CusNumberRelation_Model();
                 this.BillStatus = ClsPub.Enum_BillStatus.show;
                 Sub_OperStatus();
+                xg.Enabled = false;
+                sc.Enabled = false;
             }
         }
 

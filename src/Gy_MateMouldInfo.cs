@@ -246,6 +246,8 @@ namespace BaseSet
                     BillOld = new ClsGy_MateMouldInfo_Model();
                     this.BillStatus = ClsPub.Enum_BillStatus.BillFind;
                     this.Sub_OperStatus();
+                    this.xg.Enabled = false;
+                    this.sc.Enabled = false;
                     return;
                 }
             }

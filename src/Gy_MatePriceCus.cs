@@ -186,6 +186,8 @@ namespace BaseSet
             this.BillOld = new ClsGy_MatePriceCus_Model();
             this.BillStatus = ClsPub.Enum_BillStatus.Bill_Show;
             this.Sub_OperStatus();
+            this.xg.Enabled = false;
+            this.sc.Enabled = false;
         }
 
         //定义当焦点离开单元格时触发的事件

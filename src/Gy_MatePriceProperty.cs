@@ -311,6 +311,8 @@ namespace BaseSet
                     BillOld = new ClsGy_MatePriceProperty_Model();
                     BillStatus = ClsPub.Enum_BillStatus.Browse;
                     Sub_OperStatus();
+                    xg.Enabled = false;
+                    sc.Enabled = false;
                 }
             }
         }

@@ -130,6 +130,8 @@ namespace BaseSet
                     BillOld = new Model.ClsGy_MatePriceSup_Model();
                     BillStatus = Pub_Class.ClsPub.Enum_BillStatus.OldBill;
                     Sub_OperStatus();
+                    xg.Enabled = false;
+                    sc.Enabled = false;
                 }
             }
         }

@@ -170,6 +170,8 @@ namespace BaseSet
                     this.BillOld = new ClsGy_MaterStockPlace_Model();
                     BillStatus = ClsPub.Enum_BillStatus.Browse;
                     Sub_OperStatus();
+                    xg.Enabled = false;
+                    sc.Enabled = false;
                 }
             }
         }

@@ -158,6 +158,8 @@ namespace BaseSet
                     BillOld = new ClsGy_ProcPrice_Model();
                     BillStatus = ClsPub.Enum_BillStatus.OperUpdate;
                     Sub_OperStatus();
+                    xg.Enabled = false;
+                    sc.Enabled = false;
                 }
                 return;
             }

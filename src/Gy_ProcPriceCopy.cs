@@ -153,6 +153,8 @@ namespace BaseSet
                     BillOld = new ClsGy_ProcPrice_Model();
                     BillStatus = ClsPub.Enum_BillStatus.Browse;
                     Sub_OperStatus();
+                    xg.Enabled = false;
+                    sc.Enabled = false;
                 }
             }
         }

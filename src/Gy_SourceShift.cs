@@ -147,6 +147,8 @@ namespace BaseSet
                     //露出修改所需的字段
                     BillStatus = ClsPub.Enum_BillStatus.billBrowse;
                     Sub_OperStatus();
+                    xg.Enabled = false;
+                    sc.Enabled = false;
                 }
             }
             return;

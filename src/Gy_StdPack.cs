@@ -146,6 +146,8 @@ namespace BaseSet
                     BillOld = new Model.ClsGy_StdPack_Model();
                     BillStatus = Pub_Class.ClsPub.Enum_BillStatus.STATUS_SHOW;
                     Sub_OperStatus();
+                    xg.Enabled = false;
+                    sc.Enabled = false;
                 }
             }
         }

@@ -109,6 +109,8 @@ namespace BaseSet
                     BillOld = new Model.ClsGy_TechParamByProc_Model();
                     BillStatus = Pub_Class.ClsPub.Enum_BillStatus.BillBrowse;
                     Sub_OperStatus();
+                    xg.Enabled = false;
+                    sc.Enabled = false;
                 }
             }
         }

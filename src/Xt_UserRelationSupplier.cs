@@ -149,6 +149,8 @@ namespace BaseSet
                     BillOld = new Model.ClsXt_UserRelationSupplier_Model();
                     BillStatus = ClsPub.Enum_BillStatus.BillStatus_View;
                     Sub_OperStatus();
+                    xg.Enabled = false;
+                    sc.Enabled = false;
                 }
             }
         }

@@ -488,9 +488,9 @@ namespace BaseSet
                                //ID
                                odetailmodel.HSupID = Pub_Class.ClsPub.isLong(grdMain.Rows[mRow].Cells[HSupIDCol].Value);
                                // Every saved row takes the user from the text box, so all rows in
-                               // one save belong to the same user. The remark cell is not copied
-                               // into the saved rows.
+                               // one save belong to the same user.
                                odetailmodel.HUserID = Pub_Class.ClsPub.isStrNull(txtHUserID.Text );
+                               odetailmodel.HRemark = Pub_Class.ClsPub.isStrNull(grdMain.Rows[mRow].Cells[HRemarkCol].Value);
                                BillNew.DetailColl.Add(odetailmodel);
                            }
                        }

@@ -118,6 +118,7 @@ namespace BaseSet.Tests
                     Ui.KeyInCell(g, 0, NumberCol, Keys.F7);
                     Ui.ExpectDialog(Ui.Pick(p + "2"));
                     Ui.KeyInCell(g, 1, NumberCol, Keys.F7);
+                    g.Rows[0].Cells[System.Convert.ToInt32(b.GetType().GetField("HRemarkCol").GetValue(null))].Value = "备注" + p;
                     Ui.Messages.Clear();
                     Ui.ClickTool(b, "bc");
                     Assert.Contains("单据存盘完毕!", Ui.Messages);
@@ -126,6 +127,7 @@ namespace BaseSet.Tests
                 Ui.ClickTool(f, "xz");
                 f.Close();
             });
+            Assert.Equal("备注" + p, Db.Query("select HRemark from " + sTable + " where " + sCol + "=" + l1).Rows[0][0]);
             DataTable t = Db.Query("select count(*), count(distinct HMainID), min(" + sCol + "), max(" + sCol + ") from " + sTable + " where HUserID='" + p + "用户'");
             Assert.Equal(new object[] { 2L, 1L, (int)l1, (int)l2 }, t.Rows[0].ItemArray);
         }

@@ -80,6 +80,11 @@ namespace BaseSet
         /// </summary>
         public override void Sub_DataIn()
         {
+            if (DBUtility.Gy_BaseFun.Fun_GetCol("产品代码", grdMain) == -1 || DBUtility.Gy_BaseFun.Fun_GetCol("工序代码", grdMain) == -1 || DBUtility.Gy_BaseFun.Fun_GetCol("工序名称", grdMain) == -1 || DBUtility.Gy_BaseFun.Fun_GetCol("工作中心代码", grdMain) == -1 || DBUtility.Gy_BaseFun.Fun_GetCol("加工数量", grdMain) == -1 || DBUtility.Gy_BaseFun.Fun_GetCol("本道固定开工天数", grdMain) == -1 || DBUtility.Gy_BaseFun.Fun_GetCol("本道开工余量", grdMain) == -1)
+            {
+                MessageBox.Show("导入文件缺少产品代码、工序代码、工序名称、工作中心代码、加工数量、本道固定开工天数或本道开工余量列！", "提示");
+                return;
+            }
             string materialNumber = "";
             string HBillNo = "";
             if (!Checkdata())

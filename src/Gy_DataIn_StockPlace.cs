@@ -57,6 +57,11 @@ namespace BaseSet
             int HSPGroupNumberCol = Gy_BaseFun.Fun_GetCol("所属仓位组代码", grdmain);
             int HStandardCol = Gy_BaseFun.Fun_GetCol("默认仓位", grdmain);
             int HStopFlagCol = Gy_BaseFun.Fun_GetCol("禁用标志", grdmain);
+            if (HNumberCol == -1 || HNameCol == -1 || HHelpCodeCol == -1 || HSPGroupNumberCol == -1 || HStandardCol == -1 || HStopFlagCol == -1)
+            {
+                MessageBox.Show("导入文件缺少仓位代码、仓位名称、助记码、所属仓位组代码、默认仓位或禁用标志列！", "提示");
+                return;
+            }
 
             //定义父类ID，最高层等于0
             for (int i = 0; i <= grdmain.Rows.Count - 1; i++)

@@ -89,6 +89,11 @@ namespace BaseSet
             int iAddress = Gy_BaseFun.Fun_GetCol("仓库地址", grdmain);
             int iPhone = Gy_BaseFun.Fun_GetCol("联系电话", grdmain);
             int iStop = Gy_BaseFun.Fun_GetCol("禁用标志", grdmain);
+            if (iNumber == -1 || iName == -1 || iHelp == -1 || iEmpNumber == -1 || iAddress == -1 || iPhone == -1 || iStop == -1)
+            {
+                MessageBox.Show("导入文件缺少仓库代码、仓库名称、助记码、仓库管理员代码、仓库地址、联系电话或禁用标志列！", "提示");
+                return;
+            }
             for (int i = 0; i <= grdmain.Rows.Count - 1; i++)
             {
                 // Reset for each row before the parent lookup.

@@ -273,23 +273,23 @@ namespace BaseSet
             string ProCond = "";
             string centerNo = "";
             string procname = "";
-            float qty, daydef, zljuy;
+            float qty, beginDayQty, beginFixQty;
             int col = DBUtility.Gy_BaseFun.Fun_GetCol("产品代码", grdMain);
-            int numberLen = DBUtility.Gy_BaseFun.Fun_GetCol("工序代码", grdMain);
-            int procnameLen = DBUtility.Gy_BaseFun.Fun_GetCol("工序名称", grdMain);
-            int centerLen = DBUtility.Gy_BaseFun.Fun_GetCol("工作中心代码", grdMain);
-            int qtyLen = DBUtility.Gy_BaseFun.Fun_GetCol("加工数量", grdMain);
-            int daydefLen = DBUtility.Gy_BaseFun.Fun_GetCol("本道固定开工天数", grdMain);
-            int zljuyLen = DBUtility.Gy_BaseFun.Fun_GetCol("本道开工余量", grdMain);
+            int numberCol = DBUtility.Gy_BaseFun.Fun_GetCol("工序代码", grdMain);
+            int procnameCol = DBUtility.Gy_BaseFun.Fun_GetCol("工序名称", grdMain);
+            int centerCol = DBUtility.Gy_BaseFun.Fun_GetCol("工作中心代码", grdMain);
+            int qtyCol = DBUtility.Gy_BaseFun.Fun_GetCol("加工数量", grdMain);
+            int beginDayQtyCol = DBUtility.Gy_BaseFun.Fun_GetCol("本道固定开工天数", grdMain);
+            int beginFixQtyCol = DBUtility.Gy_BaseFun.Fun_GetCol("本道开工余量", grdMain);
             ProductNum = ClsPub.isStrNull(grdMain.Rows[row].Cells[col].Value);
-            ProCond = ClsPub.isStrNull(grdMain.Rows[row].Cells[numberLen].Value);
-            centerNo = ClsPub.isStrNull(grdMain.Rows[row].Cells[centerLen].Value);
-            procname = ClsPub.isStrNull(grdMain.Rows[row].Cells[procnameLen].Value);
+            ProCond = ClsPub.isStrNull(grdMain.Rows[row].Cells[numberCol].Value);
+            centerNo = ClsPub.isStrNull(grdMain.Rows[row].Cells[centerCol].Value);
+            procname = ClsPub.isStrNull(grdMain.Rows[row].Cells[procnameCol].Value);
             // Quantity, fixed start days and start allowance are read as single-precision numbers
             // via ClsPub.isSingle.
-            qty = ClsPub.isSingle(grdMain.Rows[row].Cells[ClsPub.isInt(qtyLen)].Value);
-            daydef = ClsPub.isSingle(grdMain.Rows[row].Cells[ClsPub.isInt(daydefLen)].Value);
-            zljuy = ClsPub.isSingle(grdMain.Rows[row].Cells[ClsPub.isInt(zljuyLen)].Value);
+            qty = ClsPub.isSingle(grdMain.Rows[row].Cells[qtyCol].Value);
+            beginDayQty = ClsPub.isSingle(grdMain.Rows[row].Cells[beginDayQtyCol].Value);
+            beginFixQty = ClsPub.isSingle(grdMain.Rows[row].Cells[beginFixQtyCol].Value);
             ClsGy_RoutingBillSub sub = new ClsGy_RoutingBillSub();
             if (oProcHlp.GetInfoByNumber(ProCond))
             {
@@ -323,8 +323,8 @@ namespace BaseSet
             sub.HBadPrice = 0;
             sub.HWasterPrice = 0;
             sub.HStdFlag = false;
-            sub.HBeginDayQty = daydef;
-            sub.HBeginFixQty = zljuy;
+            sub.HBeginDayQty = beginDayQty;
+            sub.HBeginFixQty = beginFixQty;
             BillNew.DetailColl.Add(sub);
             return true;
         }
@@ -336,9 +336,9 @@ namespace BaseSet
         /// </summary>
         private bool Checkdata()
         {
-            int numberLen;
-            int procnameLen;
-            int centerLen;
+            int numberCol;
+            int procnameCol;
+            int centerCol;
             string ProductNum = "";
             string ProCond = "";
             string centerNo = "";
@@ -350,13 +350,13 @@ namespace BaseSet
                 centerNo = "";
                 procname = "";
                 int col = DBUtility.Gy_BaseFun.Fun_GetCol("产品代码", grdMain);
-                numberLen = DBUtility.Gy_BaseFun.Fun_GetCol("工序代码", grdMain);
-                procnameLen = DBUtility.Gy_BaseFun.Fun_GetCol("工序名称", grdMain);
-                centerLen = DBUtility.Gy_BaseFun.Fun_GetCol("工作中心代码", grdMain);
+                numberCol = DBUtility.Gy_BaseFun.Fun_GetCol("工序代码", grdMain);
+                procnameCol = DBUtility.Gy_BaseFun.Fun_GetCol("工序名称", grdMain);
+                centerCol = DBUtility.Gy_BaseFun.Fun_GetCol("工作中心代码", grdMain);
                 ProductNum = ClsPub.isStrNull(grdMain.Rows[i].Cells[col].Value);
-                ProCond = ClsPub.isStrNull(grdMain.Rows[i].Cells[numberLen].Value);
-                centerNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[centerLen].Value);
-                procname = ClsPub.isStrNull(grdMain.Rows[i].Cells[procnameLen].Value);
+                ProCond = ClsPub.isStrNull(grdMain.Rows[i].Cells[numberCol].Value);
+                centerNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[centerCol].Value);
+                procname = ClsPub.isStrNull(grdMain.Rows[i].Cells[procnameCol].Value);
                 if (ClsPub.isStrNull(grdMain.Rows[i].Cells[0].Value) != "" && ClsPub.isStrNull(grdMain.Rows[i].Cells[3].Value) != "")
                 {
                     ProductNum = ClsPub.isStrNull(grdMain.Rows[i].Cells[col].Value);

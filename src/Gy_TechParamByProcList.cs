@@ -315,7 +315,7 @@ namespace BaseSet
         {
             ClsCN oCN = new ClsCN();
             DataSet oDS = new DataSet();
-            string sverr01 = "";
+            string sSql = "";
             string sNumber = "";
             string sBalId = "";
 
@@ -336,8 +336,8 @@ namespace BaseSet
 
             // The order column is built from ModName, so with "工艺参数" the clause reads "order by
             // 工艺参数代码"; renaming ModName changes the column the view must expose.
-            sverr01 = (frmCondition.SqlStr.Trim().Length == 0 ? "select * from h_v_Gy_TechParamByProcList" : frmCondition.SqlStr) + " order by " + ModName + "代码";
-            oDS = oCN.RunProcReturn(sverr01, ViewName);
+            sSql = (frmCondition.SqlStr.Trim().Length == 0 ? "select * from h_v_Gy_TechParamByProcList" : frmCondition.SqlStr) + " order by " + ModName + "代码";
+            oDS = oCN.RunProcReturn(sSql, ViewName);
             if (oDS == null)
             {
                 MessageBox.Show("没有返回任何结果,请在过滤框中点击【恢复】按钮,尝试再次查询！" + ClsPub.sExeReturnInfo);

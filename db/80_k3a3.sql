@@ -1,4 +1,4 @@
--- The K3 and A3 extension screens (issue 10).
+-- The K3 and A3 extension screens.
 
 -- A3 records of materials and suppliers (A3_Material, A3_Supplier): code, name and bar code; the
 -- screens edit the code and bar code. h_v_A3_X feeds the tree and the lookup, h_v_A3_XList the

@@ -18,7 +18,7 @@ namespace BaseSet
         SQLHelper.ClsCN oCn = new SQLHelper.ClsCN();
 
         
-        DAL.ClsGy_CusNumberRelation_Ctl oMatePrce = new DAL.ClsGy_CusNumberRelation_Ctl();
+        DAL.ClsGy_CusNumberRelation_Ctl oBillCtl = new DAL.ClsGy_CusNumberRelation_Ctl();
 
         Pub_Class.ClsGridListSum oSumGrid = new Pub_Class.ClsGridListSum();
 
@@ -139,9 +139,9 @@ namespace BaseSet
                 // The ID is read from column HItemIDCol, which stays 0, so the first grid column
                 // must hold the item ID for delete to target the right row.
                 long HitemID = Pub_Class.ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[HItemIDCol].Value);
-                if (oMatePrce.ShowBill(HitemID,ref Pub_Class.ClsPub.sExeReturnInfo))
+                if (oBillCtl.ShowBill(HitemID,ref Pub_Class.ClsPub.sExeReturnInfo))
                 {
-                    foreach (Model.ClsGy_CusNumberRelation_Model oFindRow in oMatePrce.DetailColl)
+                    foreach (Model.ClsGy_CusNumberRelation_Model oFindRow in oBillCtl.DetailColl)
                     {
                         // Any detail with a non-blank checker marks the entry as approved, and
                         // approved entries cannot be deleted.
@@ -152,7 +152,7 @@ namespace BaseSet
                         }
 
                     }
-                    if (oMatePrce.DeleteByID(HitemID))
+                    if (oBillCtl.DeleteByID(HitemID))
                     {
                         MessageBox.Show("删除项目成功！", "提示");
                         Display();

@@ -24,7 +24,7 @@ namespace BaseSet
         int HItemIDCol = 0;
         int HNumberCol = 0;
         SQLHelper.ClsCN oCn = new SQLHelper.ClsCN();
-        DAL.ClsGy_MateMouldInfo_Ctl oMatePrce = new DAL.ClsGy_MateMouldInfo_Ctl();
+        DAL.ClsGy_MateMouldInfo_Ctl oBillCtl = new DAL.ClsGy_MateMouldInfo_Ctl();
         ClsGridListSum oSumGrid = new ClsGridListSum();
         private TreeNode CurNode = new TreeNode();
         char spChar = Convert.ToChar("~");
@@ -115,11 +115,11 @@ namespace BaseSet
                 // The id is read from the column at HItemIDCol, which is never set from 0 here,
                 // while editing and approval read the "hmainid" column by name.
                 long lngBal = ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[HItemIDCol].Value); //取值
-                if (oMatePrce.ShowBill(lngBal, ref ClsPub.sExeReturnInfo))
+                if (oBillCtl.ShowBill(lngBal, ref ClsPub.sExeReturnInfo))
                 {
                     // Deletion is refused if any detail row already has a checker recorded, so
                     // approved entries must be unapproved first.
-                    foreach (ClsGy_MateMouldInfo_Model oModel in oMatePrce.DetailColl)
+                    foreach (ClsGy_MateMouldInfo_Model oModel in oBillCtl.DetailColl)
                     {
                         if (oModel.HChecker.Trim() != "")
                         {
@@ -127,7 +127,7 @@ namespace BaseSet
                             return;
                         }
                     }
-                    if (oMatePrce.DeleteByID(lngBal))
+                    if (oBillCtl.DeleteByID(lngBal))
                     {
                         MessageBox.Show("删除项目成功！", "提示");
                         Display();

@@ -22,7 +22,7 @@ namespace BaseSet
         int HItemIDCol = 0, HNumberCol = 0;
         public String ModName = "销售价格资料";
         ClsCN oCn = new SQLHelper.ClsCN();
-        DAL.ClsGy_MatePriceCus_Ctl oMatePrce = new DAL.ClsGy_MatePriceCus_Ctl();
+        DAL.ClsGy_MatePriceCus_Ctl oBillCtl = new DAL.ClsGy_MatePriceCus_Ctl();
         ClsGridListSum oSumGrid = new Pub_Class.ClsGridListSum();
         TreeNode CurNode = new TreeNode();
         /// <summary>
@@ -102,9 +102,9 @@ namespace BaseSet
                     long iItemID = ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[HItemIDCol].Value);
                     // The whole entry is loaded so that every detail line can be checked. If any
                     // line has a checker, the delete is refused.
-                    if (oMatePrce.ShowBill(iItemID, ref ClsPub.sExeReturnInfo) == true)
+                    if (oBillCtl.ShowBill(iItemID, ref ClsPub.sExeReturnInfo) == true)
                     {
-                        foreach (Model.ClsGy_MatePriceCus_Model item in oMatePrce.DetailColl)
+                        foreach (Model.ClsGy_MatePriceCus_Model item in oBillCtl.DetailColl)
                         {
                             if (item.HChecker.Trim() != "")
                             {
@@ -112,7 +112,7 @@ namespace BaseSet
                                 return;
                             }
                         }
-                        if (oMatePrce.DeleteByID(iItemID) == true)
+                        if (oBillCtl.DeleteByID(iItemID) == true)
                         {
                             MessageBox.Show("删除项目成功！", "提示");
                             this.Display();

@@ -21,7 +21,7 @@ namespace BaseSet
         int HNumberCol = 0;
         public String ModName = "产品辅助属性价格表";
         SQLHelper.ClsCN oCn = new SQLHelper.ClsCN();
-        ClsGy_MatePriceProperty_Ctl oMatePrce = new ClsGy_MatePriceProperty_Ctl();
+        ClsGy_MatePriceProperty_Ctl oBillCtl = new ClsGy_MatePriceProperty_Ctl();
         Pub_Class.ClsGridListSum oSumGrid = new Pub_Class.ClsGridListSum();
         public Gy_MatePriceProperty oFrm;
         //树
@@ -101,9 +101,9 @@ namespace BaseSet
                 if (MessageBox.Show("确定要删除当前项目？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
                 {
                     Int64 iMainID = Pub_Class.ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[HItemIDCol].Value);
-                    if (oMatePrce.ShowBill(iMainID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
+                    if (oBillCtl.ShowBill(iMainID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
                     {
-                        foreach (Model.ClsGy_MatePriceProperty_Model oMatePrceSub in oMatePrce.DetailColl)
+                        foreach (Model.ClsGy_MatePriceProperty_Model oMatePrceSub in oBillCtl.DetailColl)
                         {
                             if (oMatePrceSub.HChecker.Trim() != "")
                             {
@@ -111,7 +111,7 @@ namespace BaseSet
                                 return;
                             }
                         }
-                        if (oMatePrce.DeleteByID(iMainID) == true)
+                        if (oBillCtl.DeleteByID(iMainID) == true)
                         {
                             MessageBox.Show("删除项目成功！", "提示");
                             Display();

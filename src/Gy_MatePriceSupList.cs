@@ -19,7 +19,7 @@ namespace BaseSet
         public const string ModRightNameEdit = "Gy_MatePriceSup_Edit";              //模块权限名称 
         SQLHelper.ClsCN oCn = new SQLHelper.ClsCN();                       //数据库操作
         public const string ModRightNameCheck = "Gy_MatePriceSup_Check";                     //模块权限名称 
-        DAL.ClsGy_MatePriceSup_Ctl oMatePrce = new DAL.ClsGy_MatePriceSup_Ctl();       //数据库访问
+        DAL.ClsGy_MatePriceSup_Ctl oBillCtl = new DAL.ClsGy_MatePriceSup_Ctl();       //数据库访问
         ClsGridListSum oSumGrid = new ClsGridListSum();                  //合计                
         public ClsPub.Enum_InputMode InputMode;                                //数据输入模式 
         System.Windows.Forms.TreeNode CurNode = new System.Windows.Forms.TreeNode();//当前节点
@@ -113,9 +113,9 @@ namespace BaseSet
             long lngBillDelId = ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[this.HItemIDCol].Value);
 
             // Deletion is refused if any detail line of the record already has a checker.
-            if (oMatePrce.ShowBill(lngBillDelId, ref ClsPub.sExeReturnInfo))
+            if (oBillCtl.ShowBill(lngBillDelId, ref ClsPub.sExeReturnInfo))
             {
-                foreach (ClsGy_MatePriceSup_Model oTemp in oMatePrce.DetailColl)
+                foreach (ClsGy_MatePriceSup_Model oTemp in oBillCtl.DetailColl)
                 {
                     if (oTemp.HChecker.Trim() != "")
                     {
@@ -123,7 +123,7 @@ namespace BaseSet
                         return;
                     }
                 }
-                if (oMatePrce.DeleteByID(lngBillDelId) == true)
+                if (oBillCtl.DeleteByID(lngBillDelId) == true)
                      {
                             MessageBox.Show("删除项目成功！", "提示");
                             Display();

@@ -43,7 +43,7 @@ namespace BaseSet
         /// <summary>
         /// A single controller is shared by Delete; the other row actions create their own.
         /// </summary>
-        ClsGy_MaterStockPlace_Ctl oMatePrce = new ClsGy_MaterStockPlace_Ctl();
+        ClsGy_MaterStockPlace_Ctl oBillCtl = new ClsGy_MaterStockPlace_Ctl();
         ClsGridListSum oSumGrid = new ClsGridListSum();
 
         /// <summary>
@@ -162,12 +162,12 @@ namespace BaseSet
                     // hmainid.
                     CurRowItemID = ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[HItemIDCol].Value);
 
-                    if (oMatePrce.ShowBill(CurRowItemID, ref ClsPub.sExeReturnInfo) == true)
+                    if (oBillCtl.ShowBill(CurRowItemID, ref ClsPub.sExeReturnInfo) == true)
                     {
 
                         //数据判断
                         //审核过的不能删除
-                        foreach (ClsGy_MaterStockPlace_Model oDetail in oMatePrce.DetailColl)
+                        foreach (ClsGy_MaterStockPlace_Model oDetail in oBillCtl.DetailColl)
                         {
                             if (oDetail.HChecker.Trim() != "")
                             {
@@ -178,7 +178,7 @@ namespace BaseSet
                         }
 
 
-                        if (oMatePrce.DeleteByID(CurRowItemID) == true)
+                        if (oBillCtl.DeleteByID(CurRowItemID) == true)
 
                         {
                             MessageBox.Show("删除项目成功！", "提示");

@@ -73,7 +73,7 @@ namespace BaseSet
         private int HNumberCol = 0;
         public string ModName = "工序工价资料";
         SQLHelper.ClsCN oCn = new ClsCN();
-        DAL.ClsGy_ProcPrice_Ctl oMatePrce = new DAL.ClsGy_ProcPrice_Ctl();
+        DAL.ClsGy_ProcPrice_Ctl oBillCtl = new DAL.ClsGy_ProcPrice_Ctl();
 
         //合计
         Pub_Class.ClsGridListSum oSumGrid = new Pub_Class.ClsGridListSum();
@@ -296,9 +296,9 @@ namespace BaseSet
             theItemId = Pub_Class.ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[HItemIDCol].Value);
             // If any detail line has a checker, the entry counts as approved and is left
             // undeleted.
-            if (oMatePrce.ShowBill(theItemId, ref Pub_Class.ClsPub.sExeReturnInfo))
+            if (oBillCtl.ShowBill(theItemId, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
-                foreach (Model.ClsGy_ProcPrice_Model oModel in oMatePrce.DetailColl)
+                foreach (Model.ClsGy_ProcPrice_Model oModel in oBillCtl.DetailColl)
                 {
                     if (oModel.HChecker.Trim() != "")
                     {
@@ -306,7 +306,7 @@ namespace BaseSet
                         return;
                     }
                 }
-                if (oMatePrce.DeleteByID(theItemId))
+                if (oBillCtl.DeleteByID(theItemId))
                 {
                     MessageBox.Show("删除项目成功！", "提示");
                     Display();

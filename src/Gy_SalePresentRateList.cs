@@ -20,7 +20,7 @@ namespace BaseSet
         public string ModName = "销售赠送比率";
 
         ClsCN oCn = new ClsCN();
-        ClsGy_SalePresentRate_Ctl oMatePrce = new ClsGy_SalePresentRate_Ctl();
+        ClsGy_SalePresentRate_Ctl oBillCtl = new ClsGy_SalePresentRate_Ctl();
         ClsGridListSum oSumGrid = new ClsGridListSum();
 
         public frmBillQueryCondition_New frmCondition;
@@ -130,11 +130,11 @@ namespace BaseSet
                     return;
                 }
 
-                if (oMatePrce.ShowBill(l, ref ClsPub.sExeReturnInfo))
+                if (oBillCtl.ShowBill(l, ref ClsPub.sExeReturnInfo))
                 {
                     // One checked detail row is enough to block the delete. Only unchecked entries
                     // can be removed.
-                    foreach (ClsGy_SalePresentRate_Model oTmp in oMatePrce.DetailColl)
+                    foreach (ClsGy_SalePresentRate_Model oTmp in oBillCtl.DetailColl)
                     {
                         if (oTmp.HChecker.Trim() != "")
                         {
@@ -143,7 +143,7 @@ namespace BaseSet
                         }
                     }
 
-                    if (oMatePrce.DeleteByID(l))
+                    if (oBillCtl.DeleteByID(l))
                     {
                         MessageBox.Show("删除项目成功！", "提示");
                         Display();

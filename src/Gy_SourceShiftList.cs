@@ -24,7 +24,7 @@ namespace BaseSet
 
         //类声明
         SQLHelper.ClsCN oCn = new SQLHelper.ClsCN();
-        DAL.ClsGy_SourceShift_Ctl oMatePrce = new DAL.ClsGy_SourceShift_Ctl();   //控制类
+        DAL.ClsGy_SourceShift_Ctl oBillCtl = new DAL.ClsGy_SourceShift_Ctl();   //控制类
 
         //进入修改模式
         public Pub_Class.ClsPub.Enum_InputMode InputMode;
@@ -162,9 +162,9 @@ namespace BaseSet
             {
                 Int64 iHitemID = 0;
                 iHitemID = Pub_Class.ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[HItemIDCol].Value);
-                if (oMatePrce.ShowBill(iHitemID, ref Pub_Class.ClsPub.sExeReturnInfo))
+                if (oBillCtl.ShowBill(iHitemID, ref Pub_Class.ClsPub.sExeReturnInfo))
                 {
-                    foreach (Model.ClsGy_SourceShift_Model oM in oMatePrce.DetailColl)
+                    foreach (Model.ClsGy_SourceShift_Model oM in oBillCtl.DetailColl)
                     {
                         if (oM.HChecker.Trim() != "")
                         {
@@ -172,7 +172,7 @@ namespace BaseSet
                             return;
                         }
                     }
-                    if (oMatePrce.DeleteByID(iHitemID))
+                    if (oBillCtl.DeleteByID(iHitemID))
                     {   
                         MessageBox.Show("删除项目成功！", "提示");
                         Display();

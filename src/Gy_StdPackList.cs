@@ -37,7 +37,7 @@ namespace BaseSet
 
         public string ModName = "标准装箱表资料";
         ClsCN oCn = new ClsCN();
-        ClsGy_StdPack_Ctl oMatePrce = new ClsGy_StdPack_Ctl();
+        ClsGy_StdPack_Ctl oBillCtl = new ClsGy_StdPack_Ctl();
         
         ClsGridListSum oSumGrid = new ClsGridListSum();
 
@@ -151,11 +151,11 @@ namespace BaseSet
                 // This reads the ID from column HItemIDCol (0), so the view's first column must be
                 // HItemID.
                 long lID = ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[HItemIDCol].Value);
-                if (oMatePrce.ShowBill(lID, ref ClsPub.sExeReturnInfo))
+                if (oBillCtl.ShowBill(lID, ref ClsPub.sExeReturnInfo))
                 {
                     // Any detail with a non-blank HChecker counts as approved and blocks the whole
                     // delete.
-                    foreach (ClsGy_StdPack_Model oD in oMatePrce.DetailColl)
+                    foreach (ClsGy_StdPack_Model oD in oBillCtl.DetailColl)
                     {
                         if (oD.HChecker.Trim() != "")
                         {
@@ -163,7 +163,7 @@ namespace BaseSet
                             return;
                         }
                     }
-                    if (oMatePrce.DeleteByID(lID))
+                    if (oBillCtl.DeleteByID(lID))
                     {
                         MessageBox.Show("删除项目成功！", "提示");
                         Display();
@@ -214,16 +214,16 @@ namespace BaseSet
             // A row without a readable ID yields 0 and opens nothing.
             lID = ClsPub.isLong(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("HItemID")].Value);
             if (lID == 0) return;
-            ClsGy_StdPack_Ctl oMatePrce = new ClsGy_StdPack_Ctl();
+            ClsGy_StdPack_Ctl oBillCtl = new ClsGy_StdPack_Ctl();
             ClsGy_StdPack_Model oMatePrceOld = new ClsGy_StdPack_Model();
-            if (oMatePrce.ShowBill(lID,ref ClsPub.sExeReturnInfo))
+            if (oBillCtl.ShowBill(lID,ref ClsPub.sExeReturnInfo))
             {
                 oFrm = new Gy_StdPack();
                 // The bill opens in show mode, approved or not; its show mode keeps edit and
                 // delete off while the checker is filled.
                 oFrm.BillStatus = ClsPub.Enum_BillStatus.STATUS_SHOW;
                 //判断是否审核
-                foreach (ClsGy_StdPack_Model oD in oMatePrce.DetailColl)
+                foreach (ClsGy_StdPack_Model oD in oBillCtl.DetailColl)
                 {
                     if (oD.HChecker.Trim() != "")
                     {
@@ -234,7 +234,7 @@ namespace BaseSet
                 oMatePrceOld.HItemID = lID;
                 oFrm.BillOld = oMatePrceOld;
 
-                oFrm.BillNew = oMatePrce;
+                oFrm.BillNew = oBillCtl;
 
                 oFrm.ShowDialog();
                 if (oFrm.BillChange == true)
@@ -252,7 +252,7 @@ namespace BaseSet
                 MessageBox.Show("单据未找到", "提示");
             }
             oMatePrceOld = null;
-            oMatePrce = null;
+            oBillCtl = null;
 
         }
 

@@ -32,7 +32,7 @@ namespace BaseSet
         public Gy_StdWorkTimes oFrm;
 
         private ClsCN oCn = new ClsCN();
-        private ClsGy_StdWorkTimes_Ctl oMatePrce = new ClsGy_StdWorkTimes_Ctl();
+        private ClsGy_StdWorkTimes_Ctl oBillCtl = new ClsGy_StdWorkTimes_Ctl();
         private ClsGridListSum oSumGrid = new ClsGridListSum();
         private System.Windows.Forms.TreeNode CurNode = new TreeNode();
         /// <summary>

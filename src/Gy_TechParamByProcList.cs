@@ -31,7 +31,7 @@ namespace BaseSet
         public Gy_TechParamByProc oFrm;
         ClsCN oCn = new ClsCN();
 
-        ClsGy_TechParamByProc_Ctl oMatePrce = new ClsGy_TechParamByProc_Ctl();
+        ClsGy_TechParamByProc_Ctl oBillCtl = new ClsGy_TechParamByProc_Ctl();
 
         ClsGridListSum oSumGrid = new ClsGridListSum();
         TreeNode CurNode = new TreeNode();
@@ -149,9 +149,9 @@ namespace BaseSet
                     // All detail lines of the record are checked for an approver first; one
                     // approved line stops the whole loop, and rows already handled before it stay
                     // deleted.
-                    if (oMatePrce.ShowBill(lgID, ref ClsPub.sExeReturnInfo))
+                    if (oBillCtl.ShowBill(lgID, ref ClsPub.sExeReturnInfo))
                     {
-                        foreach (ClsGy_TechParamByProc_Model oInNoticeModel in oMatePrce.DetailColl)
+                        foreach (ClsGy_TechParamByProc_Model oInNoticeModel in oBillCtl.DetailColl)
                         {
                             if (oInNoticeModel.HChecker.Trim() != "")
                             {

@@ -24,7 +24,7 @@ namespace BaseSet
         public string TreeTableName = "";
 
         ClsCN oCn = new ClsCN();
-        ClsGy_UserCustomerRelation_Ctl oMatePrce = new ClsGy_UserCustomerRelation_Ctl();
+        ClsGy_UserCustomerRelation_Ctl oBillCtl = new ClsGy_UserCustomerRelation_Ctl();
         ClsGridListSum oSumGrid = new ClsGridListSum();
         public ClsPub.Enum_InputMode InputMode;
         public long HItemID;
@@ -116,9 +116,9 @@ namespace BaseSet
                 // already confirmed there is a current row.
                 lItemId = ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[HItemIDCol].Value);
                 // The delete only runs when ShowBill finds the record.
-                if (oMatePrce.ShowBill(lItemId, ref ClsPub.sExeReturnInfo))
+                if (oBillCtl.ShowBill(lItemId, ref ClsPub.sExeReturnInfo))
                 {
-                    if (oMatePrce.DeleteByID(lItemId))
+                    if (oBillCtl.DeleteByID(lItemId))
                     {
                         // om is never filled in this class, so the log text uses whatever values
                         // om holds.

@@ -29,7 +29,7 @@ namespace BaseSet
         private int HItemIDCol = 0;
         private int HNumberCol = 0;
         private ClsCN oCn = new ClsCN();
-        private ClsGy_UserDeptRelation_Ctl oMatePrce = new ClsGy_UserDeptRelation_Ctl();
+        private ClsGy_UserDeptRelation_Ctl oBillCtl = new ClsGy_UserDeptRelation_Ctl();
         private ClsGridListSum oSumGrid = new ClsGridListSum();
         private ClsGy_UserDeptRelation_Model om = new ClsGy_UserDeptRelation_Model();
         /// <summary>
@@ -153,9 +153,9 @@ namespace BaseSet
                     // The id comes from column index HItemIDCol of the current row. The record is
                     // loaded before deletion, and deletion is skipped if it cannot be found.
                     long myid = ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[HItemIDCol].Value);
-                    if (oMatePrce.ShowBill(myid, ref ClsPub.sExeReturnInfo))
+                    if (oBillCtl.ShowBill(myid, ref ClsPub.sExeReturnInfo))
                     {
-                        if (oMatePrce.DeleteByID(myid))
+                        if (oBillCtl.DeleteByID(myid))
                         {
                             ClsPub.Add_Log("", "删除项目，代码：" + om.HNumber + ",名称：" + om.HName, ClsPub.CurUserName);
                             MessageBox.Show("删除项目成功！", "提示");
@@ -220,11 +220,11 @@ namespace BaseSet
             // opens nothing.
             myid = ClsPub.isLong(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("hmainid")].Value);
             if (myid == 0) return;
-            ClsGy_UserDeptRelation_Ctl oMatePrce = new ClsGy_UserDeptRelation_Ctl();
+            ClsGy_UserDeptRelation_Ctl oBillCtl = new ClsGy_UserDeptRelation_Ctl();
             ClsGy_UserDeptRelation_Model om = new ClsGy_UserDeptRelation_Model();
             // Local instances shadow the form fields, so each opened record gets its own
             // controller and model.
-            if (oMatePrce.ShowBill(myid, ref ClsPub.sExeReturnInfo))
+            if (oBillCtl.ShowBill(myid, ref ClsPub.sExeReturnInfo))
             {
                 oFrm = new Gy_UserDeptRelation();
                 // The dialog opens in show mode with the old model holding only the id and the new
@@ -232,7 +232,7 @@ namespace BaseSet
                 oFrm.BillStatus = ClsPub.Enum_BillStatus.Check;
                 om.HItemID = myid;
                 oFrm.BillOld = om;
-                oFrm.BillNew = oMatePrce;
+                oFrm.BillNew = oBillCtl;
                 oFrm.ShowDialog();
                 if (oFrm.BillChange)
                 {
@@ -248,7 +248,7 @@ namespace BaseSet
                 MessageBox.Show("单据未找到", "提示");
             }
             om = null;
-            oMatePrce = null;
+            oBillCtl = null;
         }
         /// <summary>
         /// 修改

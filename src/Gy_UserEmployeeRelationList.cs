@@ -23,7 +23,7 @@ namespace BaseSet
 
         SQLHelper.ClsCN oCn = new SQLHelper.ClsCN();
 
-        DAL.ClsGy_UserEmployeeRelation_Ctl oMatePrce = new DAL.ClsGy_UserEmployeeRelation_Ctl();
+        DAL.ClsGy_UserEmployeeRelation_Ctl oBillCtl = new DAL.ClsGy_UserEmployeeRelation_Ctl();
         Pub_Class.ClsGridListSum oSumGrid = new Pub_Class.ClsGridListSum();
         Model.ClsGy_UserEmployeeRelation_Model om = new Model.ClsGy_UserEmployeeRelation_Model();
 
@@ -115,9 +115,9 @@ namespace BaseSet
             if (MessageBox.Show("确定要删除当前项目？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
                 long iHItemID = Pub_Class.ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[HItemIDCol].Value);
-                if (oMatePrce.ShowBill(iHItemID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
+                if (oBillCtl.ShowBill(iHItemID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
                 {
-                    if (oMatePrce.DeleteByID(iHItemID))
+                    if (oBillCtl.DeleteByID(iHItemID))
                     {
                         Pub_Class.ClsPub.Add_Log("", "删除项目，代码：" + om.HNumber + ",名称：" + om.HName, Pub_Class.ClsPub.CurUserName);
                         MessageBox.Show("删除项目成功！", "提示");

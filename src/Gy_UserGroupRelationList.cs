@@ -26,7 +26,7 @@ namespace BaseSet
         //功能模块名称
         public string ModName = "用户班组权限表资料";
         ClsCN oCn = new ClsCN();
-        ClsGy_UserGroupRelation_Ctl oMatePrce = new ClsGy_UserGroupRelation_Ctl();
+        ClsGy_UserGroupRelation_Ctl oBillCtl = new ClsGy_UserGroupRelation_Ctl();
         ClsGridListSum oSumGrid = new ClsGridListSum();
 
         ClsGy_UserGroupRelation_Model om = new ClsGy_UserGroupRelation_Model();
@@ -113,11 +113,11 @@ namespace BaseSet
                 return;
             }
             Int64 iMainID = ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[HItemIDCol].Value);
-            if (!oMatePrce.ShowBill(iMainID, ref ClsPub.sExeReturnInfo))
+            if (!oBillCtl.ShowBill(iMainID, ref ClsPub.sExeReturnInfo))
             {
                 return;
             }
-            if (oMatePrce.DeleteByID(iMainID))
+            if (oBillCtl.DeleteByID(iMainID))
             {
                 ClsPub.Add_Log("", "删除项目，代码：" + om.HNumber + ",名称：" + om.HName, ClsPub.CurUserName);
                 MessageBox.Show("删除项目成功！", "提示");

@@ -30,7 +30,7 @@ namespace BaseSet
         public string ModName = "用户物料权限表资料";
 
         SQLHelper.ClsCN oCn = new ClsCN();
-        DAL.ClsGy_UserMaterRelation_Ctl oMatePrce = new DAL.ClsGy_UserMaterRelation_Ctl();
+        DAL.ClsGy_UserMaterRelation_Ctl oBillCtl = new DAL.ClsGy_UserMaterRelation_Ctl();
         Pub_Class.ClsGridListSum oSumGrid = new Pub_Class.ClsGridListSum();
         Model.ClsGy_UserMaterRelation_Model om = new Model.ClsGy_UserMaterRelation_Model();
 
@@ -130,9 +130,9 @@ namespace BaseSet
                 long lngItemID =  Pub_Class.ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[HItemIDCol].Value);
                 // The delete goes ahead only if ShowBill finds the record; when it is not found
                 // nothing is shown to the user.
-                if (oMatePrce.ShowBill(lngItemID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
+                if (oBillCtl.ShowBill(lngItemID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
                 {
-                    if (oMatePrce.DeleteByID(lngItemID))
+                    if (oBillCtl.DeleteByID(lngItemID))
                     {
                         Pub_Class.ClsPub.Add_Log("", "删除项目，代码：" + om.HNumber + ",名称：" + om.HName, Pub_Class.ClsPub.CurUserName);
                         MessageBox.Show("删除项目成功！", "提示");
@@ -428,9 +428,9 @@ namespace BaseSet
                     return;
                 }
 
-                DAL.ClsGy_UserMaterRelation_Ctl oMatePrce = new DAL.ClsGy_UserMaterRelation_Ctl();
+                DAL.ClsGy_UserMaterRelation_Ctl oBillCtl = new DAL.ClsGy_UserMaterRelation_Ctl();
                 //查看单据是否存在
-                if (oMatePrce.ShowBill(lngItemID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
+                if (oBillCtl.ShowBill(lngItemID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
                 {
                 }
                 else
@@ -438,7 +438,7 @@ namespace BaseSet
                     System.Windows.Forms.MessageBox.Show("项目不存在!原因:" + Pub_Class.ClsPub.sExeReturnInfo, "提示");
                     return;
                 }
-                if (oMatePrce.CheckBill(lngItemID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
+                if (oBillCtl.CheckBill(lngItemID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
                 {
                 }
                 else
@@ -474,9 +474,9 @@ namespace BaseSet
                         return;
                     }
 
-                    DAL.ClsGy_UserMaterRelation_Ctl oMatePrce = new DAL.ClsGy_UserMaterRelation_Ctl();
+                    DAL.ClsGy_UserMaterRelation_Ctl oBillCtl = new DAL.ClsGy_UserMaterRelation_Ctl();
                     //查看单据是否存在
-                    if (oMatePrce.ShowBill(lngItemID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
+                    if (oBillCtl.ShowBill(lngItemID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
                     {
                     }
                     else
@@ -484,7 +484,7 @@ namespace BaseSet
                         System.Windows.Forms.MessageBox.Show("项目不存在!原因:" + Pub_Class.ClsPub.sExeReturnInfo, "提示");
                         return;
                     }
-                    if (oMatePrce.AbandonCheck(lngItemID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
+                    if (oBillCtl.AbandonCheck(lngItemID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
                     {
                     }
                     else
@@ -506,7 +506,7 @@ namespace BaseSet
                 MessageBox.Show("请至少选择一行！", "提示");
                 return;
             }
-            DAL.ClsGy_UserMaterRelation_Ctl oMatePrce = new DAL.ClsGy_UserMaterRelation_Ctl();
+            DAL.ClsGy_UserMaterRelation_Ctl oBillCtl = new DAL.ClsGy_UserMaterRelation_Ctl();
             for (int i = 0; i <= grdMain.SelectedRows.Count - 1; i++)
             {
                 lngItemID = Pub_Class.ClsPub.isLong(grdMain.SelectedRows[i].Cells[HItemIDCol].Value);
@@ -518,7 +518,7 @@ namespace BaseSet
                     continue;
                 }
 
-                if (oMatePrce.BatchModifyBill(lngItemID, bchl,  ref Pub_Class.ClsPub.sExeReturnInfo) == true)
+                if (oBillCtl.BatchModifyBill(lngItemID, bchl,  ref Pub_Class.ClsPub.sExeReturnInfo) == true)
                 {
                 }
                 else

@@ -34,7 +34,7 @@ namespace BaseSet
         public string ModName = "用户仓库权限表资料";//项目名称
 
         SQLHelper.ClsCN oCn = new SQLHelper.ClsCN();
-        DAL.ClsGy_UserStockRelation_Ctl oMatePrce = new DAL.ClsGy_UserStockRelation_Ctl();
+        DAL.ClsGy_UserStockRelation_Ctl oBillCtl = new DAL.ClsGy_UserStockRelation_Ctl();
         Pub_Class.ClsGridListSum oSumGrid = new Pub_Class.ClsGridListSum();
 
         Model.ClsGy_UserStockRelation_Model om = new Model.ClsGy_UserStockRelation_Model();
@@ -133,8 +133,8 @@ namespace BaseSet
 
                 // The record is confirmed to exist before it is deleted. If it is gone, the method
                 // returns without a message.
-                if (oMatePrce.ShowBill(k, ref Pub_Class.ClsPub.sExeReturnInfo) == false) return;
-                if (oMatePrce.DeleteByID(k) == true)
+                if (oBillCtl.ShowBill(k, ref Pub_Class.ClsPub.sExeReturnInfo) == false) return;
+                if (oBillCtl.DeleteByID(k) == true)
                 {
                     Pub_Class.ClsPub.Add_Log("", "删除项目，代码：" + om.HNumber + ",名称：" + om.HName, Pub_Class.ClsPub.CurUserName);
                     MessageBox.Show("删除项目成功！", "提示");

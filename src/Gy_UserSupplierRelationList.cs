@@ -20,7 +20,7 @@ namespace BaseSet
         #region "4 结构调用"
         ClsCN oCn = new ClsCN();
         public frmBillQueryCondition_New frmCondition;
-        ClsGy_UserSupplierRelation_Ctl oMatePrce = new ClsGy_UserSupplierRelation_Ctl();//基础资料
+        ClsGy_UserSupplierRelation_Ctl oBillCtl = new ClsGy_UserSupplierRelation_Ctl();//基础资料
         public const string ViewName = "h_v_Gy_UserSupplierRelationList";//视图名
         public string ModName = "用户供应商权限表资料";//用户权限控制名称
         public string TreeTableName = "";//当前树表名
@@ -161,9 +161,9 @@ namespace BaseSet
                     long HItemID = ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[Fun_GetCol("hmainid")].Value);
                     // The record is confirmed to exist before DeleteByID. If it is not found,
                     // nothing is shown and nothing is deleted.
-                    if (oMatePrce.ShowBill(HItemID, ref ClsPub.sExeReturnInfo))
+                    if (oBillCtl.ShowBill(HItemID, ref ClsPub.sExeReturnInfo))
                     {
-                        if (oMatePrce.DeleteByID(HItemID))
+                        if (oBillCtl.DeleteByID(HItemID))
                         {
                             // The log text uses the HNumber and HName of the form-level om field.
                             ClsPub.Add_Log("", "删除项目，代码：" + om.HNumber + ",名称：" + om.HName, ClsPub.CurUserName);

@@ -75,7 +75,7 @@ namespace BaseSet
         public string ModName = "金蝶用户供应商列表";
         private DataGridView grdMain;
         private ClsCN oCn = new ClsCN();
-        private ClsXt_UserRelationSupplier_Ctl oMatePrce = new ClsXt_UserRelationSupplier_Ctl();
+        private ClsXt_UserRelationSupplier_Ctl oBillCtl = new ClsXt_UserRelationSupplier_Ctl();
 
       
         private ClsGridListSum oSumGrid = new ClsGridListSum();
@@ -184,9 +184,9 @@ namespace BaseSet
                 DialogResult.OK)
                 return;
             var itemId = ClsPub.isLong(grdMain.Rows[grdMain.CurrentCell.RowIndex].Cells[HItemIDCol].Value);
-            if (oMatePrce.ShowBill(itemId, out ClsPub.sExeReturnInfo))
+            if (oBillCtl.ShowBill(itemId, out ClsPub.sExeReturnInfo))
             {
-                foreach (var billOld in oMatePrce.DetailColl)
+                foreach (var billOld in oBillCtl.DetailColl)
                 {
                     if (billOld.HChecker.Trim() != "")
                     {
@@ -194,7 +194,7 @@ namespace BaseSet
                         return;
                     }
                 }
-                if (oMatePrce.DeleteByID(itemId))
+                if (oBillCtl.DeleteByID(itemId))
                 {
                     ClsPub.Add_Log("", "删除项目，代码：" + om.HNumber + ",名称：" + om.HName, ClsPub.CurUserName);
                     MessageBox.Show("删除项目成功！", "提示");

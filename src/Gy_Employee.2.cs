@@ -618,6 +618,7 @@ namespace BaseSet
                 txtHRemark.Text = oEmpHlp.omodel.HRemark;
                 txtHIDCard.Text = oEmpHlp.omodel.HIDCard;
                 dtpHInComDate.Value = ClsPub.isDate(oEmpHlp.omodel.HInComDate);
+                dtpHSignDate.Value = ClsPub.isDate(oEmpHlp.omodel.HSignDate);
                 cmbHSex.Text = oEmpHlp.omodel.HSex;
                 cmbHEmpType.Text = oEmpHlp.omodel.HEmpType;
                 cmbHPayType.Text = oEmpHlp.omodel.HPayType;

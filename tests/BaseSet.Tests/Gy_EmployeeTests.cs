@@ -92,6 +92,7 @@ namespace BaseSet.Tests
         public void EditsEmployee()
         {
             long lID = EmpData.Employee("EE1", "旧名", EmpData.Dept("EE1D", "改部"), "已使用");
+            Db.Query("update Gy_Employee set HSignDate='2020-03-04' where HItemID=" + lID + " returning HItemID");
             EmpData.List(delegate (Form f)
             {
                 Assert.Equal("tabPage1", EmpData.Page(f));
@@ -107,6 +108,7 @@ namespace BaseSet.Tests
                 Assert.Equal("tabPage1", EmpData.Page(f));
             });
             Assert.Equal("新名,已使用", Db.Query("select HName||','||HUseFlag from Gy_Employee where HItemID=" + lID).Rows[0][0]);
+            Assert.Equal("2020-03-04", Db.Query("select to_char(HSignDate,'YYYY-MM-DD') from Gy_Employee where HItemID=" + lID).Rows[0][0]);
         }
 
         [Fact]

@@ -465,69 +465,69 @@ namespace BaseSet
                 // Cells are filled by literal index here. The numbers must stay in step with the
                 // H...Col constants: 2 = material ID, 6 = unit ID, 9 = customer ID, 14 = currency
                 // ID, 17 = price, 18/19 = dates, 20 = remark.
-                grdMain.Rows[i].Cells[0].Value = "*";
-                grdMain.Rows[i].Cells[2].Value = omodel.HMaterID.ToString(); //物料ID
+                grdMain.Rows[i].Cells[HTagCol].Value = "*";
+                grdMain.Rows[i].Cells[HMaterIDCol].Value = omodel.HMaterID.ToString(); //物料ID
                 // When a material, unit, customer or currency ID no longer resolves, its number
                 // and name cells are set to empty strings. The row still shows, and it still saves
                 // with the stored ID.
                 if (oMater.GetInfoByID(omodel.HMaterID))
                 {
-                    grdMain.Rows[i].Cells[3].Value = oMater.omodel.HNumber;
-                    grdMain.Rows[i].Cells[4].Value = oMater.omodel.HName;
-                    grdMain.Rows[i].Cells[5].Value = oMater.omodel.HModel;
+                    grdMain.Rows[i].Cells[HMaterNumberCol].Value = oMater.omodel.HNumber;
+                    grdMain.Rows[i].Cells[HMaterNameCol].Value = oMater.omodel.HName;
+                    grdMain.Rows[i].Cells[HMaterModelCol].Value = oMater.omodel.HModel;
                 }
                 else
                 {
-                    grdMain.Rows[i].Cells[3].Value = "";
-                    grdMain.Rows[i].Cells[4].Value = "";
-                    grdMain.Rows[i].Cells[5].Value = "";
+                    grdMain.Rows[i].Cells[HMaterNumberCol].Value = "";
+                    grdMain.Rows[i].Cells[HMaterNameCol].Value = "";
+                    grdMain.Rows[i].Cells[HMaterModelCol].Value = "";
                 }
 
-                grdMain.Rows[i].Cells[6].Value = omodel.HUnitID.ToString(); //单位ID
+                grdMain.Rows[i].Cells[HUnitIDCol].Value = omodel.HUnitID.ToString(); //单位ID
                 if (oUnit.GetInfoByID(omodel.HUnitID))
                 {
-                    grdMain.Rows[i].Cells[7].Value = oUnit.omodel.HNumber;
-                    grdMain.Rows[i].Cells[8].Value = oUnit.omodel.HName;
+                    grdMain.Rows[i].Cells[HUnitNumberCol].Value = oUnit.omodel.HNumber;
+                    grdMain.Rows[i].Cells[HUnitNameCol].Value = oUnit.omodel.HName;
                 }
                 else
                 {
-                    grdMain.Rows[i].Cells[7].Value = "";
-                    grdMain.Rows[i].Cells[8].Value = "";
+                    grdMain.Rows[i].Cells[HUnitNumberCol].Value = "";
+                    grdMain.Rows[i].Cells[HUnitNameCol].Value = "";
                 }
 
-                grdMain.Rows[i].Cells[9].Value = omodel.HRelationID.ToString(); //客户ID
+                grdMain.Rows[i].Cells[HRelationIDCol].Value = omodel.HRelationID.ToString(); //客户ID
                 if (oCustomer.GetInfoByID(omodel.HRelationID))
                 {
-                    grdMain.Rows[i].Cells[10].Value = oCustomer.omodel.HNumber;
-                    grdMain.Rows[i].Cells[11].Value = oCustomer.omodel.HName;
+                    grdMain.Rows[i].Cells[HRelationNumberCol].Value = oCustomer.omodel.HNumber;
+                    grdMain.Rows[i].Cells[HRelationNameCol].Value = oCustomer.omodel.HName;
                 }
                 else
                 {
-                    grdMain.Rows[i].Cells[10].Value = "";
-                    grdMain.Rows[i].Cells[11].Value = "";
+                    grdMain.Rows[i].Cells[HRelationNumberCol].Value = "";
+                    grdMain.Rows[i].Cells[HRelationNameCol].Value = "";
                 }
 
-                grdMain.Rows[i].Cells[14].Value = omodel.HCurID.ToString(); //货币ID
+                grdMain.Rows[i].Cells[HCurIDCol].Value = omodel.HCurID.ToString(); //货币ID
                 if (oCur.GetInfoByID(omodel.HCurID))
                 {
-                    grdMain.Rows[i].Cells[15].Value = oCur.omodel.HNumber;
-                    grdMain.Rows[i].Cells[16].Value = oCur.omodel.HName;
+                    grdMain.Rows[i].Cells[HCurNumberCol].Value = oCur.omodel.HNumber;
+                    grdMain.Rows[i].Cells[HCurNameCol].Value = oCur.omodel.HName;
                 }
                 else
                 {
-                    grdMain.Rows[i].Cells[15].Value = "";
-                    grdMain.Rows[i].Cells[16].Value = "";
+                    grdMain.Rows[i].Cells[HCurNumberCol].Value = "";
+                    grdMain.Rows[i].Cells[HCurNameCol].Value = "";
                 }
 
-                grdMain.Rows[i].Cells[18].Value = omodel.HBeginDate.ToString();
-                grdMain.Rows[i].Cells[19].Value = omodel.HEndDate.ToString();
+                grdMain.Rows[i].Cells[HBeginDateCol].Value = omodel.HBeginDate.ToString();
+                grdMain.Rows[i].Cells[HEndDateCol].Value = omodel.HEndDate.ToString();
 
-                grdMain.Rows[i].Cells[17].Value = omodel.HPrice.ToString();
-                grdMain.Rows[i].Cells[12].Value = omodel.HBeginQty.ToString();
-                grdMain.Rows[i].Cells[13].Value = omodel.HEndQty.ToString();
+                grdMain.Rows[i].Cells[HPriceCol].Value = omodel.HPrice.ToString();
+                grdMain.Rows[i].Cells[HBeginQtyCol].Value = omodel.HBeginQty.ToString();
+                grdMain.Rows[i].Cells[HEndQtyCol].Value = omodel.HEndQty.ToString();
 
 
-                grdMain.Rows[i].Cells[20].Value = omodel.HRemark;
+                grdMain.Rows[i].Cells[HRemarkCol].Value = omodel.HRemark;
                 i++;
             }//表体循环
 
@@ -663,31 +663,31 @@ namespace BaseSet
             grdMain.ColumnCount = 21;
             //网格固态部分
             Xt_BaseBillFun.initGridFst(grdMain, this.Name);
-            grdMain.Columns[2].HeaderText = "物料ID";
-            grdMain.Columns[3].HeaderText = "物料代码";
-            grdMain.Columns[4].HeaderText = "物料名称";
-            grdMain.Columns[5].HeaderText = "规格型号";
-            grdMain.Columns[6].HeaderText = "计量单位ID";
-            grdMain.Columns[7].HeaderText = "计量单位代码";
-            grdMain.Columns[8].HeaderText = "计量单位名称";
-            grdMain.Columns[9].HeaderText = "客户ID";
-            grdMain.Columns[10].HeaderText = "客户代码";
-            grdMain.Columns[11].HeaderText = "客户名称";
-            grdMain.Columns[17].HeaderText = "单价"; 
-            grdMain.Columns[20].HeaderText = "备注";
-            grdMain.Columns[19].HeaderText = "结束日期";
-            grdMain.Columns[13].HeaderText = "结束数量";
-            grdMain.Columns[18].HeaderText = "开始日期";
-            grdMain.Columns[12].HeaderText = "开始数量";  
-            grdMain.Columns[14].HeaderText = "货币ID";
-            grdMain.Columns[15].HeaderText = "货币代码";
-            grdMain.Columns[16].HeaderText = "货币名称";
-            grdMain.Columns[20].HeaderText = "备注";
-            grdMain.Columns[0].Visible = false;
-            grdMain.Columns[9].Visible = false;
-            grdMain.Columns[6].Visible = false;
-            grdMain.Columns[2].Visible = false;
-            grdMain.Columns[14].Visible = false;
+            grdMain.Columns[HMaterIDCol].HeaderText = "物料ID";
+            grdMain.Columns[HMaterNumberCol].HeaderText = "物料代码";
+            grdMain.Columns[HMaterNameCol].HeaderText = "物料名称";
+            grdMain.Columns[HMaterModelCol].HeaderText = "规格型号";
+            grdMain.Columns[HUnitIDCol].HeaderText = "计量单位ID";
+            grdMain.Columns[HUnitNumberCol].HeaderText = "计量单位代码";
+            grdMain.Columns[HUnitNameCol].HeaderText = "计量单位名称";
+            grdMain.Columns[HRelationIDCol].HeaderText = "客户ID";
+            grdMain.Columns[HRelationNumberCol].HeaderText = "客户代码";
+            grdMain.Columns[HRelationNameCol].HeaderText = "客户名称";
+            grdMain.Columns[HPriceCol].HeaderText = "单价"; 
+            grdMain.Columns[HRemarkCol].HeaderText = "备注";
+            grdMain.Columns[HEndDateCol].HeaderText = "结束日期";
+            grdMain.Columns[HEndQtyCol].HeaderText = "结束数量";
+            grdMain.Columns[HBeginDateCol].HeaderText = "开始日期";
+            grdMain.Columns[HBeginQtyCol].HeaderText = "开始数量";  
+            grdMain.Columns[HCurIDCol].HeaderText = "货币ID";
+            grdMain.Columns[HCurNumberCol].HeaderText = "货币代码";
+            grdMain.Columns[HCurNameCol].HeaderText = "货币名称";
+            grdMain.Columns[HRemarkCol].HeaderText = "备注";
+            grdMain.Columns[HTagCol].Visible = false;
+            grdMain.Columns[HRelationIDCol].Visible = false;
+            grdMain.Columns[HUnitIDCol].Visible = false;
+            grdMain.Columns[HMaterIDCol].Visible = false;
+            grdMain.Columns[HCurIDCol].Visible = false;
             string sW = "";
             // sW lists the columns the user may edit. sS lists the columns summed into the total
             // row, which are the begin and end quantities only.

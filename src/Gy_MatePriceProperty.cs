@@ -562,8 +562,8 @@ namespace BaseSet
                     dNewModel.HCurID = ClsPub.isLong(grdMain.Rows[i].Cells[HCurIDCol].Value);
                     // Quantities are stored as float and the price as double. Unparsable cells
                     // become whatever isSingle or isDoule return for them.
-                    dNewModel.HBeginQty = (float) ClsPub.isSingle(grdMain.Rows[i].Cells[HBeginQtyCol].Value);
-                    dNewModel.HEndQty = (float) ClsPub.isSingle(grdMain.Rows[i].Cells[HEndQtyCol].Value);
+                    dNewModel.HBeginQty = ClsPub.isSingle(grdMain.Rows[i].Cells[HBeginQtyCol].Value);
+                    dNewModel.HEndQty = ClsPub.isSingle(grdMain.Rows[i].Cells[HEndQtyCol].Value);
                     dNewModel.HPrice =  ClsPub.isDoule(grdMain.Rows[i].Cells[HPriceCol].Value);
                     // Dates are stored as the cell text. The F7 defaults use the local short date
                     // format.

@@ -205,8 +205,8 @@ namespace BaseSet
                 this.oProc.HOldNumber = "";
             }
             #region 部门
-            // The department cell is matched by number here and again further down; both lookups
-            // find the same department.
+            // The department cell is matched by number; a failed lookup rejects the row after a
+            // message.
             if (this.oFactory.GetInfoByNumber(Factory) == true)
             {
                 this.oProc.oModel.HDeptID = this.oFactory.omodel.HItemID;
@@ -231,16 +231,6 @@ namespace BaseSet
             this.oProc.oModel.HStopflag = false;
             this.oProc.oModel.HRemark = "";
             this.oProc.oModel.HBarCode = "";
-            // A failed lookup rejects the row with no message.
-            if (this.oFactory.GetInfoByNumber(Factory) == true)
-            {
-                this.oProc.oModel.HDeptID = this.oFactory.omodel.HItemID;
-            }
-            else
-            {
-                this.oProc.oModel.HDeptID = 0;
-                return false;
-            }
             // Headcount is parsed with ClsPub.isLong. The process step is then matched by name,
             // and a failed match rejects the row with no message.
             this.oProc.oModel.HEmpQty = ClsPub.isLong(empQty);

@@ -210,15 +210,6 @@ namespace BaseSet
             this.oProc.oModel.HStopflag = false;
             this.oProc.oModel.HRemark ="";
             this.oProc.oModel.HBarCode = "";
-            if (this.oFactory.GetInfoByNumber(Factory) == true)
-            {
-                this.oProc.oModel.HDeptID = this.oFactory.omodel.HItemID;
-            }
-            else
-            {
-                this.oProc.oModel.HDeptID = 0;
-                return false;
-            }
             // Sequence number and external process ID always start at 0 for imported steps.
             this.oProc.oModel.HSNo = 0;
             this.oProc.oModel.HProcessID_K3 = 0;

@@ -202,7 +202,7 @@ namespace BaseSet
                 oProc.HOldNumber = "";
             }
 
-            // The department cell is looked up by number here and again below.
+            // The department cell is looked up by number.
             if (oFactory.GetInfoByNumber(cFactoryNumber))
             {
                 this.oProc.oModel.HDeptID = this.oFactory.omodel.HItemID;
@@ -229,16 +229,6 @@ namespace BaseSet
 
             oProc.oModel.HBarCode = "";
 
-            if (oFactory.GetInfoByNumber(cFactoryNumber))
-            {
-                this.oProc.oModel.HDeptID = this.oFactory.omodel.HItemID;
-            }
-            else
-            {
-                this.oProc.oModel.HDeptID = 0;
-                // A failed lookup rejects the row with no message.
-                return false;
-            }
 
             // The quantity and working time are converted by ClsPub.isLong and ClsPub.isDoule;
             // whatever these return for a blank or non-numeric cell is what gets stored.

@@ -1,7 +1,7 @@
 -- The K3 and A3 extension screens.
 
--- A3 records of materials and suppliers (A3_Material, A3_Supplier): code, name and bar code; the
--- screens edit the code and bar code. h_v_A3_X feeds the tree and the lookup, h_v_A3_XList the
+-- A3 records of materials and suppliers (A3_Material, A3_Supplier): code, name, bar code, remark and
+-- stop flag, which the screens edit. h_v_A3_X feeds the tree and the lookup, h_v_A3_XList the
 -- list, whose tree filter reads <ModName>代码.
 create table A3_Material (HItemID serial primary key, HNumber varchar(50) default '', HName varchar(200) default '',
   HParentID int default 0, HBarCode varchar(100) default '', HRemark varchar(200) default '', HStopflag int default 0);

@@ -1141,6 +1141,9 @@ namespace BaseSet
             oCus.oModel.HNumber = txtHNumber.Text.Trim();
 
             oCus.oModel.HBarCode = txtHBarCode.Text.Trim();
+            oCus.oModel.HName = txtHName.Text.Trim();
+            oCus.oModel.HRemark = txtHRemark.Text.Trim();
+            oCus.oModel.HStopflag = chkHStopflag.Checked;
 
             return true;
         }

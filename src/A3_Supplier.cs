@@ -355,6 +355,9 @@ namespace BaseSet
             oCus.oModel.HItemID = HItemID;
             oCus.oModel.HNumber = txtHNumber.Text.Trim();
             oCus.oModel.HBarCode =txtHBarCode.Text.Trim();            
+            oCus.oModel.HName = txtHName.Text.Trim();
+            oCus.oModel.HRemark = txtHRemark.Text.Trim();
+            oCus.oModel.HStopflag = chkHStopflag.Checked;
             return true;
         }        
         private void cmdHFactoryID_Click(object sender, EventArgs e)

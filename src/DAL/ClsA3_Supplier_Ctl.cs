@@ -4,8 +4,8 @@ using SQLHelper;
 namespace DAL
 {
     /// <summary>
-    /// A supplier's A3 record (table A3_Supplier). The screen saves its code and bar code through
-    /// AddNew: a new row when oModel.HItemID is 0, else the row of that ID.
+    /// A supplier's A3 record (table A3_Supplier). The screen saves its code, name, bar code, remark
+    /// and stop flag through AddNew: a new row when oModel.HItemID is 0, else the row of that ID.
     /// </summary>
     public class ClsA3_Supplier_Ctl
     {
@@ -14,10 +14,11 @@ namespace DAL
 
         public bool AddNew()
         {
-            string sSql = oModel.HItemID == 0 ? "insert into A3_Supplier(HNumber,HBarCode) values(@HNumber,@HBarCode)"
-                : "update A3_Supplier set HNumber=@HNumber,HBarCode=@HBarCode where HItemID=@HItemID";
-            return oCn.RunProc(sSql, ref ClsPub.sExeReturnInfo, oCn.Param("@HNumber", oModel.HNumber),
-                oCn.Param("@HBarCode", oModel.HBarCode), oCn.Param("@HItemID", oModel.HItemID));
+            string sSql = oModel.HItemID == 0 ? "insert into A3_Supplier(HNumber,HName,HBarCode,HRemark,HStopflag) values(@HNumber,@HName,@HBarCode,@HRemark,@HStopflag)"
+                : "update A3_Supplier set HNumber=@HNumber,HName=@HName,HBarCode=@HBarCode,HRemark=@HRemark,HStopflag=@HStopflag where HItemID=@HItemID";
+            return oCn.RunProc(sSql, ref ClsPub.sExeReturnInfo, oCn.Param("@HNumber", oModel.HNumber), oCn.Param("@HName", oModel.HName),
+                oCn.Param("@HBarCode", oModel.HBarCode), oCn.Param("@HRemark", oModel.HRemark), oCn.Param("@HStopflag", oModel.HStopflag ? 1 : 0),
+                oCn.Param("@HItemID", oModel.HItemID));
         }
 
         public bool DeleteByNumber(string sNumber)

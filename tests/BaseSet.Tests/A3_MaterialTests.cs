@@ -119,7 +119,7 @@ namespace BaseSet.Tests
             });
         }
 
-        /// <summary>The A3 card saves the code and bar code of the record (its name stays as it is).</summary>
+        /// <summary>The A3 card saves the code, name, bar code, remark and stop flag of the record.</summary>
         public static void EditSavesBarCode(string sCaption, string sTable, string sCodeCol, string s)
         {
             long lID = Add(sTable, s);
@@ -129,11 +129,14 @@ namespace BaseSet.Tests
                 Ui.ClickTool(f, "xg");
                 Assert.Equal("名" + s, Ui.Find<TextBox>(f, "txtHName").Text);
                 Ui.Find<TextBox>(f, "txtHBarCode").Text = "69" + lID;
+                Ui.Find<TextBox>(f, "txtHName").Text = "新" + s;
+                Ui.Find<TextBox>(f, "txtHRemark").Text = "备" + s;
+                Ui.Find<CheckBox>(f, "chkHStopflag").Checked = true;
                 Ui.Click(f, "cmdOK");
                 Assert.Equal(new[] { "保存完毕！" }, Ui.Messages);
                 Assert.True(Grid(f).Enabled);
             });
-            Assert.Equal(s + ",名" + s + ",69" + lID, Db.Query("select HNumber||','||HName||','||HBarCode from " + sTable + " where HItemID=" + lID).Rows[0][0]);
+            Assert.Equal(s + ",新" + s + ",69" + lID + ",备" + s + ",1", Db.Query("select HNumber||','||HName||','||HBarCode||','||HRemark||','||HStopflag from " + sTable + " where HItemID=" + lID).Rows[0][0]);
         }
 
         /// <summary>The K3 card saves the code, name, remark and stop flag of the record.</summary>

@@ -134,15 +134,22 @@ namespace BaseSet
             oMater.oModel.HStopflag = false;
             oMater.oModel.HRemark = "";
             oMater.oModel.HModel = ClsPub.isStrNull(grdmain.Rows[row].Cells[iCol + 2].Value);
-            // When no unit or warehouse matches the name, HUnitID or HWhID keeps whatever the
-            // previous row left in the shared model.
+            // When no unit or warehouse matches the name, HUnitID or HWhID is 0.
             if (oUnit.GetInfoByName(ClsPub.isStrNull(grdmain.Rows[row].Cells[iCol + 3].Value)))
             {
                 oMater.oModel.HUnitID =oUnit.omodel.HItemID;
             }
+            else
+            {
+                oMater.oModel.HUnitID = 0;
+            }
             if (oWh.GetInfoByName(ClsPub.isStrNull(grdmain.Rows[row].Cells[iCol + 4].Value)))
             {
                 oMater.oModel.HWhID = oWh.omodel.HItemID;
+            }
+            else
+            {
+                oMater.oModel.HWhID = 0;
             }
             oMater.oModel.HMaterClsID =0 ;
             oMater.oModel.HMaterTypeID =0;
@@ -214,7 +221,7 @@ namespace BaseSet
         {
             OpenExcelFile.Title = "Open Excel File  ";
             OpenExcelFile.FileName = "";
-            OpenExcelFile.Filter = "Microsoft Office Excel Files(*.xls)|*.xls|(*.csv)|*.csv";
+            OpenExcelFile.Filter = "Microsoft Office Excel Files(*.xls)|*.xls";
             // The dialog result is ignored; a cancel is detected only because FileName was cleared
             // beforehand.
             OpenExcelFile.ShowDialog();

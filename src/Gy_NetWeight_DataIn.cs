@@ -201,7 +201,7 @@ namespace BaseSet
         {
             OpenExcelFile.Title = "Open Excel File  ";
             OpenExcelFile.FileName = "";
-            OpenExcelFile.Filter = "Microsoft Office Excel Files(*.xls)|*.xls|(*.csv)|*.csv";
+            OpenExcelFile.Filter = "Microsoft Office Excel Files(*.xls)|*.xls";
             OpenExcelFile.ShowDialog();
             // A cancelled dialog leaves FileName empty, so the grid is not reloaded.
             if (OpenExcelFile.FileName != "")

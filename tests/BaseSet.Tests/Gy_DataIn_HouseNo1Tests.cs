@@ -15,11 +15,12 @@ namespace BaseSet.Tests
             Ui.Messages.Clear();
             Ui.Run(delegate { System.Windows.Forms.Form f = Ui.Open("空调1号楼导入"); Sheet.Import(f, sPath); f.Close(); });
             Assert.Equal(new[] { "第1行,1.DI1999没有找到对应的业户！", "导入完毕" }, Ui.Messages);
-            var oRow = Db.Query("select HItMoneyID,HQty,HBeginDate,HEndDate from CB_ItemMoneyBill_Tmp where HBillSubType='air1' and HRoomID=" + lRoom).Rows[0];
+            var oRow = Db.Query("select HItMoneyID,HQty,HBeginDate,HEndDate,HDate from CB_ItemMoneyBill_Tmp where HBillSubType='air1' and HRoomID=" + lRoom).Rows[0];
             Assert.Equal(lFee, Pub_Class.ClsPub.isLong(oRow["HItMoneyID"]));
             Assert.Equal(80, Pub_Class.ClsPub.isDoule(oRow["HQty"]));
             Assert.Equal(new System.DateTime(2024, 1, 1), Pub_Class.ClsPub.isDate(oRow["HBeginDate"]));
             Assert.Equal(new System.DateTime(2024, 1, 31), Pub_Class.ClsPub.isDate(oRow["HEndDate"]));
+            Assert.Equal(new System.DateTime(2024, 1, 31), Pub_Class.ClsPub.isDate(oRow["HDate"]));
         }
     }
 }

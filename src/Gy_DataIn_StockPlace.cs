@@ -79,7 +79,7 @@ namespace BaseSet
                 {
                     if (oCtl.HavParentCode(ParentCode.Trim(), iPHIDH))
                     {
-                        oCtl.oModel.HParentID = iPHIDH;
+                        oCtl.oModel.HParentID = oCtl.oModel.HItemID;
                     }
                     else
                     {

@@ -109,7 +109,7 @@ namespace BaseSet
                 {
                     if (oCls.HavParentCode(pGyH.Trim(), HParentItemID))
                     {
-                        oCls.oModel.HParentID = HParentItemID;
+                        oCls.oModel.HParentID = oCls.oModel.HItemID;
                     }
                     else
                     {

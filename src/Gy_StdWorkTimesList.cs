@@ -145,30 +145,39 @@ namespace BaseSet
 
             if (MessageBox.Show("确定要删除当前项目？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
-                // Every selected row is deleted in one transaction. One approved row rolls back
-                // the whole batch.
+                // Every selected row is deleted in one transaction. One approved row, or a
+                // database error, rolls back the whole batch.
                 oCn.BeginTran();
-                for (int i = 0; i <= this.grdMain.SelectedRows.Count - 1; i++)
+                try
                 {
-                    HItemID = ClsPub.isLong(grdMain.SelectedRows[i].Cells[Fun_GetCol("HItemID")].Value);
-                    // An ID of 0 ends the whole operation, not just this row.
-                    if (HItemID == 0) return;
-
-                    ClsGy_StdWorkTimes_Ctl oCtl = new ClsGy_StdWorkTimes_Ctl();
-                    DataSet ds = oCn.RunProcReturn("Select * from Gy_StdWorkTimes Where HitemID=" + HItemID.ToString(), "Gy_StdWorkTimes");
-                    // A non-empty HChecker marks an approved record. Approved records cannot be
-                    // deleted.
-                    if (!string.IsNullOrEmpty(ds.Tables[0].Rows[0]["HChecker"].ToString()))
+                    for (int i = 0; i <= this.grdMain.SelectedRows.Count - 1; i++)
                     {
-                        oCn.RollBack();
-                        MessageBox.Show("标准工时：" + ds.Tables[0].Rows[0]["HStdWorkTimes"].ToString()+"的单据已审核，无法删除", "提示");
-                        return;
+                        HItemID = ClsPub.isLong(grdMain.SelectedRows[i].Cells[Fun_GetCol("HItemID")].Value);
+                        // An ID of 0 ends the whole operation, not just this row.
+                        if (HItemID == 0) { oCn.RollBack(); return; }
+
+                        ClsGy_StdWorkTimes_Ctl oCtl = new ClsGy_StdWorkTimes_Ctl();
+                        DataSet ds = oCn.RunProcReturn("Select * from Gy_StdWorkTimes Where HitemID=" + HItemID.ToString(), "Gy_StdWorkTimes");
+                        // A non-empty HChecker marks an approved record. Approved records cannot be
+                        // deleted.
+                        if (!string.IsNullOrEmpty(ds.Tables[0].Rows[0]["HChecker"].ToString()))
+                        {
+                            oCn.RollBack();
+                            MessageBox.Show("标准工时：" + ds.Tables[0].Rows[0]["HStdWorkTimes"].ToString()+"的单据已审核，无法删除", "提示");
+                            return;
+                        }
+
+
+                        oCn.RunProc(" delete Gy_StdWorkTimes where HItemID=" + HItemID.ToString());
                     }
-
-
-                    oCn.RunProc(" delete Gy_StdWorkTimes where HItemID=" + HItemID.ToString());
+                    oCn.Commit();
                 }
-                oCn.Commit();
+                catch (Exception e)
+                {
+                    oCn.RollBack();
+                    MessageBox.Show("删除失败,原因:" + e.Message, "提示");
+                    return;
+                }
                 // The grid is not reloaded here, so the deleted rows stay visible until the user
                 // refreshes.
                 MessageBox.Show("删除成功，请刷新！", "提示");

@@ -194,6 +194,9 @@ namespace BaseSet.Tests
                     Select(f, lID);
                     Ui.ClickTool(f, "sc");
                     Assert.Contains("删除成功，请刷新！", Ui.Messages);
+                    // The list still shows the deleted row: a second delete fails and is rolled back.
+                    Ui.ClickTool(f, "sc");
+                    Assert.Contains(Ui.Messages, s => s.StartsWith("删除失败,原因:"));
                     f.Close();
                 });
             }

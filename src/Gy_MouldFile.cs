@@ -186,6 +186,7 @@ namespace BaseSet
                 return;
             }
 
+            this.BillChange = true;
             MessageBox.Show("删除成功", "提示");
 
             // After a successful delete the old record is gone, so BillOld is replaced before

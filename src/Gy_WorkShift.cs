@@ -87,6 +87,7 @@ namespace BaseSet
             txtHDeleteDate.Text = "";
             txtHUpDater.Text = "";
             txtHUpDateDate.Text = "";
+            txtHDeptID.Tag = "0";
             initGrid();
         }
         /// <summary>
@@ -118,6 +119,7 @@ namespace BaseSet
                 }
                 else
                 {
+                    BillChange = true;
                     MessageBox.Show("删除成功", "提示");
                     // After a delete the form is bound to a fresh, empty bill with HInterID 0, so
                     // the screen is cleared.
@@ -468,8 +470,8 @@ namespace BaseSet
                 if (BillOld.omodel.HStopflag) chkHStopflag.Checked = true;
                 else  chkHStopflag.Checked = false;
 
-            // If the department cannot be found, only the text is cleared and the Tag keeps its
-            // previous value.
+            // If the department cannot be found, the text is cleared and the Tag keeps the "0"
+            // that Sub_ClearBill set.
             if (oDept.GetInfoByID(BillOld.omodel.HDeptID))
             {
                 txtHDeptID.Tag = oDept.omodel.HItemID.ToString().Trim();
@@ -545,8 +547,8 @@ namespace BaseSet
             BillNew.omodel.HNote = txtHNote.Text.Trim();
             BillNew.omodel.HRemark = txtHRemark.Text.Trim();
             BillNew.omodel.HStopflag = ClsPub.isBool(chkHStopflag.Checked);
-            // The Tag starts as "0" in the designer and is set by the department picker or by
-            // Sub_ShowBill, so ToString() has a value to read. If the Tag is set to null anywhere,
+            // The Tag starts as "0" in the designer and is set by the department picker, Sub_ClearBill
+            // or Sub_ShowBill, so ToString() has a value to read. If the Tag is set to null anywhere,
             // this line throws.
             BillNew.omodel.HDeptID = ClsPub.isLong(txtHDeptID.Tag.ToString());
             BillNew.omodel.HWorkTimes = ClsPub.isDoule(txtHWorkTimes.Text);
@@ -727,7 +729,7 @@ namespace BaseSet
                 txtHDeptID.Text = type.oModel.HName;
                 txtHDeptID.Tag = type.oModel.HItemID;
             }
-            else { txtHDeptID.Text = ""; }
+            else { txtHDeptID.Text = ""; txtHDeptID.Tag = "0"; }
         }
 
         private void grdMain_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)

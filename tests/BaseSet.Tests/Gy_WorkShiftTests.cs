@@ -49,8 +49,17 @@ namespace BaseSet.Tests
                 Ui.ClickTool(f, "bc");
                 Assert.Contains("单据存盘完毕!", Ui.Messages);
                 Assert.Equal("", Ui.Find<TextBox>(f, "txtHNumber").Text);
+                // The next new shift, with no department picked, has none.
+                Ui.Find<TextBox>(f, "txtHNumber").Text = "WSM-2";
+                Ui.Find<TextBox>(f, "txtHName").Text = "晚班";
+                g = Ui.Find<DataGridView>(f, "grdMain");
+                g.Rows[0].Cells[Gy_WorkShift.HSno2Col].Value = "1";
+                g.Rows[0].Cells[Gy_WorkShift.HStartDateCol].Value = "18:00";
+                g.Rows[0].Cells[Gy_WorkShift.HEndDateCol].Value = "22:00";
+                Ui.ClickTool(f, "bc");
                 f.Close();
             });
+            Assert.Equal(0, Db.Id("select HDeptID from Gy_WorkShift where HNumber='WSM-2'"));
             DataTable t = Db.Query("select HItemID,HName,HDeptID,HWorkTimes from Gy_WorkShift where HNumber='WSM-1'");
             Assert.Equal("早班", t.Rows[0]["HName"]);
             Assert.Equal(lDept, Pub_Class.ClsPub.isLong(t.Rows[0]["HDeptID"]));

@@ -1,5 +1,4 @@
 using Pub_Class;
-using SQLHelper;
 
 namespace DAL
 {
@@ -7,18 +6,15 @@ namespace DAL
     /// A supplier's A3 record (table A3_Supplier). The screen saves its code, name, bar code, remark
     /// and stop flag through AddNew: a new row when oModel.HItemID is 0, else the row of that ID.
     /// </summary>
-    public class ClsA3_Supplier_Ctl
+    public class ClsA3_Supplier_Ctl : DBUtility.ClsGy_Base_Ctl<Model.ClsA3_Supplier_Model>
     {
-        public Model.ClsA3_Supplier_Model oModel = new Model.ClsA3_Supplier_Model();
-        private readonly ClsCN oCn = new ClsCN();
-
-        public bool AddNew()
+        public ClsA3_Supplier_Ctl() : base("A3_Supplier")
         {
-            string sSql = oModel.HItemID == 0 ? "insert into A3_Supplier(HNumber,HName,HBarCode,HRemark,HStopflag) values(@HNumber,@HName,@HBarCode,@HRemark,@HStopflag)"
-                : "update A3_Supplier set HNumber=@HNumber,HName=@HName,HBarCode=@HBarCode,HRemark=@HRemark,HStopflag=@HStopflag where HItemID=@HItemID";
-            return oCn.RunProc(sSql, ref ClsPub.sExeReturnInfo, oCn.Param("@HNumber", oModel.HNumber), oCn.Param("@HName", oModel.HName),
-                oCn.Param("@HBarCode", oModel.HBarCode), oCn.Param("@HRemark", oModel.HRemark), oCn.Param("@HStopflag", oModel.HStopflag ? 1 : 0),
-                oCn.Param("@HItemID", oModel.HItemID));
+        }
+
+        public new bool AddNew()
+        {
+            return oModel.HItemID == 0 ? base.AddNew() : ModifyByID(oModel.HItemID);
         }
 
         public bool DeleteByNumber(string sNumber)

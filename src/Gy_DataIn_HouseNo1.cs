@@ -288,7 +288,7 @@ namespace BaseSet
             //抄表截止时间
             oBill.omodel.HEndDate = Pub_Class.ClsPub.isDate(sDate[1].ToString());
             //单据日期
-            oBill.omodel.HDate = Pub_Class.ClsPub.isDate(sDate[1].ToString());
+            oBill.omodel.HDate = oBill.omodel.HEndDate;
             //用量
             oBill.omodel.HQty = Pub_Class.ClsPub.isDoule(grdMain.Rows[row].Cells[HQtyCol].Value);
             //单价
